@@ -1,0 +1,5 @@
+namespace VALIDATION.My {
+    internal class MyApplication : Microsoft.VisualBasic.ApplicationServices.ApplicationBase {
+        public MyApplication() : base() {}
+    }
+}
