@@ -344,6 +344,33 @@ namespace VALIDATION
             return result;
         }
 
+        /// <summary>
+        /// Blanks the Text of each control by late binding, as CheckBlank reads it. A caption
+        /// string passed first, as CheckBlank takes one, is skipped.
+        /// </summary>
+        public bool ClearAllControls(params object[] ParamCtrl)
+        {
+            bool result = default;
+            try
+            {
+                int upper = Information.UBound((Array)ParamCtrl, 1);
+                for (int index = 0; index <= upper; index++)
+                {
+                    if (!(ParamCtrl[index] is string))
+                    {
+                        NewLateBinding.LateSet(ParamCtrl[index], null, "Text", new object[] { "" }, null, null);
+                    }
+                }
+                result = false;
+            }
+            catch (System.Exception ex)
+            {
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly, null);
+                ProjectData.ClearProjectError();
+            }
+            return result;
+        }
+
         public bool FillTwoCombo(string FillQuery, ComboBox Combo1, ComboBox Combo2)
         {
             bool result = default;

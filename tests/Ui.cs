@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TorleLix.Tests
+{
+    /// <summary>
+    /// Test helper: runs test bodies on one UI thread that pumps messages, and answers the
+    /// message boxes the program shows, recording their text.
+    /// </summary>
+    public static class Ui
+    {
+        public static readonly List<string> Messages = new List<string>();
+        public static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+        static Control marshal;
+
+        static Ui()
+        {
+            var ready = new ManualResetEvent(false);
+            Control control = null;
+            var thread = new Thread(() =>
+            {
+                control = new Control();
+                var handle = control.Handle;
+                var timer = new System.Windows.Forms.Timer { Interval = 30 };
+                timer.Tick += (s, e) => AnswerMessageBoxes();
+                timer.Start();
+                ready.Set();
+                Application.Run();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.WaitOne();
+            marshal = control;
+        }
+
+        static void AnswerMessageBoxes()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (f.GetType().Name != "MessageBoxForm" || !f.Visible) continue;
+                var text = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                Messages.Add(text);
+                f.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
+            }
+        }
+
+        /// <summary>Runs the action on the UI thread; answers queue the replies to the boxes it shows.</summary>
+        public static void Run(Action action, params DialogResult[] answers)
+        {
+            Exception error = null;
+            marshal.Invoke((MethodInvoker)(() =>
+            {
+                Messages.Clear();
+                Answers.Clear();
+                foreach (var a in answers) Answers.Enqueue(a);
+                try { action(); } catch (Exception ex) { error = ex; }
+            }));
+            if (error != null) throw new Exception("UI action failed", error);
+        }
+
+        /// <summary>Lets pending window messages run, e.g. after Show().</summary>
+        public static void Pump()
+        {
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+        }
+    }
+}
