@@ -32,7 +32,7 @@ namespace TorleLix.Tests
                 timer.Tick += (s, e) => AnswerMessageBoxes();
                 timer.Start();
                 ready.Set();
-                Application.Run();
+                while (true) Application.Run();
             });
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);

@@ -192,11 +192,6 @@ namespace TorleLix.ACCOUNTS
         }
 
         /// <summary>
-        /// Static, so all instances of this form share the same value.
-        /// </summary>
-        public static int ctr;
-
-        /// <summary>
         /// Loads the selected row into the entry fields for editing and switches on edit mode. The
         /// saved Balance holds this row's adjusted amount.
         /// </summary>

@@ -9,50 +9,6 @@ namespace TorleLix.ACCOUNTS
 {
     public partial class frm_ReceiptVoucher : Form
     {
-        private System.Windows.Forms.GroupBox grpDetails;
-        internal System.Windows.Forms.ListView LV;
-        private System.Windows.Forms.ColumnHeader Dt;
-        internal System.Windows.Forms.TextBox txtRId;
-        public System.Windows.Forms.DateTimePicker dtpInvdate;
-        public System.Windows.Forms.DateTimePicker Dtchequepass;
-        public System.Windows.Forms.DateTimePicker dtpVrDate;
-        internal System.Windows.Forms.ComboBox cmbAdjustBill;
-        public System.Windows.Forms.DateTimePicker dtpCheqDate;
-        public System.Windows.Forms.DateTimePicker dtpMRDate;
-        internal System.Windows.Forms.TextBox txtAcLedcode;
-        internal System.Windows.Forms.TextBox txtPartyCode;
-        internal DevComponents.DotNetBar.Controls.TextBoxX txtMrNo;
-        internal DevComponents.DotNetBar.Controls.TextBoxX txtMoneyReceipt;
-        internal DevComponents.DotNetBar.Controls.TextBoxX txtPartyName;
-        internal DevComponents.DotNetBar.Controls.TextBoxX txtAccLedger;
-        internal DevComponents.DotNetBar.Controls.TextBoxX txtChequeNo;
-        internal DevComponents.DotNetBar.Controls.TextBoxX txtAmount;
-        internal DevComponents.DotNetBar.Controls.TextBoxX txtTotal;
-        internal DevComponents.DotNetBar.Controls.TextBoxX txtNarration;
-        internal DevComponents.DotNetBar.Controls.TextBoxX txtEditMR;
-        public DevComponents.DotNetBar.Controls.TextBoxX txtBankName;
-        public ListView PayRecceiptLV;
-        public Button btnSave;
-        private DevComponents.DotNetBar.PanelEx grp_Edit;
-        public ComboBox cmbPayMode;
-        public VALIDATION.ValidateSoft ObjVal;
-        private clsConnection obj;
-        public bool isOpened = false;
-        public int lenNar;
-        public string l10;
-        public string INVOICE;
-
-        public string l7;
-        public string l1;
-        public string l3;
-        public string l4;
-        public string l9;
-        public string l5;
-        public string l6;
-        public string l2;
-        public string l8;
-        private string d;
-
         private void btnSave_Click(object sender, EventArgs e)
         {
             if (obj.Permitted(clsConnection.mdlname, clsConnection.formname) == "R")

@@ -1,7 +1,6 @@
 using System.Data.SqlClient;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
 using CrystalDecisions.Shared;
 
 namespace TorleLix.ACCOUNTS

@@ -63,7 +63,6 @@ namespace TorleLix.ACCOUNTS
         public decimal Balance = 0;
         private DataSet ds = new DataSet();
         private int indexno;
-        public static int ctr1;
 
         private System.ComponentModel.IContainer components = null;
         private Panel panel1;

@@ -6,10 +6,8 @@ using TorleLix.REGISTER;
 using TorleLix.TRANSACTION;
 using System.Data.SqlClient;
 using System.Net.Sockets;
-using TorleLix.BACKUP;
 using TorleLix.Properties;
 using Microsoft.Win32;
-using TorleLix.REPORTS;
 namespace TorleLix.MASTER
 {
     public partial class MDIOAPACCOUNT : Form

@@ -1,10 +1,4 @@
-using DataAccess;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Charting;
-using DevComponents.DotNetBar.Charting.Markup;
-using DevComponents.DotNetBar.Charting.StockIndicators;
-using DevComponents.DotNetBar.Charting.StockIndicators.ColumnStyles;
-using DevComponents.DotNetBar.Charting.ToolTips;
 using DevComponents.DotNetBar.Controls;
 using System;
 using System.Drawing;
@@ -14,6 +8,17 @@ namespace TorleLix.MASTER;
 
 public partial class MDIOAPACCOUNT : Form
 {
+	private System.ComponentModel.IContainer components = null;
+
+	protected override void Dispose(bool disposing)
+	{
+		if (disposing && this.components != null)
+		{
+			this.components.Dispose();
+		}
+		base.Dispose(disposing);
+	}
+
 	private void InitializeComponent()
 	{
 		this.components = new System.ComponentModel.Container();
@@ -124,6 +129,8 @@ public partial class MDIOAPACCOUNT : Form
 		this.buttonItem1 = new DevComponents.DotNetBar.ButtonItem();
 		this.btnSupport = new DevComponents.DotNetBar.ButtonItem();
 		this.btnVowner = new DevComponents.DotNetBar.ButtonItem();
+		this.btnVownerPayment = new DevComponents.DotNetBar.ButtonItem();
+		this.btnRegChallan = new DevComponents.DotNetBar.ButtonItem();
 		this.timer1 = new System.Windows.Forms.Timer(this.components);
 		this.pnlTop = new DevComponents.DotNetBar.PanelEx();
 		this.lblPath = new System.Windows.Forms.Label();
@@ -1524,6 +1531,14 @@ public partial class MDIOAPACCOUNT : Form
 		this.btnVowner.Text = "  Vehicle Owner Master";
 		this.btnVowner.Visible = false;
 		this.btnVowner.Click += new System.EventHandler(btnVowner_Click);
+		this.btnVownerPayment.Name = "btnVownerPayment";
+		this.btnVownerPayment.Text = "  Vehicle Owner Payment";
+		this.btnVownerPayment.Visible = false;
+		this.btnVownerPayment.Click += new System.EventHandler(btnVownerPayment_Click);
+		this.btnRegChallan.Name = "btnRegChallan";
+		this.btnRegChallan.Text = "  Challan Register";
+		this.btnRegChallan.Visible = false;
+		this.btnRegChallan.Click += new System.EventHandler(btnRegChallan_Click);
 		this.timer1.Enabled = true;
 		this.timer1.Tick += new System.EventHandler(timer1_Tick);
 		this.pnlTop.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
@@ -1831,4 +1846,143 @@ public partial class MDIOAPACCOUNT : Form
 		base.ResumeLayout(false);
 		base.PerformLayout();
 	}
+
+	private System.Windows.Forms.StatusStrip statusStrip;
+	private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel;
+	private System.Windows.Forms.ToolStripProgressBar toolStripProgressBar1;
+	private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
+	private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel2;
+	private System.Windows.Forms.ToolTip toolTip;
+	private DevComponents.DotNetBar.ExplorerBar explBar1;
+	private DevComponents.DotNetBar.ExplorerBarGroupItem btnAdministration;
+	private DevComponents.DotNetBar.ButtonItem btnOrganizationMst;
+	private DevComponents.DotNetBar.ButtonItem btnlogInMst;
+	private DevComponents.DotNetBar.ButtonItem btnUserrights;
+	private DevComponents.DotNetBar.ButtonItem btnDatabase;
+	private DevComponents.DotNetBar.ButtonItem BtnBackPic;
+	private DevComponents.DotNetBar.ExplorerBarGroupItem btnMaster;
+	private DevComponents.DotNetBar.ButtonItem BtnMemberMst;
+	private DevComponents.DotNetBar.ButtonItem BtnMemService;
+	private DevComponents.DotNetBar.ButtonItem btnEmplyeeMst;
+	private DevComponents.DotNetBar.ButtonItem btnConfigMaster;
+	private DevComponents.DotNetBar.ButtonItem btnCompanyMst;
+	private DevComponents.DotNetBar.ButtonItem btnPartyMst;
+	private DevComponents.DotNetBar.ButtonItem btnItemGroup;
+	private DevComponents.DotNetBar.ButtonItem btnItemMst;
+	private DevComponents.DotNetBar.ButtonItem btnVehicleType;
+	private DevComponents.DotNetBar.ButtonItem btnDriver;
+	private DevComponents.DotNetBar.ButtonItem btnBroker;
+	private DevComponents.DotNetBar.ButtonItem btnledgerGroup;
+	private DevComponents.DotNetBar.ButtonItem btnLedgerMst;
+	private DevComponents.DotNetBar.ButtonItem btnFreightSetup;
+	private DevComponents.DotNetBar.ButtonItem btnExpenceIncome;
+	private DevComponents.DotNetBar.ExplorerBarGroupItem btnTrasaction;
+	private DevComponents.DotNetBar.ButtonItem btnMemBilling;
+	private DevComponents.DotNetBar.ButtonItem btnReceiptB2CVoucher;
+	private DevComponents.DotNetBar.ButtonItem btnService;
+	private DevComponents.DotNetBar.ButtonItem btnQueationEntry;
+	private DevComponents.DotNetBar.ButtonItem btnPurOrder;
+	private DevComponents.DotNetBar.ButtonItem btnPurchallan;
+	private DevComponents.DotNetBar.ButtonItem btnPurchase;
+	private DevComponents.DotNetBar.ButtonItem btnPurReturn;
+	private DevComponents.DotNetBar.ButtonItem btnb2cSale;
+	private DevComponents.DotNetBar.ButtonItem RetailsInv;
+	private DevComponents.DotNetBar.ButtonItem btnb2bSale;
+	private DevComponents.DotNetBar.ButtonItem btnSaleReturn;
+	private DevComponents.DotNetBar.ButtonItem btnDespatchEntry;
+	private DevComponents.DotNetBar.ButtonItem btnTruckTransit;
+	private DevComponents.DotNetBar.ButtonItem btnInvoiceToParty;
+	private DevComponents.DotNetBar.ButtonItem btnExpandIncom_Entry;
+	public DevComponents.DotNetBar.ButtonItem btnReceiptVoucher;
+	private DevComponents.DotNetBar.ButtonItem btnPaymentVoucher;
+	private DevComponents.DotNetBar.ButtonItem btnContra;
+	private DevComponents.DotNetBar.ButtonItem btnCreditNote;
+	private DevComponents.DotNetBar.ButtonItem btnDebitNote;
+	private DevComponents.DotNetBar.ButtonItem btnJournal;
+	private DevComponents.DotNetBar.ButtonItem btnChequeDetails;
+	private DevComponents.DotNetBar.ButtonItem btnHSD;
+	private DevComponents.DotNetBar.ButtonItem btnShortage;
+	private DevComponents.DotNetBar.ButtonItem btnChallanEntry;
+	private DevComponents.DotNetBar.ButtonItem btninvoiceGen;
+	private DevComponents.DotNetBar.ButtonItem btnVOPayment;
+	private DevComponents.DotNetBar.ButtonItem btnCalProcess;
+	private DevComponents.DotNetBar.ExplorerBarGroupItem btnReport;
+	private DevComponents.DotNetBar.ButtonItem btnSaleLedgerrB2C;
+	private DevComponents.DotNetBar.ButtonItem btnMembillingReg;
+	private DevComponents.DotNetBar.ButtonItem btnServiceReg;
+	private DevComponents.DotNetBar.ButtonItem btnbalancesheet;
+	private DevComponents.DotNetBar.ButtonItem btnItermStock;
+	private DevComponents.DotNetBar.ButtonItem btnasStockAudit;
+	private DevComponents.DotNetBar.ButtonItem btnStockAudit;
+	private DevComponents.DotNetBar.ButtonItem btn_stock_mov;
+	private DevComponents.DotNetBar.ButtonItem btnGSTRegister;
+	private DevComponents.DotNetBar.ButtonItem putoder;
+	private DevComponents.DotNetBar.ButtonItem btnPChaaln;
+	private DevComponents.DotNetBar.ButtonItem BtnPurchaseRegister;
+	private DevComponents.DotNetBar.ButtonItem btnPurGSTRegister;
+	private DevComponents.DotNetBar.ButtonItem btnPurReturnReg;
+	private DevComponents.DotNetBar.ButtonItem btnSaleRegisterB2C;
+	private DevComponents.DotNetBar.ButtonItem Btb_b2c_gst_reg;
+	private DevComponents.DotNetBar.ButtonItem btnSaleRegisterB2B;
+	private DevComponents.DotNetBar.ButtonItem btnSaleGSTRegisterB2B;
+	private DevComponents.DotNetBar.ButtonItem btnSaleReturnRegister;
+	private DevComponents.DotNetBar.ButtonItem btnDespatchReport;
+	private DevComponents.DotNetBar.ButtonItem btnOutStanding;
+	private DevComponents.DotNetBar.ButtonItem btnReceiveReg;
+	private DevComponents.DotNetBar.ButtonItem btnPartyList;
+	private DevComponents.DotNetBar.ButtonItem btnDTBupload;
+	private DevComponents.DotNetBar.ButtonItem btnInvToPartyReg;
+	private DevComponents.DotNetBar.ButtonItem btnPaymentReg;
+	private DevComponents.DotNetBar.ButtonItem btnReceiptReg;
+	private DevComponents.DotNetBar.ButtonItem btnContraReg;
+	private DevComponents.DotNetBar.ButtonItem btnCreditReg;
+	private DevComponents.DotNetBar.ButtonItem btnDebitReg;
+	private DevComponents.DotNetBar.ButtonItem btnCashBookReg;
+	private DevComponents.DotNetBar.ButtonItem btnbankBookreg;
+	private DevComponents.DotNetBar.ButtonItem btnGeneralReg;
+	private DevComponents.DotNetBar.ButtonItem btnJournalREg;
+	private DevComponents.DotNetBar.ButtonItem btnTrialBalanceReg;
+	private DevComponents.DotNetBar.ButtonItem btnPartyChequeDetails;
+	private DevComponents.DotNetBar.ButtonItem btnFreightReg;
+	private DevComponents.DotNetBar.ExplorerBarGroupItem explorerBarGroupItem2;
+	private DevComponents.DotNetBar.ButtonItem BTNGSTR1;
+	private DevComponents.DotNetBar.ButtonItem btngstr3b;
+	private DevComponents.DotNetBar.ButtonItem btnCompatibleRegisterSale;
+	private DevComponents.DotNetBar.ButtonItem btncomtableRegPur;
+	private DevComponents.DotNetBar.ExplorerBarGroupItem explorerBarGroupItem1;
+	private DevComponents.DotNetBar.ButtonItem buttonItem1;
+	private DevComponents.DotNetBar.ButtonItem btnSupport;
+	private DevComponents.DotNetBar.ButtonItem btnVowner;
+	private DevComponents.DotNetBar.ButtonItem btnVownerPayment;
+	private DevComponents.DotNetBar.ButtonItem btnRegChallan;
+	private System.Windows.Forms.Timer timer1;
+	private DevComponents.DotNetBar.PanelEx pnlTop;
+	private System.Windows.Forms.Label lblPath;
+	private System.Windows.Forms.Button btnUpload;
+	private System.Windows.Forms.Label label4;
+	private System.Windows.Forms.Label label5;
+	private System.Windows.Forms.Label lblGSTN;
+	private System.Windows.Forms.Button btnShurtkey;
+	private System.Windows.Forms.Label lbllExpireday;
+	private System.Windows.Forms.Label lblExpon;
+	private DevComponents.DotNetBar.LabelX lblExpire;
+	private System.Windows.Forms.Button BtnMinimize;
+	private System.Windows.Forms.Button btnClose;
+	private System.Windows.Forms.Button btnLogOut;
+	private System.Windows.Forms.Label lblfincyr;
+	private System.Windows.Forms.Label label3;
+	private System.Windows.Forms.PictureBox pictureBox1;
+	private System.Windows.Forms.Label label1;
+	private System.Windows.Forms.Label label2;
+	private System.Windows.Forms.Label lblphno;
+	public DevComponents.DotNetBar.Controls.ReflectionLabel lblFormName;
+	private System.Windows.Forms.Label lblTm;
+	private System.Windows.Forms.Label lbladd;
+	private System.Windows.Forms.Label lblDt;
+	private System.Windows.Forms.Label lblUId;
+	private System.Windows.Forms.Label lblOrgNm;
+	private System.Windows.Forms.Label Lbl_Modul;
+	private System.Windows.Forms.Timer timer2;
+	private System.Data.DataTable DT;
+	private TorleLix.DAL.clsConnection obj = new TorleLix.DAL.clsConnection();
 }

@@ -1,4 +1,3 @@
-using MenuStrp;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -7,6 +6,11 @@ namespace TorleLix.MASTER
 {
     public partial class MDIOAPACCOUNT : Form
     {
+        public MDIOAPACCOUNT()
+        {
+            InitializeComponent();
+        }
+
         #region ADMINISTARTION
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using TorleLix.DAL;
+using TorleLix.REPORT;
 using DevComponents.DotNetBar.Controls;
 using VALIDATION;
 

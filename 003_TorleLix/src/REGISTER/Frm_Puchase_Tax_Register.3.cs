@@ -4,9 +4,9 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using TorleLix.DAL;
+using TorleLix.REPORT;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Net.Mail;
 
 using System.Drawing.Imaging;

@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar;
-using BL;
 using VALIDATION;
-using Excel = Microsoft.Office.Interop.Excel;
 
 
 namespace TorleLix.REGISTER

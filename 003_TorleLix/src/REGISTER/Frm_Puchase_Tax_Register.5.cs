@@ -12,8 +12,6 @@ namespace TorleLix.REGISTER
         public DateTimePicker FromDate;
         internal ComboBox cmbGSTWise;
         internal ComboBox cmbGSTType;
-        public VALIDATION.ValidateSoft objVal;
-        TorleLix.DAL.clsConnection obj;
         private void btngstPrint_Click(object sender, EventArgs e)
         {
             // Any exception raised while loading the report, connecting or setting parameters is

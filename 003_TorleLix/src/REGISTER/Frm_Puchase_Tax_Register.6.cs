@@ -7,7 +7,6 @@ using TorleLix.REPORT;
 using CrystalDecisions.Windows.Forms;
 using TorleLix.SIDE_DISPLAY;
 using System.Data;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TorleLix.REGISTER
 {

@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 
 using TorleLix.DAL;
 using VALIDATION;
-using TorleLix.PURCHASE;
 
 namespace TorleLix.REGISTER
 {

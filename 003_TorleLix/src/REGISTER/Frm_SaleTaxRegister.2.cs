@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using VALIDATION;
 using TorleLix.DAL;
+using TorleLix.REPORT;
 
 namespace TorleLix.REGISTER
 {

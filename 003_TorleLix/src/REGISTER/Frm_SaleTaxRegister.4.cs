@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using TorleLix.DAL;
 using System.Drawing.Imaging;  
 
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.OleDb;
 
 using CrystalDecisions.Shared;
@@ -16,8 +15,6 @@ namespace TorleLix.REGISTER
 {
     public partial class Frm_SaleTaxRegister : Form
     {
-        public ValidateSoft objVal;
-        clsConnection obj = new clsConnection();
 
         /// <summary>
         /// Doubles each single quote so the value can sit inside a quoted T-SQL string literal

@@ -4,6 +4,7 @@ using System;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using VALIDATION;
+using TorleLix.REPORT;
 
 #endregion
 

@@ -7,6 +7,7 @@ using VALIDATION;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar;
 using TorleLix.DAL;
+using TorleLix.REPORT;
 
 namespace TorleLix.REGISTER
 {

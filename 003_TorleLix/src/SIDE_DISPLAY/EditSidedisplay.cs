@@ -6,6 +6,11 @@ namespace TorleLix.SIDE_DISPLAY
 {
     public partial class EditSidedisplay : Form
     {
+        public EditSidedisplay()
+        {
+            InitializeComponent();
+        }
+
         void LV_KeyPress(object sender, KeyPressEventArgs e)
         {
             try

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Security.Cryptography;
-using Excel = Microsoft.Office.Interop.Excel;
 using DevComponents.DotNetBar;
 using TorleLix.REPORT;
 using CrystalDecisions.CrystalReports.Engine;
@@ -227,7 +226,7 @@ namespace TorleLix.TRANSACTION
             // selected by the voucher number in txtmrno.
             if (Convert.ToDecimal(txtAdvAmt.Text) > 0)
             {
-                TorleLix.FORMS.frm_Report PR_ADV = new FORMS.frm_Report();
+                TorleLix.REPORT.frm_Report PR_ADV = new REPORT.frm_Report();
                 string STrSel;
                 STrSel = "";
                 STrSel = "{HD_PAYMENT_VOUCHER.Mr_No}='" + txtmrno.Text.ToString() + "'";
@@ -242,7 +241,7 @@ namespace TorleLix.TRANSACTION
             // advance.
             if (txtConsigneeCopy.Text != "")
             {
-                TorleLix.FORMS.frm_Report PR_ADV = new FORMS.frm_Report();
+                TorleLix.REPORT.frm_Report PR_ADV = new REPORT.frm_Report();
                 string STrSel;
                 STrSel = "";
                 STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text.ToString() + "'";
@@ -256,7 +255,7 @@ namespace TorleLix.TRANSACTION
 
             if (txtConsignorCopy.Text != "")
             {
-                TorleLix.FORMS.frm_Report PR_ADV = new FORMS.frm_Report();
+                TorleLix.REPORT.frm_Report PR_ADV = new REPORT.frm_Report();
                 string STrSel;
                 STrSel = "";
                 STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text.ToString() + "'";
@@ -269,7 +268,7 @@ namespace TorleLix.TRANSACTION
 
             if (txtDriverCopy.Text != "")
             {
-                TorleLix.FORMS.frm_Report PR_ADV = new FORMS.frm_Report();
+                TorleLix.REPORT.frm_Report PR_ADV = new REPORT.frm_Report();
                 string STrSel;
                 STrSel = "";
                 STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text.ToString() + "'";
@@ -282,7 +281,7 @@ namespace TorleLix.TRANSACTION
 
             if (txtOfficeCopy.Text != "")
             {
-                TorleLix.FORMS.frm_Report PR_ADV = new FORMS.frm_Report();
+                TorleLix.REPORT.frm_Report PR_ADV = new REPORT.frm_Report();
                 string STrSel;
                 STrSel = "";
                 STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text.ToString() + "'";

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using TorleLix.DAL;
+using TorleLix.REPORT;
 
 
 namespace TorleLix.TRANSACTION

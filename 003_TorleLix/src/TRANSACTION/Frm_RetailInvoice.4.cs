@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using TorleLix.DAL;
 using VALIDATION;
-using TorleLix.NUMTOWORD;
 using TorleLix.REPORT;
 using Newtonsoft.Json;
 

@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using VALIDATION;
 using TorleLix.DAL;
 using System.Data.SqlClient;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
-using WinFormsApp1;
 
 namespace TorleLix.TRANSACTION
 {

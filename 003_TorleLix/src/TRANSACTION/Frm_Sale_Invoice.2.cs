@@ -1,13 +1,7 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.Editors;
-using DevComponents.Editors.DateTimeAdv;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
-using Microsoft.Office.Interop.Excel;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using numtoword;
 using TorleLix.DAL;
 using System;
 using System.Data.Common;

@@ -40,12 +40,6 @@ public static int ctr=0;
 
         public System.Windows.Forms.ComboBox cmbGstInc;
 
-        public VALIDATION.ValidateSoft objV;
-
-        private DAL.clsConnection obj;
-        
-        public bool isOpened;
-
         private void txtStax_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             obj.PriceValidate1(e);

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.IO.Ports;
-using Microsoft.Office.Interop.Excel;
 
 namespace TorleLix.TRANSACTION
 {

@@ -1,0 +1,933 @@
+-- TorleLix database schema (T-SQL for SQL Server).
+--
+-- Every table and view that the program's SQL reads or writes, with the columns the code
+-- uses: the statements it sends, the columns it reads back from result sets, the fields of
+-- its Crystal selection formulas and the parameters it hands to the stored procedures
+-- (a header or line table has a column for each parameter that maps to one, named as the
+-- code reads it back). Then the rights table that clsConnection.Permitted reads, and the
+-- stored procedures (last section, added one per screen).
+--
+-- Types: amounts numeric(18,2) (shown as 0.00), percentages numeric(18,2), quantities
+-- numeric(18,2), dates datetime, flags int default 0 (0 = live), text varchar(n), images
+-- and documents varbinary(max). The organisation key is Org_Code / Int_OrgId (int).
+-- A header table has an identity key where the code reads one back.
+--
+-- Start rows: none. No table of the program's SQL holds the organisation or the user
+-- (App.config names OrgId/orgcode 1 and Userid "1"; the code uses them only as keys), so a
+-- fresh database starts empty.
+--
+-- Batches are separated by GO lines.
+
+------------------------------------------------------------------------------------------
+-- Masters
+------------------------------------------------------------------------------------------
+
+-- Parties: customers ('Customer'), suppliers ('Dealer') and consignees
+-- ('Consignee/Consigner'). LedgCode is the party code the bills carry as Vc_PartyCode;
+-- Vc_PanNo holds the GSTIN. Written by USP_PARTY_MASTER.
+CREATE TABLE Mst_Party (
+    Int_PartyId      int IDENTITY(1,1) PRIMARY KEY,
+    LedgCode         varchar(20),
+    Vc_PartyCode     varchar(20),
+    Vc_Partyshort    varchar(50),
+    Vc_PartyName     varchar(100),
+    Vc_Address       varchar(250),
+    Vc_PhoneOff      varchar(50),
+    Vc_PhoneRes      varchar(50),
+    Vc_ContactPerson varchar(100),
+    Vc_FaxNo         varchar(50),
+    Vc_MobNo         varchar(50),
+    Vc_Email         varchar(100),
+    Vc_PanNo         varchar(20),
+    Party_Type       varchar(30),
+    Int_CreatedBy    int,
+    Int_OrgId        int,
+    Int_Dflag        int DEFAULT 0
+)
+GO
+
+-- The party list the receipt vouchers' pending-cheque list joins to.
+CREATE TABLE MST_PARTY_MASTER (
+    Party_Code varchar(20),
+    Party_Name varchar(100)
+)
+GO
+
+CREATE TABLE MST_ITEM_GROUP (
+    Group_Id   int IDENTITY(1,1) PRIMARY KEY,
+    Group_Name varchar(100),
+    Org_Code   int
+)
+GO
+
+CREATE TABLE MST_ITEM_MASTER (
+    Item_Code     int IDENTITY(1,1) PRIMARY KEY,
+    Item_ModelNo  varchar(100),
+    Item_Name     varchar(200),
+    Brand_Name    varchar(100),
+    Category_Name varchar(100),
+    Color         varchar(50),
+    Article_No    varchar(50),
+    Group_Id      int,
+    Sale_Price    numeric(18,2),
+    Pur_Price     numeric(18,2),
+    Sale_Tax      numeric(18,2),
+    Pur_Tax       numeric(18,2),
+    Cur_Stock     numeric(18,2),
+    Min_Stock     numeric(18,2),
+    Org_Code      int
+)
+GO
+
+-- Ledger accounts of the receipt vouchers. LEDGER_TYPE 'A' account, 'P' party.
+CREATE TABLE MST_LEDGER_MASTER (
+    Ledger_Code    varchar(20),
+    Ledger_Name    varchar(100),
+    Adress         varchar(250),
+    Ledgergroup_Id int,
+    LEDGER_TYPE    varchar(1),
+    Debit_Ob       numeric(18,2),
+    Org_Code       int,
+    Dflag          int DEFAULT 0
+)
+GO
+
+-- Freight rates from one place to another, and the days a delivery takes.
+CREATE TABLE FREIGHT_SETUP (
+    F_Id             int IDENTITY(1,1) PRIMARY KEY,
+    OriginFrom       varchar(100),
+    Destination      varchar(100),
+    Dec_Rate_vehicle numeric(18,2),
+    DeliveryDays     int,
+    Int_OrgId        int,
+    Dflag            int DEFAULT 0
+)
+GO
+
+-- Vehicles by number; Dec_DWeight is the passing weight.
+CREATE TABLE Mst_Vehicle (
+    Vc_V_No     varchar(20),
+    Dec_DWeight numeric(18,2)
+)
+GO
+
+CREATE TABLE Mst_Vowner (
+    Int_VO_Id    int IDENTITY(1,1) PRIMARY KEY,
+    Vc_OwnerName varchar(100)
+)
+GO
+
+CREATE TABLE MST_BROKER (
+    B_Id   int IDENTITY(1,1) PRIMARY KEY,
+    B_Name varchar(100),
+    Dflag  int DEFAULT 0
+)
+GO
+
+-- Drivers, with a scan of the driving licence (DL_COPY, file name Fname). Written by
+-- USP_DRIVER_MST.
+CREATE TABLE Mst_Driver (
+    DR_ID       int IDENTITY(1,1) PRIMARY KEY,
+    D_NAME      varchar(100),
+    D_ADDRESS   varchar(250),
+    MOB_NO      varchar(50),
+    DL_NO       varchar(50),
+    DL_EXP_DATE datetime,
+    HELPER      varchar(100),
+    DL_COPY     varbinary(max),
+    Fname       varchar(260),
+    Int_OrgId   int,
+    Dflag       int DEFAULT 0
+)
+GO
+
+-- SMS gateway settings and the SMS sent, per organisation.
+CREATE TABLE SMSSENDING (
+    URL       varchar(500),
+    USERID    varchar(50),
+    PASSWORD  varchar(50),
+    Limit_SMS int,
+    Int_OrgId int
+)
+GO
+
+CREATE TABLE SMS_DETAILS (
+    sms_id    int IDENTITY(1,1) PRIMARY KEY,
+    Int_OrgId int
+)
+GO
+
+-- Images the main window shows (STATUS 'yes').
+CREATE TABLE IMAGESSTORE (
+    IMAGEID   int IDENTITY(1,1) PRIMARY KEY,
+    IMAGEDATA varbinary(max),
+    STATUS    varchar(10),
+    Org_Code  int
+)
+GO
+
+------------------------------------------------------------------------------------------
+-- Sales
+-- A line table carries the bill number and organisation of its header. Line columns:
+-- Item_Code, Item_Model_No, Hsn_Code, Qty, Pur_Price (the rate), Sale_Price, DisPer
+-- (discount %), DisAmt (second discount %), Pur_Tax_Per (GST %), Total (the line's taxable
+-- value, after discounts, before tax).
+------------------------------------------------------------------------------------------
+
+-- B2B sale invoices (Frm_Sale_Invoice). Bill_Type 'GST' or 'IGST'; ACType the account
+-- type (@BILLTYPE: Cash ...); TCS_PER/TCS_AMT the freight % and amount; ChallnDate
+-- (@Challan_Date). Written by USP_HD_SALE; Dflag 0 live.
+CREATE TABLE Sale (
+    Sale_Id         int IDENTITY(1,1) PRIMARY KEY,
+    Sale_Bill_No    varchar(50),
+    Sale_Date       datetime,
+    Vc_PartyCode    varchar(20),
+    Bill_Type       varchar(10),
+    Bill_Mode       varchar(20),
+    ACType          varchar(20),
+    Challan_No      varchar(50),
+    ChallnDate      datetime,
+    PoNo            varchar(50),
+    PoDate          datetime,
+    Total_Qty       numeric(18,2),
+    Total_Amt       numeric(18,2),
+    Tot_Dis_Amt     numeric(18,2),
+    Tot_GST         numeric(18,2),
+    IGST_Per        numeric(18,2),
+    IGST_Amount     numeric(18,2),
+    Other_Charges   numeric(18,2),
+    TCS_PER         numeric(18,2),
+    TCS_AMT         numeric(18,2),
+    Freight_HSNCode varchar(20),
+    Packing_Charge  numeric(18,2),
+    Packing_GST     numeric(18,2),
+    Round_Off       numeric(18,2),
+    Grand_Total     numeric(18,2),
+    Due_Amount      numeric(18,2),
+    Narration       varchar(500),
+    ConsinerName    varchar(100),
+    ConsinerAddress varchar(250),
+    ConsinerPhone   varchar(50),
+    TransfortName   varchar(100),
+    PlaceOfSupply   varchar(100),
+    ConsignmentNo   varchar(50),
+    TranPhoneNo     varchar(50),
+    Org_Code        int,
+    Dflag           int DEFAULT 0
+)
+GO
+
+-- Sale_Id is the line's own key: lines are read back in entry order (ORDER BY Sale_Id).
+CREATE TABLE SaleDtls (
+    Sale_Id       int IDENTITY(1,1) PRIMARY KEY,
+    Sale_Bill_No  varchar(50),
+    Vc_PartyCode  varchar(20),
+    Item_Code     int,
+    Item_Model_No varchar(100),
+    Hsn_Code      varchar(20),
+    Qty           numeric(18,2),
+    Pur_Price     numeric(18,2),
+    Sale_Price    numeric(18,2),
+    DisPer        numeric(18,2),
+    DisAmt        numeric(18,2),
+    Pur_Tax_Per   numeric(18,2),
+    Total         numeric(18,2),
+    Org_Code      int
+)
+GO
+
+-- Sale challans (Frm_Sale_Invoice_B2C, "Sale Challan"). Written by USP_HD_SALECHALAN.
+CREATE TABLE SaleChallan (
+    Sale_Id         int IDENTITY(1,1) PRIMARY KEY,
+    Sale_Bill_No    varchar(50),
+    Sale_Date       datetime,
+    Vc_PartyCode    varchar(20),
+    Bill_Type       varchar(10),
+    Total_Qty       numeric(18,2),
+    Total_Amt       numeric(18,2),
+    Tot_Dis_Amt     numeric(18,2),
+    Tot_GST         numeric(18,2),
+    IGST_Per        numeric(18,2),
+    IGST_Amount     numeric(18,2),
+    Other_Charges   numeric(18,2),
+    Round_Off       numeric(18,2),
+    Grand_Total     numeric(18,2),
+    Due_Amount      numeric(18,2),
+    Narration       varchar(500),
+    ConsinerName    varchar(100),
+    ConsinerAddress varchar(250),
+    ConsinerPhone   varchar(50),
+    Org_Code        int,
+    Dflag           int DEFAULT 0
+)
+GO
+
+CREATE TABLE SaleDtlsChallan (
+    Sale_Bill_No  varchar(50),
+    Vc_PartyCode  varchar(20),
+    Item_Code     int,
+    Item_Model_No varchar(100),
+    Hsn_Code      varchar(20),
+    Qty           numeric(18,2),
+    Pur_Price     numeric(18,2),
+    Sale_Price    numeric(18,2),
+    DisPer        numeric(18,2),
+    DisAmt        numeric(18,2),
+    Pur_Tax_Per   numeric(18,2),
+    Total         numeric(18,2),
+    Org_Code      int
+)
+GO
+
+-- Sale returns (Frm_Sale_Invoice_Return). The customer is Cust_Code (not Vc_PartyCode);
+-- TradeDisPer/TradeDisAmt and TCS_PER/TCS_AMT as the screen sends them. Written by
+-- USP_HD_SALE_RETURN.
+CREATE TABLE SaleReturn (
+    Sale_Id         int IDENTITY(1,1) PRIMARY KEY,
+    Sale_Bill_No    varchar(50),
+    Sale_Date       datetime,
+    Cust_Code       varchar(20),
+    Bill_Type       varchar(10),
+    Bill_Mode       varchar(20),
+    Challan_No      varchar(50),
+    ChallnDate      datetime,
+    PoNo            varchar(50),
+    PoDate          datetime,
+    Total_Qty       numeric(18,2),
+    Total_Amt       numeric(18,2),
+    Tot_Dis_Amt     numeric(18,2),
+    Tot_GST         numeric(18,2),
+    IGST_Per        numeric(18,2),
+    IGST_Amount     numeric(18,2),
+    Other_Charges   numeric(18,2),
+    TradeDisPer     numeric(18,2),
+    TradeDisAmt     numeric(18,2),
+    TCS_PER         numeric(18,2),
+    TCS_AMT         numeric(18,2),
+    Round_Off       numeric(18,2),
+    Grand_Total     numeric(18,2),
+    Due_Amount      numeric(18,2),
+    Narration       varchar(500),
+    ConsinerName    varchar(100),
+    ConsinerAddress varchar(250),
+    ConsinerPhone   varchar(50),
+    Org_Code        int
+)
+GO
+
+CREATE TABLE SaleDtlsReturn (
+    Sale_Bill_No  varchar(50),
+    Item_Code     int,
+    Item_Model_No varchar(100),
+    Hsn_Code      varchar(20),
+    Qty           numeric(18,2),
+    Pur_Price     numeric(18,2),
+    Sale_Price    numeric(18,2),
+    DisPer        numeric(18,2),
+    DisAmt        numeric(18,2),
+    Pur_Tax_Per   numeric(18,2),
+    Total         numeric(18,2),
+    Org_Code      int
+)
+GO
+
+-- Retail invoices (Frm_RetailInvoice, "Sale Invoice B2C"). The customer's name, address,
+-- mobile, e-mail and GSTIN are kept in ConsinerName, ConsinerAddress, ConsinerPhone,
+-- TransfortName and PlaceOfSupply. Due_Amount may be negative (an advance carried over).
+-- Written by USP_HD_RETAIL.
+CREATE TABLE RETAIL (
+    Sale_Id              int IDENTITY(1,1) PRIMARY KEY,
+    Sale_Bill_No         varchar(50),
+    Sale_Date            datetime,
+    Vc_PartyCode         varchar(20),
+    Bill_Type            varchar(10),
+    Bill_Mode            varchar(20),
+    ACType               varchar(20),
+    Challan_No           varchar(50),
+    ChallnDate           datetime,
+    PoNo                 varchar(50),
+    PoDate               datetime,
+    Total_Qty            numeric(18,2),
+    Total_Amt            numeric(18,2),
+    Tot_Dis_Amt          numeric(18,2),
+    Tot_GST              numeric(18,2),
+    IGST_Per             numeric(18,2),
+    IGST_Amount          numeric(18,2),
+    Other_Charges        numeric(18,2),
+    Freight_Charge       numeric(18,2),
+    Freight_HSNCode      varchar(20),
+    Freight_GST          numeric(18,2),
+    Packing_Charge       numeric(18,2),
+    Packing_GST          numeric(18,2),
+    Round_Off            numeric(18,2),
+    Grand_Total          numeric(18,2),
+    Advance              numeric(18,2),
+    PreOB                numeric(18,2),
+    Due_Amount           numeric(18,2),
+    TotalActualProfitAmt numeric(18,2),
+    Narration            varchar(500),
+    ConsinerName         varchar(100),
+    ConsinerAddress      varchar(250),
+    ConsinerPhone        varchar(50),
+    TransfortName        varchar(100),
+    PlaceOfSupply        varchar(100),
+    ConsignmentNo        varchar(50),
+    TranPhoneNo          varchar(50),
+    Org_Code             int,
+    Dflag                int DEFAULT 0
+)
+GO
+
+-- PurRate the purchase rate, ActualPurRate the discounted purchase rate, ActualProfitAmt
+-- the line's profit.
+CREATE TABLE RETAILDtls (
+    Sale_Bill_No    varchar(50),
+    Vc_PartyCode    varchar(20),
+    Item_Code       int,
+    Item_Model_No   varchar(100),
+    Hsn_Code        varchar(20),
+    Qty             numeric(18,2),
+    Pur_Price       numeric(18,2),
+    Sale_Price      numeric(18,2),
+    DisPer          numeric(18,2),
+    DisAmt          numeric(18,2),
+    Pur_Tax_Per     numeric(18,2),
+    Total           numeric(18,2),
+    PurRate         numeric(18,2),
+    ActualPurRate   numeric(18,2),
+    ActualProfitAmt numeric(18,2),
+    Org_Code        int
+)
+GO
+
+-- Quotations: to a party (Vc_PartyCode) or to a name typed in (PartyName ... GSTN).
+CREATE TABLE Quotation (
+    Quotation_Id   int IDENTITY(1,1) PRIMARY KEY,
+    Quotation_No   varchar(50),
+    Quotation_Date datetime,
+    Vc_PartyCode   varchar(20),
+    PartyName      varchar(100),
+    Address        varchar(250),
+    Ph_No          varchar(50),
+    Email          varchar(100),
+    GSTN           varchar(20),
+    Bill_Type      varchar(10),
+    Total_Qty      numeric(18,2),
+    Total_Amt      numeric(18,2),
+    Tot_Dis_Amt    numeric(18,2),
+    Tot_GST        numeric(18,2),
+    IGST_Per       numeric(18,2),
+    IGST_Amount    numeric(18,2),
+    Other_Charges  numeric(18,2),
+    Round_Off      numeric(18,2),
+    Grand_Total    numeric(18,2),
+    Narration      varchar(500),
+    Org_Code       int
+)
+GO
+
+CREATE TABLE QuotationDtls (
+    Quotation_No  varchar(50),
+    Item_Code     int,
+    Item_Model_No varchar(100),
+    Hsn_Code      varchar(20),
+    Qty           numeric(18,2),
+    Pur_Price     numeric(18,2),
+    Sale_Price    numeric(18,2),
+    DisPer        numeric(18,2),
+    DisAmt        numeric(18,2),
+    Pur_Tax_Per   numeric(18,2),
+    Total         numeric(18,2),
+    Org_Code      int
+)
+GO
+
+-- Service jobs (Frm_Service_Entry). Int_U_Id the user who booked the job.
+CREATE TABLE Hd_Service (
+    Service_Id     int IDENTITY(1,1) PRIMARY KEY,
+    Service_Job_No varchar(50),
+    Service_Date   datetime,
+    Delivery_Date  datetime,
+    Vc_PartyCode   varchar(20),
+    Bill_Type      varchar(10),
+    Brand_Name     varchar(100),
+    Model          varchar(100),
+    Sirial_no      varchar(100),
+    Problem_Report varchar(500),
+    Engineer_Name  varchar(100),
+    EngPhone       varchar(50),
+    Estimate_Amt   numeric(18,2),
+    Advance_Amt    numeric(18,2),
+    Total_Qty      numeric(18,2),
+    Total_Amt      numeric(18,2),
+    Dis_Per        numeric(18,2),
+    Tot_Dis_Amt    numeric(18,2),
+    Tot_GST        numeric(18,2),
+    IGST_Amount    numeric(18,2),
+    Other_Amount   numeric(18,2),
+    Round_Off      numeric(18,2),
+    Grand_Total    numeric(18,2),
+    Due_Amount     numeric(18,2),
+    By_Cash        numeric(18,2),
+    By_Online      numeric(18,2),
+    Total_Cash     numeric(18,2),
+    Narration      varchar(500),
+    Int_U_Id       int,
+    Org_Code       int,
+    Dflag          int DEFAULT 0
+)
+GO
+
+-- Service_Id is the line's own key: lines are read back in entry order (ORDER BY Service_Id).
+CREATE TABLE Dt_Service (
+    Service_Id     int IDENTITY(1,1) PRIMARY KEY,
+    Service_Job_No varchar(50),
+    Item_Code      int,
+    Item_Model_No  varchar(100),
+    Hsn_Code       varchar(20),
+    Qty            numeric(18,2),
+    Pur_Price      numeric(18,2),
+    Sale_Price     numeric(18,2),
+    DisPer         numeric(18,2),
+    DisAmt         numeric(18,2),
+    Pur_Tax_Per    numeric(18,2),
+    Total          numeric(18,2),
+    Org_Code       int
+)
+GO
+
+-- B2C collections (receipts against estimates).
+CREATE TABLE C_HD_Collection (
+    Mr_No            varchar(50),
+    dtColl_Date      datetime,
+    Cust_Code        varchar(20),
+    Total_Amount     numeric(18,2),
+    By_Cash          numeric(18,2),
+    By_Card          numeric(18,2),
+    By_Cheqe         numeric(18,2),
+    Tot_cash_receive numeric(18,2),
+    Cheque_No        varchar(50),
+    Bank_Name        varchar(100),
+    Narration        varchar(500),
+    Org_Code         int,
+    Dflag            int DEFAULT 0
+)
+GO
+
+CREATE TABLE C_DT_Collection (
+    Mr_No      varchar(50),
+    Est_No     varchar(50),
+    Adjust_Amt numeric(18,2)
+)
+GO
+
+------------------------------------------------------------------------------------------
+-- Purchases
+------------------------------------------------------------------------------------------
+
+-- Purchase bills: Purbill_No the supplier's bill number, Pur_Date its date, ReceiveDate
+-- the day the goods came in (the purchase register runs on it).
+CREATE TABLE Purchase (
+    Pur_Id          int IDENTITY(1,1) PRIMARY KEY,
+    Purbill_No      varchar(50),
+    Pur_Date        datetime,
+    ReceiveDate     datetime,
+    Vc_PartyCode    varchar(20),
+    Bill_Type       varchar(10),
+    Bill_Mode       varchar(20),
+    Challan_No      varchar(50),
+    Total_Qty       numeric(18,2),
+    Total_Amt       numeric(18,2),
+    Tot_Dis_Amt     numeric(18,2),
+    Tot_GST         numeric(18,2),
+    IGST_Per        numeric(18,2),
+    IGST_Amount     numeric(18,2),
+    Other_Deduction numeric(18,2),
+    Freight_Charge  numeric(18,2),
+    Freight_HSNCode varchar(20),
+    Freight_GST     numeric(18,2),
+    Packing_Charge  numeric(18,2),
+    Packing_GST     numeric(18,2),
+    Trade_Dis       numeric(18,2),
+    Trade_DisAmt    numeric(18,2),
+    Round_Off       numeric(18,2),
+    Grand_Total     numeric(18,2),
+    Due_Amount      numeric(18,2),
+    Narration       varchar(500),
+    Org_Code        int
+)
+GO
+
+-- Item_Sub_Model holds the HSN code.
+CREATE TABLE PurchaseDtls (
+    Purbill_No     varchar(50),
+    Vc_PartyCode   varchar(20),
+    Item_Code      int,
+    Item_Sub_Model varchar(100),
+    Qty            numeric(18,2),
+    Pur_Price      numeric(18,2),
+    Sale_Price     numeric(18,2),
+    DisPer         numeric(18,2),
+    DisAmt         numeric(18,2),
+    Pur_Tax_Per    numeric(18,2),
+    Total          numeric(18,2),
+    Org_Code       int
+)
+GO
+
+CREATE TABLE PurchaseChallan (
+    Ch_Id        int IDENTITY(1,1) PRIMARY KEY,
+    Challan_No   varchar(50),
+    Ch_Date      datetime,
+    Vc_PartyCode varchar(20),
+    Total_Qty    numeric(18,2),
+    Total_Amt    numeric(18,2),
+    Other_Charge numeric(18,2),
+    Round_Off    numeric(18,2),
+    Grand_Total  numeric(18,2),
+    Narration    varchar(500),
+    Org_Code     int
+)
+GO
+
+CREATE TABLE PurchaseChallanDtls (
+    Challan_No   varchar(50),
+    Vc_PartyCode varchar(20),
+    Item_Code    int,
+    Qty          numeric(18,2),
+    Pur_Price    numeric(18,2),
+    Sale_Price   numeric(18,2),
+    DisPer       numeric(18,2),
+    DisAmt       numeric(18,2),
+    Pur_Tax_Per  numeric(18,2),
+    Total        numeric(18,2),
+    Org_Code     int
+)
+GO
+
+-- Purchase returns (Frm_purchase_Return). Pur_Id is @Pbi. Written by USP_PurchaseReturn.
+CREATE TABLE PurchaseReturn (
+    Pur_Id          int IDENTITY(1,1) PRIMARY KEY,
+    Purbill_No      varchar(50),
+    Pur_Date        datetime,
+    ReceiveDate     datetime,
+    Vc_PartyCode    varchar(20),
+    Bill_Type       varchar(10),
+    Total_Qty       numeric(18,2),
+    Total_Amt       numeric(18,2),
+    Tot_Dis_Amt     numeric(18,2),
+    Tot_GST         numeric(18,2),
+    IGST_Per        numeric(18,2),
+    IGST_Amount     numeric(18,2),
+    Other_Deduction numeric(18,2),
+    Freight_Charge  numeric(18,2),
+    Freight_HSNCode varchar(20),
+    Freight_GST     numeric(18,2),
+    Packing_Charge  numeric(18,2),
+    Packing_GST     numeric(18,2),
+    Trade_Dis       numeric(18,2),
+    Trade_DisAmt    numeric(18,2),
+    Round_Off       numeric(18,2),
+    Grand_Total     numeric(18,2),
+    Due_Amount      numeric(18,2),
+    Narration       varchar(500),
+    Org_Code        int
+)
+GO
+
+-- Item_Sub_Model holds the HSN code.
+CREATE TABLE PurchaseReturnDtls (
+    Purbill_No     varchar(50),
+    Item_Code      int,
+    Item_Model_No  varchar(100),
+    Item_Sub_Model varchar(100),
+    Qty            numeric(18,2),
+    Pur_Price      numeric(18,2),
+    Sale_Price     numeric(18,2),
+    DisPer         numeric(18,2),
+    DisAmt         numeric(18,2),
+    Pur_Tax_Per    numeric(18,2),
+    Total          numeric(18,2),
+    Org_Code       int
+)
+GO
+
+CREATE TABLE PurchaseOrder (
+    PR_Id        int IDENTITY(1,1) PRIMARY KEY,
+    PR_No        varchar(50),
+    PR_Date      datetime,
+    Vc_PartyCode varchar(20),
+    Total_Qty    numeric(18,2),
+    Org_Code     int
+)
+GO
+
+CREATE TABLE PurchaseOrderDtls (
+    PR_No     varchar(50),
+    Item_Code int,
+    HSN_Code  varchar(20),
+    Qty       numeric(18,2),
+    Org_Code  int
+)
+GO
+
+------------------------------------------------------------------------------------------
+-- Despatch (lorry receipts)
+------------------------------------------------------------------------------------------
+
+-- Despatch entries (Frm_DespatchEntry). Own_Id the vehicle owner (Mst_Vowner), VO_Ledger_Id
+-- the owner's ledger code, Broker_Id the broker (MST_BROKER), Payment_Voucher_No the advance
+-- voucher (HD_PAYMENT_VOUCHER.Mr_No). Written by USP_DESPATCH; Dflag 0 live.
+CREATE TABLE HD_DESPATCH (
+    D_Id               int IDENTITY(1,1) PRIMARY KEY,
+    D_No               varchar(50),
+    D_Date             datetime,
+    Cons_No            varchar(50),
+    V_Challan_No       varchar(50),
+    Origin             varchar(100),
+    OR_Address         varchar(250),
+    OR_Contact_Name    varchar(100),
+    OR_Contact_No      varchar(50),
+    Destination        varchar(100),
+    DE_Address         varchar(250),
+    DE_Contact_Name    varchar(100),
+    DE_Contact_No      varchar(50),
+    Truck_No           varchar(20),
+    Own_Id             int,
+    Driver             varchar(100),
+    Dl_No              varchar(50),
+    ExparyDate         datetime,
+    Rate_Per_Ton       numeric(18,2),
+    Exp_Delivery_Date  datetime,
+    Total_Quantity     numeric(18,2),
+    Gross_Weight       numeric(18,2),
+    Net_Weight         numeric(18,2),
+    DeclareWt          numeric(18,2),
+    PassingWt          numeric(18,2),
+    VO_Ledger_Id       varchar(20),
+    Total_Fare         numeric(18,2),
+    Advance            numeric(18,2),
+    Due                numeric(18,2),
+    Narration          varchar(500),
+    Payment_Voucher_No varchar(50),
+    LR_NO              varchar(50),
+    LR_DATE            datetime,
+    Broker_Id          int,
+    Broker_CRs         numeric(18,2),
+    Broker_Pton        numeric(18,2),
+    PartyName          varchar(100),
+    PartyAdd           varchar(250),
+    PartyConNo         varchar(50),
+    Org_Code           int,
+    Dflag              int DEFAULT 0
+)
+GO
+
+CREATE TABLE DT_DESPATCH (
+    D_NO       varchar(50),
+    D_ITEMCODE int,
+    INV_NO     varchar(50),
+    INV_DATE   datetime,
+    D_QTY      numeric(18,2),
+    D_GROSS    numeric(18,2),
+    D_NETWT    numeric(18,2)
+)
+GO
+
+-- The advance payment voucher of a despatch; only its number is named by the code (the
+-- Crystal report RPT_ADVANCE_PAYMENT selects on it).
+CREATE TABLE HD_PAYMENT_VOUCHER (
+    Mr_No varchar(50)
+)
+GO
+
+------------------------------------------------------------------------------------------
+-- Receipt vouchers
+------------------------------------------------------------------------------------------
+
+-- Receipt vouchers (frm_ReceiptVoucher). Pay_Mode CASH, CHEQUE/DD, RTGS/NEFT, TRANSFER;
+-- Bill_Show Yes/No; Cheque_Status P pending, C passed, B bounced; Pass_Date the day the
+-- cheque passed or bounced. Written by USP_RECEIPT_VOUCHER; Dflag 0 live, 1 inactive.
+CREATE TABLE HD_RECEIPT_VOUCHER (
+    R_id          int IDENTITY(1,1) PRIMARY KEY,
+    Mr_No         varchar(50),
+    MR_Date       datetime,
+    Voucher_Date  datetime,
+    Party_Code    varchar(20),
+    Ledger_Code   varchar(20),
+    Pay_Mode      varchar(20),
+    Amount        numeric(18,2),
+    Narration     varchar(500),
+    Cheque_No     varchar(50),
+    Cheque_Date   datetime,
+    Bank_Name     varchar(100),
+    Bill_Show     varchar(10),
+    Money_Receipt varchar(50),
+    Cheque_Status varchar(1),
+    Pass_Date     datetime,
+    Org_Code      int,
+    Dflag         int DEFAULT 0
+)
+GO
+
+-- The bills a receipt settles (Invoice_No 'OB' for the opening balance).
+CREATE TABLE DT_RECEIPT_VOUCHER (
+    Mr_No              varchar(50),
+    Invoice_No         varchar(50),
+    Invoice_Date       datetime,
+    Bill_Amount        numeric(18,2),
+    Outstanding_Amount numeric(18,2),
+    Adjust_Amount      numeric(18,2),
+    Balance_Amt        numeric(18,2),
+    Org_Code           int,
+    Dflag              int DEFAULT 0
+)
+GO
+
+------------------------------------------------------------------------------------------
+-- Parlour billing
+------------------------------------------------------------------------------------------
+
+CREATE TABLE Palor_Member_Master (
+    Meb_Id       int IDENTITY(1,1) PRIMARY KEY,
+    Meb_Code     varchar(20),
+    Meb_Name     varchar(100),
+    Meb_Mob_no   varchar(50),
+    Meb_Address  varchar(250),
+    Meb_Email    varchar(100),
+    Gender       varchar(10),
+    DOB          datetime,
+    Mem_Status   varchar(20),
+    Card_No      varchar(50),
+    Renewal_Date datetime,
+    Mem_Fees     numeric(18,2),
+    Due          numeric(18,2),
+    Org_Code     int,
+    Dflag        int DEFAULT 0
+)
+GO
+
+CREATE TABLE Palor_Service_Master (
+    Service_Id int IDENTITY(1,1) PRIMARY KEY,
+    Org_Code   int
+)
+GO
+
+CREATE TABLE Palor_Employee_Master (
+    Emp_Code varchar(20),
+    Emp_Name varchar(100)
+)
+GO
+
+CREATE TABLE HD_Palor_Billing (
+    Bill_Id       int IDENTITY(1,1) PRIMARY KEY,
+    Bill_Bill_No  varchar(50),
+    Bill_Date     datetime,
+    Meb_Code      varchar(20),
+    Total_Qty     numeric(18,2),
+    Total_Amt     numeric(18,2),
+    Tot_Dis_Amt   numeric(18,2),
+    Other_Charges numeric(18,2),
+    Round_Off     numeric(18,2),
+    Grand_Total   numeric(18,2),
+    Due_Amount    numeric(18,2),
+    Org_Code      int
+)
+GO
+
+CREATE TABLE DT_Palor_Billing (
+    Bill_Bill_No varchar(50),
+    Service_Id   int,
+    Service_Name varchar(100),
+    Emp_Code     varchar(20),
+    Qty          numeric(18,2),
+    Price        numeric(18,2),
+    Total        numeric(18,2),
+    Org_Code     int
+)
+GO
+
+------------------------------------------------------------------------------------------
+-- GST registers (views)
+------------------------------------------------------------------------------------------
+
+-- Report_Sale_Gst_Tax: the sale GST register, one row per live B2B sale bill (Sale,
+-- Dflag 0) with its lines (SaleDtls, same bill number and organisation).
+--   TaxableGST_n_Per  taxable value (line Total) of the bill's lines at n% GST (5/12/18/28),
+--                     whether the bill is GST or IGST (the register splits slabs by type);
+--   TaxGST_n          the tax at n% on those lines;
+--   TaxFree           taxable value of the lines at 0%;
+--   Tot_CGST, Tot_SGST  the two halves of the bill's tax when the bill is not IGST, else 0;
+--   TaxableIGST_Per   the bill's taxable value when it is IGST (inter-state), else 0;
+--   TaxTGST           the bill's IGST tax when it is IGST, else 0;
+-- the rest are the bill's own columns.
+CREATE VIEW Report_Sale_Gst_Tax AS
+SELECT h.Sale_Bill_No, h.Sale_Date, h.Vc_PartyCode, h.Org_Code,
+       CAST(SUM(CASE WHEN d.Pur_Tax_Per = 5 THEN d.Total ELSE 0 END) AS numeric(18,2)) AS TaxableGST_5_Per,
+       CAST(SUM(CASE WHEN d.Pur_Tax_Per = 5 THEN d.Total * 5 / 100 ELSE 0 END) AS numeric(18,2)) AS TaxGST_5,
+       CAST(SUM(CASE WHEN d.Pur_Tax_Per = 12 THEN d.Total ELSE 0 END) AS numeric(18,2)) AS TaxableGST_12_Per,
+       CAST(SUM(CASE WHEN d.Pur_Tax_Per = 12 THEN d.Total * 12 / 100 ELSE 0 END) AS numeric(18,2)) AS TaxGST_12,
+       CAST(SUM(CASE WHEN d.Pur_Tax_Per = 18 THEN d.Total ELSE 0 END) AS numeric(18,2)) AS TaxableGST_18_Per,
+       CAST(SUM(CASE WHEN d.Pur_Tax_Per = 18 THEN d.Total * 18 / 100 ELSE 0 END) AS numeric(18,2)) AS TaxGST_18,
+       CAST(SUM(CASE WHEN d.Pur_Tax_Per = 28 THEN d.Total ELSE 0 END) AS numeric(18,2)) AS TaxableGST_28_Per,
+       CAST(SUM(CASE WHEN d.Pur_Tax_Per = 28 THEN d.Total * 28 / 100 ELSE 0 END) AS numeric(18,2)) AS TaxGST_28,
+       CAST(SUM(CASE WHEN d.Pur_Tax_Per = 0 THEN d.Total ELSE 0 END) AS numeric(18,2)) AS TaxFree,
+       CAST(ISNULL(SUM(CASE WHEN h.Bill_Type = 'IGST' THEN 0 ELSE d.Total * d.Pur_Tax_Per / 100 END), 0) / 2 AS numeric(18,2)) AS Tot_CGST,
+       CAST(ISNULL(SUM(CASE WHEN h.Bill_Type = 'IGST' THEN 0 ELSE d.Total * d.Pur_Tax_Per / 100 END), 0) / 2 AS numeric(18,2)) AS Tot_SGST,
+       CAST(ISNULL(SUM(CASE WHEN h.Bill_Type = 'IGST' THEN d.Total ELSE 0 END), 0) AS numeric(18,2)) AS TaxableIGST_Per,
+       CAST(ISNULL(SUM(CASE WHEN h.Bill_Type = 'IGST' THEN d.Total * d.Pur_Tax_Per / 100 ELSE 0 END), 0) AS numeric(18,2)) AS TaxTGST,
+       h.TCS_PER, h.TCS_AMT, h.Packing_GST, h.Packing_Charge, h.Other_Charges, h.Grand_Total
+FROM Sale h
+LEFT JOIN SaleDtls d ON d.Sale_Bill_No = h.Sale_Bill_No AND d.Org_Code = h.Org_Code
+WHERE h.Dflag = 0
+GROUP BY h.Sale_Bill_No, h.Sale_Date, h.Vc_PartyCode, h.Org_Code,
+         h.TCS_PER, h.TCS_AMT, h.Packing_GST, h.Packing_Charge, h.Other_Charges, h.Grand_Total
+GO
+
+-- Report_PurchaseGST_Tax: the purchase GST register, one row per purchase bill (Purchase)
+-- with its lines (PurchaseDtls, same bill number, supplier and organisation). The tax
+-- columns hold what they hold in Report_Sale_Gst_Tax. PurBill_No, Party_Code (the supplier),
+-- Freight_Ch and Other_Discount are the bill's Purbill_No, Vc_PartyCode, Freight_Charge and
+-- Other_Deduction; the rest are the bill's own columns.
+CREATE VIEW Report_PurchaseGST_Tax AS
+SELECT h.Purbill_No AS PurBill_No, h.Pur_Date, h.Vc_PartyCode AS Party_Code, h.Org_Code,
+       CAST(SUM(CASE WHEN d.Pur_Tax_Per = 5 THEN d.Total ELSE 0 END) AS numeric(18,2)) AS TaxableGST_5_Per,
+       CAST(SUM(CASE WHEN d.Pur_Tax_Per = 5 THEN d.Total * 5 / 100 ELSE 0 END) AS numeric(18,2)) AS TaxGST_5,
+       CAST(SUM(CASE WHEN d.Pur_Tax_Per = 12 THEN d.Total ELSE 0 END) AS numeric(18,2)) AS TaxableGST_12_Per,
+       CAST(SUM(CASE WHEN d.Pur_Tax_Per = 12 THEN d.Total * 12 / 100 ELSE 0 END) AS numeric(18,2)) AS TaxGST_12,
+       CAST(SUM(CASE WHEN d.Pur_Tax_Per = 18 THEN d.Total ELSE 0 END) AS numeric(18,2)) AS TaxableGST_18_Per,
+       CAST(SUM(CASE WHEN d.Pur_Tax_Per = 18 THEN d.Total * 18 / 100 ELSE 0 END) AS numeric(18,2)) AS TaxGST_18,
+       CAST(SUM(CASE WHEN d.Pur_Tax_Per = 28 THEN d.Total ELSE 0 END) AS numeric(18,2)) AS TaxableGST_28_Per,
+       CAST(SUM(CASE WHEN d.Pur_Tax_Per = 28 THEN d.Total * 28 / 100 ELSE 0 END) AS numeric(18,2)) AS TaxGST_28,
+       CAST(SUM(CASE WHEN d.Pur_Tax_Per = 0 THEN d.Total ELSE 0 END) AS numeric(18,2)) AS TaxFree,
+       CAST(ISNULL(SUM(CASE WHEN h.Bill_Type = 'IGST' THEN 0 ELSE d.Total * d.Pur_Tax_Per / 100 END), 0) / 2 AS numeric(18,2)) AS Tot_CGST,
+       CAST(ISNULL(SUM(CASE WHEN h.Bill_Type = 'IGST' THEN 0 ELSE d.Total * d.Pur_Tax_Per / 100 END), 0) / 2 AS numeric(18,2)) AS Tot_SGST,
+       CAST(ISNULL(SUM(CASE WHEN h.Bill_Type = 'IGST' THEN d.Total ELSE 0 END), 0) AS numeric(18,2)) AS TaxableIGST_Per,
+       CAST(ISNULL(SUM(CASE WHEN h.Bill_Type = 'IGST' THEN d.Total * d.Pur_Tax_Per / 100 ELSE 0 END), 0) AS numeric(18,2)) AS TaxTGST,
+       h.Freight_GST, h.Freight_Charge AS Freight_Ch, h.Packing_Charge, h.Packing_GST,
+       h.Other_Deduction AS Other_Discount, h.Grand_Total
+FROM Purchase h
+LEFT JOIN PurchaseDtls d ON d.Purbill_No = h.Purbill_No AND d.Vc_PartyCode = h.Vc_PartyCode AND d.Org_Code = h.Org_Code
+GROUP BY h.Purbill_No, h.Pur_Date, h.Vc_PartyCode, h.Org_Code,
+         h.Freight_GST, h.Freight_Charge, h.Packing_Charge, h.Packing_GST, h.Other_Deduction, h.Grand_Total
+GO
+
+------------------------------------------------------------------------------------------
+-- Rights
+------------------------------------------------------------------------------------------
+
+-- A user's rights on a screen of a module: 'R' read, 'RW' read/write, 'RWU' read/write/
+-- update, anything else full. TorleLix.DAL.clsConnection.Permitted runs
+-- select Rights from USER_RIGHTS where User_Id=@User and Org_Code=@Org and Module_Name=@Module and Form_Name=@Form
+CREATE TABLE USER_RIGHTS (
+    User_Id     varchar(20),
+    Org_Code    int,
+    Module_Name varchar(50),
+    Form_Name   varchar(100),
+    Rights      varchar(10)
+)
+GO
+
+------------------------------------------------------------------------------------------
+-- Stored procedures
+------------------------------------------------------------------------------------------

@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+
+namespace TorleLix.ACCOUNTS
+{
+    public partial class frm_ReceiptVoucher : Form
+    {
+        /// <summary>
+        /// Shows the cheque pass/bounce caption and its date, which RefreshAll and
+        /// txtRId_TextChanged hide; the caller then sets "Pass On" or "Bounce On" and the date.
+        /// </summary>
+        private void Visible1()
+        {
+            LblChequePass.Visible = true;
+            Dtchequepass.Visible = true;
+        }
+    }
+}

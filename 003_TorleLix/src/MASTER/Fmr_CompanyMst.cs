@@ -1,0 +1,12 @@
+// Fmr_CompanyMst: this screen is not in the first commit. The class holds only what other code
+// uses of it: isOpened, which the main window reads and sets around opening it
+// (clsConnection.CompMst).
+using System.Windows.Forms;
+
+namespace TorleLix.MASTER
+{
+    public partial class Fmr_CompanyMst : Form
+    {
+        public bool isOpened = false;
+    }
+}

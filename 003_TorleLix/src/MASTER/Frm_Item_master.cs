@@ -1,0 +1,12 @@
+// Frm_Item_master: this screen is not in the first commit. The class holds only what other code
+// uses of it: isOpened, which the main window reads and sets around opening it
+// (clsConnection.IMst).
+using System.Windows.Forms;
+
+namespace TorleLix.MASTER
+{
+    public partial class Frm_Item_master : Form
+    {
+        public bool isOpened = false;
+    }
+}

@@ -1,0 +1,11 @@
+// Frm_User_Rights: this screen is not in the first commit. The class holds only what other code
+// uses of it: isOpened, which the main window reads and sets around opening it (clsConnection.UR).
+using System.Windows.Forms;
+
+namespace TorleLix.MASTER
+{
+    public partial class Frm_User_Rights : Form
+    {
+        public bool isOpened = false;
+    }
+}

@@ -1,0 +1,11 @@
+// Frm_VehicleType: this screen is not in the first commit. The class holds only what other code
+// uses of it: isOpened, which the main window reads and sets around opening it (clsConnection.VT).
+using System.Windows.Forms;
+
+namespace TorleLix.MASTER
+{
+    public partial class Frm_VehicleType : Form
+    {
+        public bool isOpened = false;
+    }
+}

@@ -1,0 +1,17 @@
+// Frm_PurchaseChallanRegister: this screen is not in the first commit. The class holds only what
+// other code uses of it through clsConnection.purchallanreg, plus the isOpened flag every screen
+// has. The code never writes the class name; this one is chosen.
+using System.Windows.Forms;
+
+namespace TorleLix.REGISTER
+{
+    public partial class Frm_PurchaseChallanRegister : Form
+    {
+        public bool isOpened = false;
+
+        public Button btnView = new Button();
+        public TextBox txtSupplierCode = new TextBox();
+        public TextBox txtSupplierId = new TextBox();
+        public TextBox txtSupplierName = new TextBox();
+    }
+}

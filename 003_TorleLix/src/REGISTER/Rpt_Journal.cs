@@ -1,0 +1,12 @@
+// Rpt_Journal: this screen is not in the first commit. The class holds only what other code uses
+// of it: isOpened, which the main window reads and sets around opening it
+// (clsConnection.rptJournal).
+using System.Windows.Forms;
+
+namespace TorleLix.REGISTER
+{
+    public partial class Rpt_Journal : Form
+    {
+        public bool isOpened = false;
+    }
+}

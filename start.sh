@@ -1,0 +1,21 @@
+#!/usr/bin/env bash
+# Starts the program: the SQL Server stand-in on this machine with a new database made from
+# 003_TorleLix/db/schema.sql, then the program under Mono (under xvfb-run when there is no display).
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build -c Release stubs/SqlServer -v q -nologo
+dotnet build 003_TorleLix -v q -nologo
+mkdir -p sqlserver-data
+dotnet stubs/SqlServer/bin/Release/net10.0/SqlServer.dll --data sqlserver-data --db TorleLix --fresh 003_TorleLix/db/schema.sql > sqlserver-data/server.log 2>&1 &
+server=$!
+trap 'kill $server 2>/dev/null' EXIT
+until grep -q '^ready' sqlserver-data/server.log; do
+  kill -0 $server 2>/dev/null || { cat sqlserver-data/server.log; exit 1; }
+  sleep 0.2
+done
+export MONO_IOMAP=all
+if [ -n "${DISPLAY:-}" ]; then
+  mono 003_TorleLix/bin/Debug/net48/TorleLix.exe
+else
+  xvfb-run -a -s "-screen 0 1600x900x24" mono 003_TorleLix/bin/Debug/net48/TorleLix.exe
+fi
