@@ -931,3 +931,39 @@ GO
 ------------------------------------------------------------------------------------------
 -- Stored procedures
 ------------------------------------------------------------------------------------------
+
+-- A customer typed on a sale screen with no code yet (Sale Invoice, Sale Challan, Retail):
+-- INS adds the party and answers 'message:<new party code>'.
+CREATE PROCEDURE USP_PARTY_MASTER
+    @action varchar(10),
+    @Int_PartyId int = 0,
+    @Vc_PartyCode varchar(20) = '',
+    @Vc_Partyshort varchar(50) = '',
+    @Vc_PartyName varchar(100),
+    @Vc_Address varchar(250) = '',
+    @Vc_PhoneOff varchar(50) = '',
+    @Vc_PhoneRes varchar(50) = '',
+    @Vc_ContactPerson varchar(100) = '',
+    @Vc_FaxNo varchar(50) = '',
+    @Vc_MobNo varchar(50) = '',
+    @Vc_Email varchar(100) = '',
+    @Vc_PanNo varchar(20) = '',
+    @Int_CreatedBy int = 0,
+    @Int_OrgId int,
+    @LedgCode varchar(20) = '',
+    @Party_Type varchar(30) = '',
+    @message varchar(500) OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF @action = 'INS'
+    BEGIN
+        INSERT INTO Mst_Party (Vc_Partyshort, Vc_PartyName, Vc_Address, Vc_PhoneOff, Vc_PhoneRes, Vc_ContactPerson, Vc_FaxNo, Vc_MobNo, Vc_Email, Vc_PanNo, Party_Type, Int_CreatedBy, Int_OrgId, Int_Dflag)
+        VALUES (@Vc_Partyshort, @Vc_PartyName, @Vc_Address, @Vc_PhoneOff, @Vc_PhoneRes, @Vc_ContactPerson, @Vc_FaxNo, @Vc_MobNo, @Vc_Email, @Vc_PanNo, @Party_Type, @Int_CreatedBy, @Int_OrgId, 0)
+        SET @Int_PartyId = SCOPE_IDENTITY()
+        SET @LedgCode = 'P-' + RIGHT('0000' + CAST(@Int_PartyId AS varchar(10)), 4)
+        UPDATE Mst_Party SET LedgCode = @LedgCode, Vc_PartyCode = @LedgCode WHERE Int_PartyId = @Int_PartyId
+        SET @message = 'Party Saved Successfully:' + @LedgCode
+    END
+END
+GO
