@@ -17,5 +17,5 @@ export MONO_IOMAP=all
 if [ -n "${DISPLAY:-}" ]; then
   mono 003_TorleLix/bin/Debug/net48/TorleLix.exe
 else
-  xvfb-run -a -s "-screen 0 1600x900x24" mono 003_TorleLix/bin/Debug/net48/TorleLix.exe
+  xvfb-run -a -s "-screen 0 1600x900x24" sh -c 'openbox >/dev/null 2>&1 & mono 003_TorleLix/bin/Debug/net48/TorleLix.exe'
 fi
