@@ -967,3 +967,101 @@ BEGIN
     END
 END
 GO
+
+-- Sale returns (Sale Return screen). INS numbers the return MAX+1 per organisation and, when
+-- the customer has no code yet (@Cust_Code '0'), adds the name typed as a new customer first;
+-- UP rewrites return @Sale_Id. Both write the lines anew from the comma lists (the n-th value
+-- of each list is the n-th line) and answer 'message:<bill no>'.
+CREATE PROCEDURE USP_HD_SALE_RETURN
+    @action varchar(10),
+    @Cust_Code varchar(20) = '0',
+    @custname varchar(100) = '',
+    @address varchar(250) = '',
+    @mobno varchar(50) = '',
+    @email varchar(100) = '',
+    @GSTN varchar(20) = '',
+    @Sale_Bill_No varchar(50) = '0',
+    @Sale_Date datetime,
+    @Bill_Type varchar(10),
+    @Total_Qty numeric(18,2),
+    @Total_Amt numeric(18,2),
+    @Tot_Dis_Amt numeric(18,2),
+    @Tot_GST numeric(18,2),
+    @IGST_Per numeric(18,2),
+    @IGST_Amount numeric(18,2),
+    @Grand_Total numeric(18,2),
+    @Narration varchar(500),
+    @Other_Charges numeric(18,2),
+    @Org_Code int,
+    @Round_Off numeric(18,2),
+    @Due_Amount numeric(18,2),
+    @Challan_No varchar(50),
+    @Bill_Mode varchar(20),
+    @Challan_Date datetime,
+    @PO_No varchar(50),
+    @PO_Date datetime,
+    @ConsinerName varchar(100),
+    @ConsinerAddress varchar(250),
+    @ConsinerPhone varchar(50),
+    @TradeDisPer numeric(18,2),
+    @TradeDisAmt numeric(18,2),
+    @TCS_PER numeric(18,2),
+    @TCS_AMT numeric(18,2),
+    @Sale_Id int = 0,
+    @Item_Code varchar(max),
+    @Item_Model_No varchar(max),
+    @Hsn_Code varchar(max),
+    @Qty varchar(max),
+    @Pur_Price varchar(max),
+    @Sale_Price varchar(max),
+    @DisPer varchar(max),
+    @DisAmt varchar(max),
+    @Pur_Tax_Per varchar(max),
+    @Total varchar(max),
+    @message varchar(500) OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF @action = 'INS'
+    BEGIN
+        IF @Cust_Code = '0' OR @Cust_Code = ''
+        BEGIN
+            EXEC USP_PARTY_MASTER @action = 'INS', @Vc_PartyName = @custname, @Vc_Address = @address, @Vc_MobNo = @mobno,
+                @Vc_Email = @email, @Vc_PanNo = @GSTN, @Int_OrgId = @Org_Code, @Party_Type = 'Customer', @message = @message OUTPUT
+            SET @Cust_Code = SUBSTRING(@message, CHARINDEX(':', @message) + 1, 20)
+        END
+        SELECT @Sale_Bill_No = CAST(ISNULL(MAX(CAST(Sale_Bill_No AS int)), 0) + 1 AS varchar(50)) FROM SaleReturn WHERE Org_Code = @Org_Code
+        INSERT INTO SaleReturn (Sale_Bill_No, Sale_Date, Cust_Code, Bill_Type, Bill_Mode, Challan_No, ChallnDate, PoNo, PoDate, Total_Qty, Total_Amt, Tot_Dis_Amt, Tot_GST, IGST_Per, IGST_Amount, Other_Charges, TradeDisPer, TradeDisAmt, TCS_PER, TCS_AMT, Round_Off, Grand_Total, Due_Amount, Narration, ConsinerName, ConsinerAddress, ConsinerPhone, Org_Code)
+        VALUES (@Sale_Bill_No, @Sale_Date, @Cust_Code, @Bill_Type, @Bill_Mode, @Challan_No, @Challan_Date, @PO_No, @PO_Date, @Total_Qty, @Total_Amt, @Tot_Dis_Amt, @Tot_GST, @IGST_Per, @IGST_Amount, @Other_Charges, @TradeDisPer, @TradeDisAmt, @TCS_PER, @TCS_AMT, @Round_Off, @Grand_Total, @Due_Amount, @Narration, @ConsinerName, @ConsinerAddress, @ConsinerPhone, @Org_Code)
+        SET @message = 'Sale Return Saved Successfully. Bill No:' + @Sale_Bill_No
+    END
+    ELSE IF @action = 'UP'
+    BEGIN
+        UPDATE SaleReturn SET Sale_Date = @Sale_Date, Cust_Code = @Cust_Code, Bill_Type = @Bill_Type, Bill_Mode = @Bill_Mode, Challan_No = @Challan_No, ChallnDate = @Challan_Date,
+            PoNo = @PO_No, PoDate = @PO_Date, Total_Qty = @Total_Qty, Total_Amt = @Total_Amt, Tot_Dis_Amt = @Tot_Dis_Amt, Tot_GST = @Tot_GST, IGST_Per = @IGST_Per,
+            IGST_Amount = @IGST_Amount, Other_Charges = @Other_Charges, TradeDisPer = @TradeDisPer, TradeDisAmt = @TradeDisAmt, TCS_PER = @TCS_PER, TCS_AMT = @TCS_AMT,
+            Round_Off = @Round_Off, Grand_Total = @Grand_Total, Due_Amount = @Due_Amount, Narration = @Narration, ConsinerName = @ConsinerName,
+            ConsinerAddress = @ConsinerAddress, ConsinerPhone = @ConsinerPhone
+        WHERE Sale_Id = @Sale_Id AND Org_Code = @Org_Code
+        DELETE FROM SaleDtlsReturn WHERE Sale_Bill_No = @Sale_Bill_No AND Org_Code = @Org_Code
+        SET @message = 'Sale Return Updated Successfully. Bill No:' + @Sale_Bill_No
+    END
+    ELSE
+        RETURN
+    SELECT @Item_Code = @Item_Code + ',', @Item_Model_No = @Item_Model_No + ',', @Hsn_Code = @Hsn_Code + ',', @Qty = @Qty + ',', @Pur_Price = @Pur_Price + ',',
+        @Sale_Price = @Sale_Price + ',', @DisPer = @DisPer + ',', @DisAmt = @DisAmt + ',', @Pur_Tax_Per = @Pur_Tax_Per + ',', @Total = @Total + ','
+    WHILE CHARINDEX(',', @Item_Code) > 0
+    BEGIN
+        INSERT INTO SaleDtlsReturn (Sale_Bill_No, Item_Code, Item_Model_No, Hsn_Code, Qty, Pur_Price, Sale_Price, DisPer, DisAmt, Pur_Tax_Per, Total, Org_Code)
+        VALUES (@Sale_Bill_No, SUBSTRING(@Item_Code, 1, CHARINDEX(',', @Item_Code) - 1), SUBSTRING(@Item_Model_No, 1, CHARINDEX(',', @Item_Model_No) - 1),
+            SUBSTRING(@Hsn_Code, 1, CHARINDEX(',', @Hsn_Code) - 1), SUBSTRING(@Qty, 1, CHARINDEX(',', @Qty) - 1), SUBSTRING(@Pur_Price, 1, CHARINDEX(',', @Pur_Price) - 1),
+            SUBSTRING(@Sale_Price, 1, CHARINDEX(',', @Sale_Price) - 1), SUBSTRING(@DisPer, 1, CHARINDEX(',', @DisPer) - 1), SUBSTRING(@DisAmt, 1, CHARINDEX(',', @DisAmt) - 1),
+            SUBSTRING(@Pur_Tax_Per, 1, CHARINDEX(',', @Pur_Tax_Per) - 1), SUBSTRING(@Total, 1, CHARINDEX(',', @Total) - 1), @Org_Code)
+        SELECT @Item_Code = SUBSTRING(@Item_Code, CHARINDEX(',', @Item_Code) + 1, 8000), @Item_Model_No = SUBSTRING(@Item_Model_No, CHARINDEX(',', @Item_Model_No) + 1, 8000),
+            @Hsn_Code = SUBSTRING(@Hsn_Code, CHARINDEX(',', @Hsn_Code) + 1, 8000), @Qty = SUBSTRING(@Qty, CHARINDEX(',', @Qty) + 1, 8000),
+            @Pur_Price = SUBSTRING(@Pur_Price, CHARINDEX(',', @Pur_Price) + 1, 8000), @Sale_Price = SUBSTRING(@Sale_Price, CHARINDEX(',', @Sale_Price) + 1, 8000),
+            @DisPer = SUBSTRING(@DisPer, CHARINDEX(',', @DisPer) + 1, 8000), @DisAmt = SUBSTRING(@DisAmt, CHARINDEX(',', @DisAmt) + 1, 8000),
+            @Pur_Tax_Per = SUBSTRING(@Pur_Tax_Per, CHARINDEX(',', @Pur_Tax_Per) + 1, 8000), @Total = SUBSTRING(@Total, CHARINDEX(',', @Total) + 1, 8000)
+    END
+END
+GO

@@ -119,10 +119,12 @@ namespace TorleLix.DAL
             return _objConnection;
         }
 
-        public DataSet FillDataSet(string query)
+        public DataSet FillDataSet(string query, params SqlParameter[] args)
         {
             DataSet ds = new DataSet();
-            new SqlDataAdapter(query, ConnectionString).Fill(ds);
+            SqlDataAdapter da = new SqlDataAdapter(query, ConnectionString);
+            da.SelectCommand.Parameters.AddRange(args);
+            da.Fill(ds);
             return ds;
         }
 
@@ -192,9 +194,9 @@ namespace TorleLix.DAL
         /// Fills a pick-list: its columns are made anew, a blank first column and one per query
         /// column, so query column k lands in SubItems[k + 1].
         /// </summary>
-        public void RetrieveDataListView(string query, ListView lv, int columns)
+        public void RetrieveDataListView(string query, ListView lv, int columns, params SqlParameter[] args)
         {
-            DataTable dt = FillDataSet(query).Tables[0];
+            DataTable dt = FillDataSet(query, args).Tables[0];
             lv.Clear();
             lv.View = View.Details;
             lv.FullRowSelect = true;

@@ -198,6 +198,7 @@ namespace TorleLix.TRANSACTION
             this.txtSearchEstNo.Name = "txtSearchEstNo";
             this.txtSearchEstNo.Size = new System.Drawing.Size(170, 20);
             this.txtSearchEstNo.TabIndex = 1;
+            this.txtSearchEstNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtSearchEstNo_KeyPress);
             // 
             // panel2
             // 
@@ -372,7 +373,8 @@ namespace TorleLix.TRANSACTION
             // 
             this.cmbbillmode.FormattingEnabled = true;
             this.cmbbillmode.Items.AddRange(new object[] {
-            "Direct"});
+            "Direct",
+            "Challan"});
             this.cmbbillmode.Location = new System.Drawing.Point(698, 8);
             this.cmbbillmode.Name = "cmbbillmode";
             this.cmbbillmode.Size = new System.Drawing.Size(80, 21);
@@ -943,6 +945,7 @@ namespace TorleLix.TRANSACTION
             this.LV.TabIndex = 74;
             this.LV.UseCompatibleStateImageBehavior = false;
             this.LV.View = System.Windows.Forms.View.Details;
+            this.LV.DoubleClick += new System.EventHandler(this.LV_DoubleClick);
             // 
             // lblTotalQut
             // 
