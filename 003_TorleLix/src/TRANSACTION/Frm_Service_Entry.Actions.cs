@@ -36,7 +36,7 @@ namespace TorleLix.TRANSACTION
                     if (txtDisPer.Text == "") txtDisPer.Text = "0.00";
                     if (txtDisAmt.Text == "") txtDisAmt.Text = "0.00";
                     if (txtSaleRate.Text == "") txtSaleRate.Text = "0.00";
-                    if (objV.CheckBlank("Purchase", cmbGstInc) == false)
+                    if (objV.CheckBlank("Purchase", cmbGstInc))
                     {
                         return;
                     }
@@ -97,7 +97,7 @@ namespace TorleLix.TRANSACTION
                     if (txtDisPer.Text == "") txtDisPer.Text = "0.00";
                     if (txtDisAmt.Text == "") txtDisAmt.Text = "0.00";
                     if (txtSaleRate.Text == "") txtSaleRate.Text = "0.00";
-                    if (objV.CheckBlank("Purchase", cmbGstInc) == false)
+                    if (objV.CheckBlank("Purchase", cmbGstInc))
                     {
                         return;
                     }
@@ -160,7 +160,7 @@ namespace TorleLix.TRANSACTION
                     if (txtDisAmt.Text == "") txtDisAmt.Text = "0.00";
                     if (txtSaleRate.Text == "") txtSaleRate.Text = "0.00";
 
-                    if (objV.CheckBlank("Purchase", cmbGstInc) == false)
+                    if (objV.CheckBlank("Purchase", cmbGstInc))
                     {
                         return;
                     }
@@ -219,7 +219,7 @@ namespace TorleLix.TRANSACTION
                     if (txtDisPer.Text == "") txtDisPer.Text = "0.00";
                     if (txtDisAmt.Text == "") txtDisAmt.Text = "0.00";
 
-                    if (objV.CheckBlank("Sale", cmbGstInc) == false)
+                    if (objV.CheckBlank("Sale", cmbGstInc))
                     {
                         return;
                     }
