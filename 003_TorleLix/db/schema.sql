@@ -967,3 +967,117 @@ BEGIN
     END
 END
 GO
+
+-- Purchase returns (Frm_purchase_Return). The bill number is the one typed on the screen;
+-- another return of the organisation with that number is refused (a message without ':').
+-- INS adds the return and its lines and answers 'message:<bill no>'; UP rewrites return @Pbi
+-- and replaces its lines; DEL removes return @Pbi and its lines. The line lists are
+-- comma-joined, the n-th element of each belonging to the n-th line.
+CREATE PROCEDURE USP_PurchaseReturn
+    @action varchar(10),
+    @Pbi int = 0,
+    @Purbill_No varchar(50) = '',
+    @Pur_Date datetime = NULL,
+    @Vc_PartyCode varchar(20) = '',
+    @Bill_Type varchar(10) = '',
+    @Total_Qty numeric(18,2) = 0,
+    @Total_Amt numeric(18,2) = 0,
+    @Tot_Dis_Amt numeric(18,2) = 0,
+    @Tot_GST numeric(18,2) = 0,
+    @IGST_Per numeric(18,2) = 0,
+    @IGST_Amount numeric(18,2) = 0,
+    @Grand_Total numeric(18,2) = 0,
+    @Narration varchar(500) = '',
+    @Other_Deduction numeric(18,2) = 0,
+    @Org_Code int = 0,
+    @Round_Off numeric(18,2) = 0,
+    @Due_Amount numeric(18,2) = 0,
+    @Freight_Charge numeric(18,2) = 0,
+    @Freight_HSNCode varchar(20) = '',
+    @Freight_GST numeric(18,2) = 0,
+    @Packing_Charge numeric(18,2) = 0,
+    @Packing_GST numeric(18,2) = 0,
+    @ReceiveDate datetime = NULL,
+    @Trade_Dis varchar(20) = '0',
+    @Trade_DisAmt varchar(20) = '0',
+    @partyname varchar(100) = '',
+    @Ledger_Code varchar(20) = '',
+    @Item_Code varchar(max) = '',
+    @Item_Model_No varchar(max) = '',
+    @Item_Sub_Model varchar(max) = '',
+    @Qty varchar(max) = '',
+    @Pur_Price varchar(max) = '',
+    @Sale_Price varchar(max) = '',
+    @DisPer varchar(max) = '',
+    @DisAmt varchar(max) = '',
+    @Pur_Tax_Per varchar(max) = '',
+    @Total varchar(max) = '',
+    @message varchar(500) OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF @action = 'DEL'
+    BEGIN
+        DELETE FROM PurchaseReturnDtls WHERE Purbill_No = @Purbill_No AND Org_Code = @Org_Code
+        DELETE FROM PurchaseReturn WHERE Pur_Id = @Pbi
+        SET @message = 'Purchase Return Deleted Successfully'
+        RETURN
+    END
+    IF EXISTS (SELECT 1 FROM PurchaseReturn WHERE Purbill_No = @Purbill_No AND Org_Code = @Org_Code AND Pur_Id <> @Pbi)
+    BEGIN
+        SET @message = 'Bill No ' + @Purbill_No + ' Already Exists'
+        RETURN
+    END
+    IF @Trade_Dis = '' SET @Trade_Dis = '0'
+    IF @Trade_DisAmt = '' SET @Trade_DisAmt = '0'
+    IF @action = 'INS'
+    BEGIN
+        INSERT INTO PurchaseReturn (Purbill_No, Pur_Date, ReceiveDate, Vc_PartyCode, Bill_Type, Total_Qty, Total_Amt, Tot_Dis_Amt, Tot_GST, IGST_Per, IGST_Amount,
+            Other_Deduction, Freight_Charge, Freight_HSNCode, Freight_GST, Packing_Charge, Packing_GST, Trade_Dis, Trade_DisAmt, Round_Off, Grand_Total, Due_Amount, Narration, Org_Code)
+        VALUES (@Purbill_No, @Pur_Date, @ReceiveDate, @Vc_PartyCode, @Bill_Type, @Total_Qty, @Total_Amt, @Tot_Dis_Amt, @Tot_GST, @IGST_Per, @IGST_Amount,
+            @Other_Deduction, @Freight_Charge, @Freight_HSNCode, @Freight_GST, @Packing_Charge, @Packing_GST, @Trade_Dis, @Trade_DisAmt, @Round_Off, @Grand_Total, @Due_Amount, @Narration, @Org_Code)
+        SET @message = 'Purchase Return Saved Successfully:' + @Purbill_No
+    END
+    ELSE IF @action = 'UP'
+    BEGIN
+        DELETE FROM PurchaseReturnDtls WHERE Org_Code = @Org_Code AND Purbill_No = (SELECT Purbill_No FROM PurchaseReturn WHERE Pur_Id = @Pbi)
+        UPDATE PurchaseReturn SET Purbill_No = @Purbill_No, Pur_Date = @Pur_Date, ReceiveDate = @ReceiveDate, Vc_PartyCode = @Vc_PartyCode, Bill_Type = @Bill_Type,
+            Total_Qty = @Total_Qty, Total_Amt = @Total_Amt, Tot_Dis_Amt = @Tot_Dis_Amt, Tot_GST = @Tot_GST, IGST_Per = @IGST_Per, IGST_Amount = @IGST_Amount,
+            Other_Deduction = @Other_Deduction, Freight_Charge = @Freight_Charge, Freight_HSNCode = @Freight_HSNCode, Freight_GST = @Freight_GST,
+            Packing_Charge = @Packing_Charge, Packing_GST = @Packing_GST, Trade_Dis = @Trade_Dis, Trade_DisAmt = @Trade_DisAmt, Round_Off = @Round_Off,
+            Grand_Total = @Grand_Total, Due_Amount = @Due_Amount, Narration = @Narration, Org_Code = @Org_Code
+        WHERE Pur_Id = @Pbi
+        SET @message = 'Purchase Return Updated Successfully'
+    END
+    ELSE RETURN
+    DECLARE @c1 varchar(100), @c2 varchar(100), @c3 varchar(100), @c4 varchar(100), @c5 varchar(100),
+            @c6 varchar(100), @c7 varchar(100), @c8 varchar(100), @c9 varchar(100), @c10 varchar(100)
+    SELECT @Item_Code = @Item_Code + ',', @Item_Model_No = @Item_Model_No + ',', @Item_Sub_Model = @Item_Sub_Model + ',', @Qty = @Qty + ',',
+        @Pur_Price = @Pur_Price + ',', @Sale_Price = @Sale_Price + ',', @DisPer = @DisPer + ',', @DisAmt = @DisAmt + ',', @Pur_Tax_Per = @Pur_Tax_Per + ',', @Total = @Total + ','
+    WHILE @Item_Code <> ''
+    BEGIN
+        SET @c1 = LEFT(@Item_Code, CHARINDEX(',', @Item_Code) - 1)
+        SET @Item_Code = SUBSTRING(@Item_Code, CHARINDEX(',', @Item_Code) + 1, LEN(@Item_Code))
+        SET @c2 = LEFT(@Item_Model_No, CHARINDEX(',', @Item_Model_No) - 1)
+        SET @Item_Model_No = SUBSTRING(@Item_Model_No, CHARINDEX(',', @Item_Model_No) + 1, LEN(@Item_Model_No))
+        SET @c3 = LEFT(@Item_Sub_Model, CHARINDEX(',', @Item_Sub_Model) - 1)
+        SET @Item_Sub_Model = SUBSTRING(@Item_Sub_Model, CHARINDEX(',', @Item_Sub_Model) + 1, LEN(@Item_Sub_Model))
+        SET @c4 = LEFT(@Qty, CHARINDEX(',', @Qty) - 1)
+        SET @Qty = SUBSTRING(@Qty, CHARINDEX(',', @Qty) + 1, LEN(@Qty))
+        SET @c5 = LEFT(@Pur_Price, CHARINDEX(',', @Pur_Price) - 1)
+        SET @Pur_Price = SUBSTRING(@Pur_Price, CHARINDEX(',', @Pur_Price) + 1, LEN(@Pur_Price))
+        SET @c6 = LEFT(@Sale_Price, CHARINDEX(',', @Sale_Price) - 1)
+        SET @Sale_Price = SUBSTRING(@Sale_Price, CHARINDEX(',', @Sale_Price) + 1, LEN(@Sale_Price))
+        SET @c7 = LEFT(@DisPer, CHARINDEX(',', @DisPer) - 1)
+        SET @DisPer = SUBSTRING(@DisPer, CHARINDEX(',', @DisPer) + 1, LEN(@DisPer))
+        SET @c8 = LEFT(@DisAmt, CHARINDEX(',', @DisAmt) - 1)
+        SET @DisAmt = SUBSTRING(@DisAmt, CHARINDEX(',', @DisAmt) + 1, LEN(@DisAmt))
+        SET @c9 = LEFT(@Pur_Tax_Per, CHARINDEX(',', @Pur_Tax_Per) - 1)
+        SET @Pur_Tax_Per = SUBSTRING(@Pur_Tax_Per, CHARINDEX(',', @Pur_Tax_Per) + 1, LEN(@Pur_Tax_Per))
+        SET @c10 = LEFT(@Total, CHARINDEX(',', @Total) - 1)
+        SET @Total = SUBSTRING(@Total, CHARINDEX(',', @Total) + 1, LEN(@Total))
+        INSERT INTO PurchaseReturnDtls (Purbill_No, Item_Code, Item_Model_No, Item_Sub_Model, Qty, Pur_Price, Sale_Price, DisPer, DisAmt, Pur_Tax_Per, Total, Org_Code)
+        VALUES (@Purbill_No, @c1, @c2, @c3, @c4, @c5, @c6, @c7, @c8, @c9, @c10, @Org_Code)
+    END
+END
+GO

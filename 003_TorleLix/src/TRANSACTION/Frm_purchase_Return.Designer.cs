@@ -532,6 +532,7 @@ namespace TorleLix.TRANSACTION
             this.txtMRate.Name = "txtMRate";
             this.txtMRate.Size = new System.Drawing.Size(80, 20);
             this.txtMRate.TabIndex = 42;
+            this.txtMRate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMRate_KeyPress);
             // 
             // lblSaleRate
             // 
@@ -564,6 +565,7 @@ namespace TorleLix.TRANSACTION
             this.txtDisPer.Name = "txtDisPer";
             this.txtDisPer.Size = new System.Drawing.Size(60, 20);
             this.txtDisPer.TabIndex = 46;
+            this.txtDisPer.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtDisPer_KeyPress);
             // 
             // lblDisAmt
             // 
@@ -612,6 +614,7 @@ namespace TorleLix.TRANSACTION
             this.txtTotal.Name = "txtTotal";
             this.txtTotal.Size = new System.Drawing.Size(90, 20);
             this.txtTotal.TabIndex = 52;
+            this.txtTotal.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtTotal_KeyPress);
             // 
             // lblb2bqty
             // 

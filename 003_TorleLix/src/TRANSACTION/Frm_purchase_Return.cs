@@ -402,6 +402,76 @@ namespace TorleLix.TRANSACTION
                 }
             }
         }
+
+        private void txtMRate_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            try
+            {
+                obj.PriceValidate1(e);
+                if (e.KeyChar == (char)13)
+                {
+                    if (objV.CheckBlank("Purchase", cmbGstInc) == true) return;
+                    decimal gross = Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text);
+                    if (cmbGstInc.Text == "Including GST")
+                        txtTotal.Text = Math.Round(gross / (Convert.ToDecimal(txtStax.Text) + 100) * 100, 2).ToString();
+                    else if (cmbGstInc.Text == "Excluding GST")
+                        txtTotal.Text = txtSaleRate.Text = gross.ToString("F");
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void txtDisPer_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            obj.PriceValidate1(e);
+            try
+            {
+                if (e.KeyChar == (char)13)
+                {
+                    if (txtDisPer.Text == "") txtDisPer.Text = "0";
+                    if (txtDisAmt.Text == "") txtDisAmt.Text = "0";
+                    txtTotal.Text = (Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
+                    decimal afterFirst = Convert.ToDecimal(txtTotal.Text) - Convert.ToDecimal(txtTotal.Text) * Convert.ToDecimal(txtDisPer.Text) / 100;
+                    txtTotal.Text = Math.Round(afterFirst - afterFirst * Convert.ToDecimal(txtDisAmt.Text) / 100, 2).ToString();
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void txtTotal_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            try
+            {
+                obj.PriceValidate1(e);
+                if (txtDisPer.Text == "") txtDisPer.Text = "0.00";
+                if (e.KeyChar == (char)13)
+                {
+                    if (objV.CheckBlank("Purchase", cmbBillType, txtMRate, txthsnno) == true) return;
+                    ListViewItem row = LVEdit ? LV.Items[LV.SelectedIndices[0]] : LV.Items.Add((LV.Items.Count + 1).ToString());
+                    string[] cells = { txtItemCode.Text, txtItemModuleNo.Text, txtItemName.Text, txthsnno.Text, txtQty.Text, txtMRate.Text,
+                                       txtSaleRate.Text, txtDisPer.Text, txtDisAmt.Text, txtStax.Text, txtTotal.Text };
+                    for (int i = 0; i < cells.Length; i++)
+                    {
+                        if (LVEdit) row.SubItems[i + 1].Text = cells[i];
+                        else row.SubItems.Add(cells[i]);
+                    }
+                    LV.EnsureVisible(LV.Items.Count - 1);
+                    LVEdit = false;
+                    grand();
+                    subgrand();
+                    objV.ClearAllControls(txtItemCode, txtDisPer, txtDisAmt, txtItemModuleNo, txtItemName, txthsnno, txtSaleRate, txtStax,
+                        txtMRate, txtQty, txtTotal, txtImeiNo, txtBatteryNo, txtChergerNo, txtb2cqty, txtb2bqty, txtb2bctotqty);
+                    cmbGroup.Focus();
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
         #endregion
 
         #region "For Edit/Update Option"
