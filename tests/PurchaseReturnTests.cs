@@ -9,7 +9,7 @@ using Xunit;
 
 namespace TorleLix.Tests
 {
-    public class PurchaseReturnTests : IClassFixture<App>
+    public class PurchaseReturnTests : IClassFixture<App>, System.IDisposable
     {
         readonly App app;
         static bool seeded;
@@ -46,9 +46,16 @@ namespace TorleLix.Tests
         {
             App.Sql("delete from USER_RIGHTS");
             if (rights != null) App.Sql("insert into USER_RIGHTS values ('1', 1, 'Transaction', 'Purchase Return', '" + rights + "')");
-            if (Screen.isOpened) { Screen.Close(); Screen.isOpened = false; }
+            Close();
             App.Raise(app.Main, "KeyUp", new KeyEventArgs(Keys.F2));
         }
+
+        static void Close()
+        {
+            if (Screen.isOpened) { Screen.Close(); Screen.isOpened = false; }
+        }
+
+        public void Dispose() => Ui.Run(Close);
 
         static void Supplier(string name)
         {
