@@ -967,3 +967,104 @@ BEGIN
     END
 END
 GO
+
+-- Sale Challan (Frm_Sale_Invoice_B2C). INS and UP write the header and its lines, which come as
+-- comma lists with the n-th entry of each for the n-th line; a challan number '0' gets the next
+-- free number of the organisation, a number already taken is refused. INS answers
+-- 'message:<challan no>'; DEL removes the challan and its lines.
+CREATE PROCEDURE USP_HD_SALECHALAN
+    @action varchar(10),
+    @partyname varchar(100) = '',
+    @Vc_PartyCode varchar(20) = '',
+    @Sale_Bill_No varchar(50) = '',
+    @Sale_Date datetime = NULL,
+    @Bill_Type varchar(10) = '',
+    @Total_Qty numeric(18,2) = 0,
+    @Total_Amt numeric(18,2) = 0,
+    @Tot_Dis_Amt numeric(18,2) = 0,
+    @Tot_GST numeric(18,2) = 0,
+    @IGST_Per numeric(18,2) = 0,
+    @IGST_Amount numeric(18,2) = 0,
+    @Grand_Total numeric(18,2) = 0,
+    @Narration varchar(500) = '',
+    @Other_Charges numeric(18,2) = 0,
+    @Org_Code int,
+    @Round_Off numeric(18,2) = 0,
+    @Due_Amount numeric(18,2) = 0,
+    @ConsinerName varchar(100) = '',
+    @ConsinerAddress varchar(250) = '',
+    @ConsinerPhone varchar(50) = '',
+    @Sale_Id int = 0,
+    @Item_Code varchar(max) = '',
+    @Item_Model_No varchar(max) = '',
+    @Hsn_Code varchar(max) = '',
+    @Qty varchar(max) = '',
+    @Pur_Price varchar(max) = '',
+    @Sale_Price varchar(max) = '',
+    @DisPer varchar(max) = '',
+    @DisAmt varchar(max) = '',
+    @Pur_Tax_Per varchar(max) = '',
+    @Total varchar(max) = '',
+    @message varchar(500) OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF @action = 'DEL'
+    BEGIN
+        DELETE FROM SaleDtlsChallan WHERE Sale_Bill_No = @Sale_Bill_No AND Org_Code = @Org_Code
+        DELETE FROM SaleChallan WHERE Sale_Bill_No = @Sale_Bill_No AND Org_Code = @Org_Code
+        SET @message = 'Challan Deleted Successfully'
+        RETURN
+    END
+    IF @action <> 'INS' AND @action <> 'UP' RETURN
+    DECLARE @No int
+    IF @action = 'INS' AND (@Sale_Bill_No = '' OR @Sale_Bill_No = '0')
+    BEGIN
+        SELECT @No = COUNT(*) + 1 FROM SaleChallan WHERE Org_Code = @Org_Code
+        WHILE EXISTS (SELECT 1 FROM SaleChallan WHERE Org_Code = @Org_Code AND Sale_Bill_No = CAST(@No AS varchar(50)))
+            SET @No = @No + 1
+        SET @Sale_Bill_No = CAST(@No AS varchar(50))
+    END
+    IF EXISTS (SELECT 1 FROM SaleChallan WHERE Sale_Bill_No = @Sale_Bill_No AND Org_Code = @Org_Code AND Sale_Id <> @Sale_Id)
+    BEGIN
+        SET @message = 'Challan No ' + @Sale_Bill_No + ' Already Exists'
+        RETURN
+    END
+    IF @action = 'INS'
+    BEGIN
+        INSERT INTO SaleChallan (Sale_Bill_No, Sale_Date, Vc_PartyCode, Bill_Type, Total_Qty, Total_Amt, Tot_Dis_Amt, Tot_GST, IGST_Per, IGST_Amount, Other_Charges, Round_Off, Grand_Total, Due_Amount, Narration, ConsinerName, ConsinerAddress, ConsinerPhone, Org_Code, Dflag)
+        VALUES (@Sale_Bill_No, @Sale_Date, @Vc_PartyCode, @Bill_Type, @Total_Qty, @Total_Amt, @Tot_Dis_Amt, @Tot_GST, @IGST_Per, @IGST_Amount, @Other_Charges, @Round_Off, @Grand_Total, @Due_Amount, @Narration, @ConsinerName, @ConsinerAddress, @ConsinerPhone, @Org_Code, 0)
+        SET @message = 'Challan Saved Successfully:' + @Sale_Bill_No
+    END
+    ELSE
+    BEGIN
+        DELETE FROM SaleDtlsChallan WHERE Org_Code = @Org_Code AND Sale_Bill_No = (SELECT Sale_Bill_No FROM SaleChallan WHERE Sale_Id = @Sale_Id)
+        UPDATE SaleChallan SET Sale_Bill_No = @Sale_Bill_No, Sale_Date = @Sale_Date, Vc_PartyCode = @Vc_PartyCode, Bill_Type = @Bill_Type, Total_Qty = @Total_Qty, Total_Amt = @Total_Amt,
+            Tot_Dis_Amt = @Tot_Dis_Amt, Tot_GST = @Tot_GST, IGST_Per = @IGST_Per, IGST_Amount = @IGST_Amount, Other_Charges = @Other_Charges, Round_Off = @Round_Off, Grand_Total = @Grand_Total,
+            Due_Amount = @Due_Amount, Narration = @Narration, ConsinerName = @ConsinerName, ConsinerAddress = @ConsinerAddress, ConsinerPhone = @ConsinerPhone
+        WHERE Sale_Id = @Sale_Id
+        SET @message = 'Challan Updated Successfully'
+    END
+    SET @Item_Code = @Item_Code + ',' SET @Item_Model_No = @Item_Model_No + ',' SET @Hsn_Code = @Hsn_Code + ',' SET @Qty = @Qty + ','
+    SET @Pur_Price = @Pur_Price + ',' SET @Sale_Price = @Sale_Price + ',' SET @DisPer = @DisPer + ',' SET @DisAmt = @DisAmt + ','
+    SET @Pur_Tax_Per = @Pur_Tax_Per + ',' SET @Total = @Total + ','
+    WHILE @Item_Code <> ''
+    BEGIN
+        INSERT INTO SaleDtlsChallan (Sale_Bill_No, Vc_PartyCode, Item_Code, Item_Model_No, Hsn_Code, Qty, Pur_Price, Sale_Price, DisPer, DisAmt, Pur_Tax_Per, Total, Org_Code)
+        VALUES (@Sale_Bill_No, @Vc_PartyCode, LEFT(@Item_Code, CHARINDEX(',', @Item_Code) - 1), LEFT(@Item_Model_No, CHARINDEX(',', @Item_Model_No) - 1),
+            LEFT(@Hsn_Code, CHARINDEX(',', @Hsn_Code) - 1), LEFT(@Qty, CHARINDEX(',', @Qty) - 1), LEFT(@Pur_Price, CHARINDEX(',', @Pur_Price) - 1),
+            LEFT(@Sale_Price, CHARINDEX(',', @Sale_Price) - 1), LEFT(@DisPer, CHARINDEX(',', @DisPer) - 1), LEFT(@DisAmt, CHARINDEX(',', @DisAmt) - 1),
+            LEFT(@Pur_Tax_Per, CHARINDEX(',', @Pur_Tax_Per) - 1), LEFT(@Total, CHARINDEX(',', @Total) - 1), @Org_Code)
+        SET @Item_Code = SUBSTRING(@Item_Code, CHARINDEX(',', @Item_Code) + 1, 8000)
+        SET @Item_Model_No = SUBSTRING(@Item_Model_No, CHARINDEX(',', @Item_Model_No) + 1, 8000)
+        SET @Hsn_Code = SUBSTRING(@Hsn_Code, CHARINDEX(',', @Hsn_Code) + 1, 8000)
+        SET @Qty = SUBSTRING(@Qty, CHARINDEX(',', @Qty) + 1, 8000)
+        SET @Pur_Price = SUBSTRING(@Pur_Price, CHARINDEX(',', @Pur_Price) + 1, 8000)
+        SET @Sale_Price = SUBSTRING(@Sale_Price, CHARINDEX(',', @Sale_Price) + 1, 8000)
+        SET @DisPer = SUBSTRING(@DisPer, CHARINDEX(',', @DisPer) + 1, 8000)
+        SET @DisAmt = SUBSTRING(@DisAmt, CHARINDEX(',', @DisAmt) + 1, 8000)
+        SET @Pur_Tax_Per = SUBSTRING(@Pur_Tax_Per, CHARINDEX(',', @Pur_Tax_Per) + 1, 8000)
+        SET @Total = SUBSTRING(@Total, CHARINDEX(',', @Total) + 1, 8000)
+    END
+END
+GO

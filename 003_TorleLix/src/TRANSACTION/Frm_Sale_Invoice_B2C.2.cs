@@ -45,7 +45,7 @@ namespace TorleLix.TRANSACTION
             if (e.KeyChar == 13)
             {
                 // Bill type, total, rate and HSN must be filled before a line is added or changed.
-                if (objV.CheckBlank("Purchase", cmbBillType, txtTotal, txtMRate, txthsnno) == false)
+                if (objV.CheckBlank("Purchase", cmbBillType, txtTotal, txtMRate, txthsnno))
                 {
                     return;
                 }
@@ -151,7 +151,7 @@ namespace TorleLix.TRANSACTION
                     if (txtSaleRate.Text == "")
                         txtSaleRate.Text = "0.00";
                     // The tax mode must be chosen, because it decides which formula runs.
-                    if (objV.CheckBlank("Sale Challan", cmbGstInc) == false)
+                    if (objV.CheckBlank("Sale Challan", cmbGstInc))
                     {
                         return;
                     }
@@ -235,7 +235,7 @@ namespace TorleLix.TRANSACTION
                     MessageBox.Show("You are not authenticated to perform this operation", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                if (objV.CheckBlank("Purchase Transaction", txtCustomerName, txtEstimateNo, cmbBillType, txtGrandTotal) == false)
+                if (objV.CheckBlank("Purchase Transaction", txtCustomerName, txtEstimateNo, cmbBillType, txtGrandTotal))
                 {
                     return;
 
