@@ -193,7 +193,7 @@ namespace TorleLix.Tests
         }
 
         [Fact]
-        public void Save_from_the_menu_adds_a_walk_in_customer_and_the_challan_and_prints_it()
+        public void Save_from_the_menu_adds_a_walk_in_customer_and_the_challan_and_offers_to_print()
         {
             Ui.Run(() =>
             {
@@ -207,6 +207,7 @@ namespace TorleLix.Tests
                 f.EstimateDate.Value = DateTime.Today.AddDays(1);
                 C<Button>("btnSave").PerformClick();
                 string no = Ui.Messages[0].Split(':')[1];
+                Assert.Matches("^[0-9]+$", no);
                 Assert.Equal(new[] { "Challan Saved Successfully:" + no, "Are you sure to Print this Estimate ?" }, Ui.Messages);
                 Assert.Equal(no, Text("txtsoudano"));
                 Assert.Equal("", Text("txtCustomerName"));
