@@ -967,3 +967,82 @@ BEGIN
     END
 END
 GO
+
+-- Receipt vouchers (frm_ReceiptVoucher). INS numbers the voucher MAX+1 per organisation and
+-- answers the new MR number alone: the screen takes the whole message as its MR number and
+-- prints by it. UP rewrites voucher @RcptId and answers a message the screen only shows.
+-- The bills settled come as backtick lists, one element a line: date (dd/mm/yyyy), invoice
+-- no ('OB' opening balance, 'NA' on account), bill, outstanding, adjusted and balance
+-- amounts. A sale bill's Due_Amount goes down by what is adjusted against it (UP first gives
+-- back what the voucher's old lines took). Cheques and transfers start pending ('P').
+CREATE PROCEDURE USP_RECEIPT_VOUCHER
+    @action varchar(10),
+    @RcptId int = 0,
+    @MrNo varchar(50) = '0',
+    @MrDate datetime,
+    @PartyCode varchar(20),
+    @PayMode varchar(20),
+    @Ledger_Code varchar(20),
+    @Amount numeric(18,2),
+    @Narration varchar(500) = '',
+    @ChequeNo varchar(50) = '',
+    @ChequeDate datetime = NULL,
+    @BankName varchar(100) = '',
+    @BillShow varchar(10) = 'No',
+    @org_code int,
+    @MoneyReceipt varchar(50) = NULL,
+    @VrDate datetime,
+    @Invoice_Date varchar(max) = '',
+    @Invoice_No varchar(max) = '',
+    @Bill_Amount varchar(max) = '',
+    @Outstanding_Amount varchar(max) = '',
+    @Adjust_Amount varchar(max) = '',
+    @BalanceAmt varchar(max) = '',
+    @finyear varchar(20) = '',
+    @partyname varchar(100) = '',
+    @pass_date datetime = NULL,
+    @Message varchar(500) OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @d varchar(50), @no varchar(50), @bill varchar(50), @out varchar(50), @adj varchar(50), @bal varchar(50)
+    IF @action = 'INS'
+    BEGIN
+        SELECT @MrNo = CAST(ISNULL(MAX(CAST(Mr_No AS int)), 0) + 1 AS varchar(50)) FROM HD_RECEIPT_VOUCHER WHERE Org_Code = @org_code
+        INSERT INTO HD_RECEIPT_VOUCHER (Mr_No, MR_Date, Voucher_Date, Party_Code, Ledger_Code, Pay_Mode, Amount, Narration, Cheque_No, Cheque_Date, Bank_Name, Bill_Show, Money_Receipt, Cheque_Status, Org_Code, Dflag)
+        VALUES (@MrNo, @MrDate, @VrDate, @PartyCode, @Ledger_Code, @PayMode, @Amount, @Narration, @ChequeNo, @ChequeDate, @BankName, @BillShow, @MoneyReceipt, CASE WHEN @PayMode = 'CASH' THEN NULL ELSE 'P' END, @org_code, 0)
+        SET @Message = @MrNo
+    END
+    ELSE IF @action = 'UP'
+    BEGIN
+        UPDATE HD_RECEIPT_VOUCHER SET MR_Date = @MrDate, Voucher_Date = @VrDate, Party_Code = @PartyCode, Ledger_Code = @Ledger_Code, Pay_Mode = @PayMode, Amount = @Amount,
+            Narration = @Narration, Cheque_No = @ChequeNo, Cheque_Date = @ChequeDate, Bank_Name = @BankName, Bill_Show = @BillShow, Money_Receipt = @MoneyReceipt,
+            Pass_Date = CASE WHEN Cheque_Status IN ('C', 'B') THEN ISNULL(@pass_date, Pass_Date) ELSE Pass_Date END
+        WHERE R_id = @RcptId AND Org_Code = @org_code
+        UPDATE Sale SET Due_Amount = Due_Amount + (SELECT SUM(D.Adjust_Amount) FROM DT_RECEIPT_VOUCHER D WHERE D.Mr_No = @MrNo AND D.Org_Code = @org_code AND D.Dflag = 0 AND D.Invoice_No = Sale.Sale_Bill_No)
+        WHERE Org_Code = @org_code AND Sale_Bill_No IN (SELECT Invoice_No FROM DT_RECEIPT_VOUCHER WHERE Mr_No = @MrNo AND Org_Code = @org_code AND Dflag = 0)
+        DELETE FROM DT_RECEIPT_VOUCHER WHERE Mr_No = @MrNo AND Org_Code = @org_code
+        SET @Message = 'Receipt Voucher Updated Successfully'
+    END
+    ELSE RETURN
+    WHILE @Invoice_No <> ''
+    BEGIN
+        SET @d = LEFT(@Invoice_Date, CHARINDEX('`', @Invoice_Date + '`') - 1)
+        SET @Invoice_Date = SUBSTRING(@Invoice_Date, CHARINDEX('`', @Invoice_Date + '`') + 1, 8000)
+        SET @no = LEFT(@Invoice_No, CHARINDEX('`', @Invoice_No + '`') - 1)
+        SET @Invoice_No = SUBSTRING(@Invoice_No, CHARINDEX('`', @Invoice_No + '`') + 1, 8000)
+        SET @bill = LEFT(@Bill_Amount, CHARINDEX('`', @Bill_Amount + '`') - 1)
+        SET @Bill_Amount = SUBSTRING(@Bill_Amount, CHARINDEX('`', @Bill_Amount + '`') + 1, 8000)
+        SET @out = LEFT(@Outstanding_Amount, CHARINDEX('`', @Outstanding_Amount + '`') - 1)
+        SET @Outstanding_Amount = SUBSTRING(@Outstanding_Amount, CHARINDEX('`', @Outstanding_Amount + '`') + 1, 8000)
+        SET @adj = LEFT(@Adjust_Amount, CHARINDEX('`', @Adjust_Amount + '`') - 1)
+        SET @Adjust_Amount = SUBSTRING(@Adjust_Amount, CHARINDEX('`', @Adjust_Amount + '`') + 1, 8000)
+        SET @bal = LEFT(@BalanceAmt, CHARINDEX('`', @BalanceAmt + '`') - 1)
+        SET @BalanceAmt = SUBSTRING(@BalanceAmt, CHARINDEX('`', @BalanceAmt + '`') + 1, 8000)
+        INSERT INTO DT_RECEIPT_VOUCHER (Mr_No, Invoice_No, Invoice_Date, Bill_Amount, Outstanding_Amount, Adjust_Amount, Balance_Amt, Org_Code, Dflag)
+        VALUES (@MrNo, @no, CONVERT(datetime, NULLIF(@d, ''), 103), CAST(NULLIF(@bill, '') AS numeric(18,2)), CAST(NULLIF(@out, '') AS numeric(18,2)),
+            CAST(NULLIF(@adj, '') AS numeric(18,2)), CAST(NULLIF(@bal, '') AS numeric(18,2)), @org_code, 0)
+        UPDATE Sale SET Due_Amount = Due_Amount - CAST(NULLIF(@adj, '') AS numeric(18,2)) WHERE Sale_Bill_No = @no AND Org_Code = @org_code AND Dflag = 0
+    END
+END
+GO

@@ -65,7 +65,7 @@ namespace TorleLix.ACCOUNTS
 
                     // The blank check runs only after the amount comparisons, which have already
                     // converted txtAdjustAmt.
-                    if (!ObjVal.CheckBlank("Receipt Voucher", txtInvoiceNo, txtBillAmount, txtAdjustAmt))
+                    if (ObjVal.CheckBlank("Receipt Voucher", txtInvoiceNo, txtBillAmount, txtAdjustAmt))
                     {
                         return;
                     }

@@ -11,7 +11,7 @@ namespace TorleLix.ACCOUNTS
     {
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (obj.Permitted(clsConnection.mdlname, clsConnection.formname) == "R")
+            if (obj.Permitted(clsConnection.mdlname, clsConnection.MDIR.lblFormName.Text) == "R")
             {
                 MessageBox.Show("You are not authenticated to perform this operation", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -129,7 +129,7 @@ namespace TorleLix.ACCOUNTS
             {
                 if (cmbPayMode.Text == "CASH")
                 {
-                    if (obj.Permitted(clsConnection.mdlname, clsConnection.formname) == "R" || obj.Permitted(clsConnection.mdlname, clsConnection.formname) == "RW")
+                    if (obj.Permitted(clsConnection.mdlname, clsConnection.MDIR.lblFormName.Text) == "R" || obj.Permitted(clsConnection.mdlname, clsConnection.MDIR.lblFormName.Text) == "RW")
                     {
                         MessageBox.Show("You are not authenticated to perform this operation", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
@@ -153,7 +153,7 @@ namespace TorleLix.ACCOUNTS
                 }
                 else if (cmbPayMode.Text != "CASH")
                 {
-                    if (obj.Permitted(clsConnection.mdlname, clsConnection.formname) == "R" || obj.Permitted(clsConnection.mdlname, clsConnection.formname) == "RW")
+                    if (obj.Permitted(clsConnection.mdlname, clsConnection.MDIR.lblFormName.Text) == "R" || obj.Permitted(clsConnection.mdlname, clsConnection.MDIR.lblFormName.Text) == "RW")
                     {
                         MessageBox.Show("You are not authenticated to perform this operation", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
@@ -235,7 +235,7 @@ namespace TorleLix.ACCOUNTS
                 }
                 else
                 {
-                    PayRecceiptLV.Dispose();
+                    PayRecceiptLV.Visible = false;
                     MessageBox.Show("No Record Found");
                     txtEditMR.Text = "";
                     txtEditMR.Focus();

@@ -18,6 +18,8 @@ namespace TorleLix.ACCOUNTS
         /// </summary>
         private void txtRId_TextChanged(object sender, EventArgs e)
         {
+            // Refresh clears txtRId too; there is no voucher to load then.
+            if (txtRId.Text == "") return;
             LblChequePass.Visible = false;
             Dtchequepass.Visible = false;
 
@@ -391,6 +393,16 @@ namespace TorleLix.ACCOUNTS
                 {
                     txtAccLedger.Focus();
                 }
+            }
+        }
+
+        private void PayRecceiptLV_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '\r')
+            {
+                // txtRId last: its TextChanged loads the voucher of txtMrNo.
+                txtMrNo.Text = PayRecceiptLV.SelectedItems[0].SubItems[2].Text;
+                txtRId.Text = PayRecceiptLV.SelectedItems[0].SubItems[1].Text;
             }
         }
 

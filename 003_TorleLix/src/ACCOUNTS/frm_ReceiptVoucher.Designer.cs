@@ -1073,6 +1073,7 @@ namespace TorleLix.ACCOUNTS
             this.PayRecceiptLV.UseCompatibleStateImageBehavior = false;
             this.PayRecceiptLV.View = System.Windows.Forms.View.Details;
             this.PayRecceiptLV.Visible = false;
+            this.PayRecceiptLV.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.PayRecceiptLV_KeyPress);
             // 
             // columnHeader10
             // 
