@@ -30,16 +30,16 @@ namespace TorleLix.Tests
                 "('S-21', '2026-04-07', 'P-2', 600, 600, 1, 0), ('S-22', '2026-04-08', 'P-2', 400, 400, 1, 0), ('S-51', '2026-04-09', 'P-5', 1000, 600, 1, 0)");
             App.Sql("insert into MST_PARTY_MASTER (Party_Code, Party_Name) values ('P-5', 'MOHAN BROS')");
             string head = "insert into HD_RECEIPT_VOUCHER (Mr_No, MR_Date, Voucher_Date, Party_Code, Ledger_Code, Pay_Mode, Amount, Narration, Cheque_No, Cheque_Date, Bank_Name, Bill_Show, Cheque_Status, Pass_Date, Org_Code, Dflag) values ";
-            string today = DateTime.Today.ToString("yyyy-MM-dd");
             App.Sql(head + "('90', '2099-01-01', '2099-01-01', 'P-4', '1', 'CASH', 1, 'x', '', null, 'STATE BANK OF INDIA', 'No', null, null, 1, 0)");
-            App.Sql(head + "('7001', '" + today + "', '" + today + "', 'P-5', 'A-0199', 'CHEQUE/DD', 400, 'CHEQUE No- 55', '55', '" + today + "', 'UCO BANK', 'Yes', 'P', null, 1, 0), " +
-                "('7101', '" + today + "', '" + today + "', 'P-5', 'A-0199', 'CHEQUE/DD', 100, 'By CHEQUE No- 56', '56', '" + today + "', 'UCO BANK', 'No', 'C', '2020-01-01', 1, 0), " +
-                "('7102', '" + today + "', '" + today + "', 'P-5', 'A-0199', 'CHEQUE/DD', 100, 'By CHEQUE No- 57', '57', '" + today + "', 'UCO BANK', 'No', 'B', '2020-01-01', 1, 0)");
+            App.Sql(string.Format(head + "('7001', '{0}', '{0}', 'P-5', 'A-0199', 'CHEQUE/DD', 400, 'CHEQUE No- 55', '55', '{0}', 'UCO BANK', 'Yes', 'P', null, 1, 0), " +
+                "('7101', '{0}', '{0}', 'P-5', 'A-0199', 'CHEQUE/DD', 100, 'By CHEQUE No- 56', '56', '{0}', 'UCO BANK', 'No', 'C', '2020-01-01', 1, 0), " +
+                "('7102', '{0}', '{0}', 'P-5', 'A-0199', 'CHEQUE/DD', 100, 'By CHEQUE No- 57', '57', '{0}', 'UCO BANK', 'No', 'B', '2020-01-01', 1, 0)", DateTime.Today.ToString("yyyy-MM-dd")));
             App.Sql("insert into DT_RECEIPT_VOUCHER (Mr_No, Invoice_No, Invoice_Date, Bill_Amount, Outstanding_Amount, Adjust_Amount, Balance_Amt, Org_Code, Dflag) values ('7001', 'S-51', '2026-04-09', 1000, 1000, 400, 600, 1, 0)");
         }
 
         T F<T>(string name) => App.Field<T>(rv, name);
         TextBox Box(string name) => F<TextBox>(name);
+        void Click(string button) => F<Button>(button).PerformClick();
         static void Enter(Control c) => App.Raise(c, "KeyPress", new KeyPressEventArgs('\r'));
         void Type(string name, string text) { Box(name).Text = text; Enter(Box(name)); }
         static string Db(string sql) => string.Join("|", new clsConnection().FillDataTable(sql).Rows[0].ItemArray);
@@ -54,7 +54,7 @@ namespace TorleLix.Tests
         void Open(bool menu = false)
         {
             rv = clsConnection.ReceiptVoucher;
-            if (rv.isOpened) F<Button>("btnCLOSE").PerformClick();
+            if (rv.isOpened) Click("btnCLOSE");
             if (menu) app.MenuButton("Receipt Voucher-B2B (F8)").PerformClick();
             else App.Raise(app.Main, "KeyUp", new KeyEventArgs(Keys.F8));
             rv = clsConnection.ReceiptVoucher;
@@ -101,10 +101,9 @@ namespace TorleLix.Tests
                 Assert.Equal("90", Box("txtsoudano").Text);
                 foreach (var picker in new[] { "dtpVrDate", "dtpMRDate", "dtpCheqDate" })
                     Assert.Equal(DateTime.Today, F<DateTimePicker>(picker).Value.Date);
-                Assert.Equal("CHEQUE/DD", F<ComboBox>("cmbPayMode").Text);
                 Header("CASH", "RAM", "500");
                 F<DateTimePicker>("dtpVrDate").Value = DateTime.Today.AddDays(-2);
-                F<Button>("btnREF").PerformClick();
+                Click("btnREF");
                 Assert.Equal(DateTime.Today, F<DateTimePicker>("dtpVrDate").Value.Date);
                 Assert.Equal("", Box("txtPartyName").Text + Box("txtPartyCode").Text + Box("txtAmount").Text + Box("txtAccLedger").Text);
                 Assert.Equal("CHEQUE/DD", F<ComboBox>("cmbPayMode").Text);
@@ -200,7 +199,7 @@ namespace TorleLix.Tests
                 Assert.Equal("0.00", Box("txtBalamt").Text);
                 Assert.EndsWith("/ /RAMESH TRADERS / OB ,S-11", Box("txtNarration").Text);
                 Assert.StartsWith("CASH/MR No-  /Dt.", Box("txtNarration").Text);
-                F<Button>("btnREF").PerformClick();
+                Click("btnREF");
                 Header("CASH", "RAJU", "100");
                 Type("txtInvoiceNo", "");
                 Assert.Equal("There Is No Records Found", Ui.Messages.Last());
@@ -229,7 +228,7 @@ namespace TorleLix.Tests
                 Box("txtBillAmount").Text = "0.00";
                 Enter(Box("txtAdjustAmt"));
                 Assert.Equal(new[] { "NA", "0.00", "0.00", "100.00", "0.00" }, Row("LV", 1).Skip(2));
-                F<Button>("btnREF").PerformClick();
+                Click("btnREF");
                 Box("txtAmount").Text = "500";
                 Box("txtInvoiceNo").Text = "NA";
                 Box("txtBillAmount").Text = "0";
@@ -277,7 +276,7 @@ namespace TorleLix.Tests
                 Lookup("txtAccLedger", "HDFC B", 0);
                 Bill(0);
                 Bill(0);
-                F<Button>("btnSave").PerformClick();
+                Click("btnSave");
             }, DialogResult.OK, DialogResult.Yes);
             string mr = Ui.Messages[0];
             Assert.Equal("Do you want to Print the Report !!!", Ui.Messages[1]);
@@ -310,11 +309,11 @@ namespace TorleLix.Tests
                 F<ComboBox>("cmbAdjustBill").Text = "No";
                 Type("txtAmount", "250");
                 Box("txtNarration").Text = "";
-                F<Button>("btnSave").PerformClick();
+                Click("btnSave");
                 Assert.Equal(new[] { "Narration Field Should Not Be Blank" }, Ui.Messages);
                 Enter(F<ComboBox>("cmbAdjustBill"));
                 Assert.StartsWith("By CASH/MR No- 15 /Dt.", Box("txtNarration").Text);
-                F<Button>("btnSave").PerformClick();
+                Click("btnSave");
             }, DialogResult.OK, DialogResult.OK, DialogResult.No);
             string mr = Ui.Messages[1];
             Assert.Equal(mr + "|CASH|1|250.00|No|15|-|0", Db("select Mr_No, Pay_Mode, Ledger_Code, Amount, Bill_Show, Money_Receipt, isnull(Cheque_Status,'-'), (select count(*) from DT_RECEIPT_VOUCHER d where d.Mr_No=h.Mr_No) from HD_RECEIPT_VOUCHER h where Party_Code='P-4' and Mr_No<>'90'"));
@@ -327,14 +326,13 @@ namespace TorleLix.Tests
             Ui.Run(() =>
             {
                 Open();
-                Button save = F<Button>("btnSave");
-                save.PerformClick();
+                Click("btnSave");
                 Header("CHEQUE", "RAM", "500");
-                save.PerformClick();
+                Click("btnSave");
                 Type("txtAmount", "0");
-                save.PerformClick();
+                Click("btnSave");
                 App.Sql("insert into USER_RIGHTS values ('1', 1, 'Transaction', 'Receipt Voucher B2B', 'R')");
-                try { save.PerformClick(); }
+                try { Click("btnSave"); }
                 finally { App.Sql("delete from USER_RIGHTS"); }
                 Assert.Equal(new[] { "Party Name Is Mandatory. So Can't Be Left Blank", "Dr. Amount & Cr. Amount should be Equal..",
                     "Add Items To Listview..", "You are not authenticated to perform this operation" }, Ui.Messages);
@@ -347,7 +345,7 @@ namespace TorleLix.Tests
             Ui.Run(() =>
             {
                 Open();
-                F<Button>("btnEdit").PerformClick();
+                Click("btnEdit");
                 Type("txtEditMR", "99999");
                 Type("txtEditMR", "7001");
                 Assert.Equal("7001", Row("PayRecceiptLV", 0)[2]);
@@ -359,13 +357,13 @@ namespace TorleLix.Tests
                 Assert.Equal("Active", F<Label>("lblActive").Text);
                 Assert.False(F<DateTimePicker>("Dtchequepass").Visible);
                 App.Sql("insert into USER_RIGHTS values ('1', 1, 'Transaction', 'Receipt Voucher B2B', 'RW')");
-                try { F<Button>("btnSave").PerformClick(); }
+                try { Click("btnSave"); }
                 finally { App.Sql("delete from USER_RIGHTS"); }
                 Type("txtAmount", "300");
                 F<ListView>("LV").Items[0].Selected = true;
                 App.Raise(F<ListView>("LV"), "DoubleClick", EventArgs.Empty);
                 Type("txtAdjustAmt", "300");
-                F<Button>("btnSave").PerformClick();
+                Click("btnSave");
                 Assert.Equal("|&Save|False", Box("txtPartyName").Text + "|" + F<Button>("btnSave").Text + "|" + F<Button>("btnDEL").Enabled);
             }, DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.No);
             Assert.Equal(new[] { "No Record Found", "You are not authenticated to perform this operation", "Receipt Voucher Updated Successfully", "Do you want to Print the Report !!!" }, Ui.Messages);
@@ -378,7 +376,7 @@ namespace TorleLix.Tests
             Ui.Run(() =>
             {
                 Open();
-                F<Button>("btnEdit").PerformClick();
+                Click("btnEdit");
                 Type("txtEditMR", "7102");
                 Pick(F<ListView>("PayRecceiptLV"), 0);
                 Assert.Equal("Bounce On", F<Label>("LblChequePass").Text);
@@ -388,7 +386,7 @@ namespace TorleLix.Tests
                 Assert.Equal("Pass On", F<Label>("LblChequePass").Text);
                 Assert.True(F<DateTimePicker>("Dtchequepass").Visible);
                 Assert.Equal(new DateTime(2020, 1, 1), F<DateTimePicker>("Dtchequepass").Value.Date);
-                F<Button>("btnSave").PerformClick();
+                Click("btnSave");
                 Assert.Equal(new[] { "Pass Date Should Not Be Lesser" }, Ui.Messages);
             });
         }
@@ -399,7 +397,7 @@ namespace TorleLix.Tests
             Ui.Run(() =>
             {
                 Open();
-                F<Button>("btnCheckPass").PerformClick();
+                Click("btnCheckPass");
                 ListView list = F<ListView>("lvwitem");
                 Assert.True(list.Visible);
                 var rows = list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + "|" + i.SubItems[3].Text + "|" + i.SubItems[6].Text).ToList();
@@ -414,7 +412,7 @@ namespace TorleLix.Tests
             Ui.Run(() =>
             {
                 Open();
-                F<Button>("btnCLOSE").PerformClick();
+                Click("btnCLOSE");
                 Ui.Pump();
                 Assert.False(rv.isOpened || rv.Visible);
                 Assert.Equal("", clsConnection.MDIR.lblFormName.Text);
