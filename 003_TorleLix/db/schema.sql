@@ -967,3 +967,160 @@ BEGIN
     END
 END
 GO
+
+-- B2B sale invoices (Frm_Sale_Invoice), into Sale and SaleDtls. INS numbers the bill
+-- <org short name>/<financial year>/<nnnn>, one series per organisation and year, and answers
+-- 'Sale Saved Successfully:<bill no>'; UP rewrites the bill @Sale_Id (with its number and
+-- organisation) and its lines; DEL removes a bill of the organisation with its lines; CANCEL
+-- takes a bill, known by its number alone, out of the lists (Dflag 1). The lines come as comma
+-- lists (@Item_Code ... @Total), the n-th item of each list belonging to the n-th line; a blank
+-- item is stored as 0 in a number column.
+CREATE PROCEDURE USP_HD_SALE
+    @action varchar(10),
+    @partyname varchar(100) = '',
+    @Vc_PartyCode varchar(20) = '',
+    @Sale_Bill_No varchar(50) = '',
+    @Sale_Date datetime = NULL,
+    @Bill_Type varchar(10) = '',
+    @Total_Qty numeric(18,2) = 0,
+    @Total_Amt numeric(18,2) = 0,
+    @Tot_Dis_Amt numeric(18,2) = 0,
+    @Tot_GST numeric(18,2) = 0,
+    @IGST_Per numeric(18,2) = 0,
+    @IGST_Amount numeric(18,2) = 0,
+    @Grand_Total numeric(18,2) = 0,
+    @Narration varchar(500) = '',
+    @Other_Charges numeric(18,2) = 0,
+    @Org_Code int = 0,
+    @Round_Off numeric(18,2) = 0,
+    @Due_Amount numeric(18,2) = 0,
+    @Challan_No varchar(50) = '',
+    @Bill_Mode varchar(20) = '',
+    @Challan_Date datetime = NULL,
+    @PO_No varchar(50) = '',
+    @PO_Date datetime = NULL,
+    @ConsinerName varchar(100) = '',
+    @ConsinerAddress varchar(250) = '',
+    @ConsinerPhone varchar(50) = '',
+    @TransfortName varchar(100) = '',
+    @PlaceOfSupply varchar(100) = '',
+    @ConsignmentNo varchar(50) = '',
+    @TranPhoneNo varchar(50) = '',
+    @TCS_PER numeric(18,2) = 0,
+    @Freight_HSNCode varchar(20) = '',
+    @TCS_AMT numeric(18,2) = 0,
+    @Packing_Charge numeric(18,2) = 0,
+    @Packing_GST numeric(18,2) = 0,
+    @BILLTYPE varchar(20) = '',
+    @orgShrtname varchar(20) = '',
+    @Fyear varchar(20) = '',
+    @Sale_Id int = 0,
+    @Item_Code varchar(max) = '',
+    @Item_Model_No varchar(max) = '',
+    @Hsn_Code varchar(max) = '',
+    @Qty varchar(max) = '',
+    @Pur_Price varchar(max) = '',
+    @Sale_Price varchar(max) = '',
+    @DisPer varchar(max) = '',
+    @DisAmt varchar(max) = '',
+    @Pur_Tax_Per varchar(max) = '',
+    @Total varchar(max) = '',
+    @message varchar(500) OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @prefix varchar(50), @no int
+    DECLARE @c1 varchar(100), @c2 varchar(100), @c3 varchar(100), @c4 varchar(100), @c5 varchar(100)
+    DECLARE @c6 varchar(100), @c7 varchar(100), @c8 varchar(100), @c9 varchar(100), @c10 varchar(100)
+    IF @action = 'DEL' OR @action = 'CANCEL'
+    BEGIN
+        IF NOT EXISTS (SELECT 1 FROM Sale WHERE Sale_Bill_No = @Sale_Bill_No AND (@action = 'CANCEL' OR Org_Code = @Org_Code))
+        BEGIN
+            SET @message = 'Sale Bill Not Found'
+            RETURN
+        END
+        IF @action = 'DEL'
+        BEGIN
+            DELETE FROM SaleDtls WHERE Sale_Bill_No = @Sale_Bill_No AND Org_Code = @Org_Code
+            DELETE FROM Sale WHERE Sale_Bill_No = @Sale_Bill_No AND Org_Code = @Org_Code
+            SET @message = 'Sale Deleted Successfully'
+        END
+        ELSE
+        BEGIN
+            UPDATE Sale SET Dflag = 1 WHERE Sale_Bill_No = @Sale_Bill_No
+            SET @message = 'Sale Cancelled Successfully'
+        END
+        RETURN
+    END
+    IF @action = 'INS'
+    BEGIN
+        SET @prefix = @orgShrtname + '/' + @Fyear + '/'
+        SELECT @no = ISNULL(MAX(CAST(SUBSTRING(Sale_Bill_No, LEN(@prefix) + 1, 20) AS int)), 0) + 1
+        FROM Sale WHERE Org_Code = @Org_Code AND LEFT(Sale_Bill_No, LEN(@prefix)) = @prefix
+        SET @Sale_Bill_No = @prefix + CASE WHEN @no < 10000 THEN RIGHT('000' + CAST(@no AS varchar(10)), 4) ELSE CAST(@no AS varchar(10)) END
+        INSERT INTO Sale (Sale_Bill_No, Sale_Date, Vc_PartyCode, Bill_Type, Bill_Mode, ACType, Challan_No, ChallnDate, PoNo, PoDate,
+            Total_Qty, Total_Amt, Tot_Dis_Amt, Tot_GST, IGST_Per, IGST_Amount, Other_Charges, TCS_PER, TCS_AMT, Freight_HSNCode,
+            Packing_Charge, Packing_GST, Round_Off, Grand_Total, Due_Amount, Narration, ConsinerName, ConsinerAddress, ConsinerPhone,
+            TransfortName, PlaceOfSupply, ConsignmentNo, TranPhoneNo, Org_Code, Dflag)
+        VALUES (@Sale_Bill_No, @Sale_Date, @Vc_PartyCode, @Bill_Type, @Bill_Mode, @BILLTYPE, @Challan_No, @Challan_Date, @PO_No, @PO_Date,
+            @Total_Qty, @Total_Amt, @Tot_Dis_Amt, @Tot_GST, @IGST_Per, @IGST_Amount, @Other_Charges, @TCS_PER, @TCS_AMT, @Freight_HSNCode,
+            @Packing_Charge, @Packing_GST, @Round_Off, @Grand_Total, @Due_Amount, @Narration, @ConsinerName, @ConsinerAddress, @ConsinerPhone,
+            @TransfortName, @PlaceOfSupply, @ConsignmentNo, @TranPhoneNo, @Org_Code, 0)
+        SET @message = 'Sale Saved Successfully:' + @Sale_Bill_No
+    END
+    ELSE IF @action = 'UP'
+    BEGIN
+        IF NOT EXISTS (SELECT 1 FROM Sale WHERE Sale_Id = @Sale_Id AND Sale_Bill_No = @Sale_Bill_No AND Org_Code = @Org_Code)
+        BEGIN
+            SET @message = 'Sale Bill Not Found'
+            RETURN
+        END
+        UPDATE Sale SET Sale_Date = @Sale_Date, Vc_PartyCode = @Vc_PartyCode, Bill_Type = @Bill_Type, Bill_Mode = @Bill_Mode,
+            ACType = @BILLTYPE, Challan_No = @Challan_No, ChallnDate = @Challan_Date, PoNo = @PO_No, PoDate = @PO_Date,
+            Total_Qty = @Total_Qty, Total_Amt = @Total_Amt, Tot_Dis_Amt = @Tot_Dis_Amt, Tot_GST = @Tot_GST, IGST_Per = @IGST_Per,
+            IGST_Amount = @IGST_Amount, Other_Charges = @Other_Charges, TCS_PER = @TCS_PER, TCS_AMT = @TCS_AMT,
+            Freight_HSNCode = @Freight_HSNCode, Packing_Charge = @Packing_Charge, Packing_GST = @Packing_GST, Round_Off = @Round_Off,
+            Grand_Total = @Grand_Total, Due_Amount = @Due_Amount, Narration = @Narration, ConsinerName = @ConsinerName,
+            ConsinerAddress = @ConsinerAddress, ConsinerPhone = @ConsinerPhone, TransfortName = @TransfortName,
+            PlaceOfSupply = @PlaceOfSupply, ConsignmentNo = @ConsignmentNo, TranPhoneNo = @TranPhoneNo
+        WHERE Sale_Id = @Sale_Id
+        DELETE FROM SaleDtls WHERE Sale_Bill_No = @Sale_Bill_No AND Org_Code = @Org_Code
+        SET @message = 'Sale Updated Successfully'
+    END
+    ELSE
+        RETURN
+    -- the lines: each list gets a closing comma, then the first item of every list is taken off per line
+    SELECT @Item_Code = @Item_Code + ',', @Item_Model_No = @Item_Model_No + ',', @Hsn_Code = @Hsn_Code + ',', @Qty = @Qty + ',',
+        @Pur_Price = @Pur_Price + ',', @Sale_Price = @Sale_Price + ',', @DisPer = @DisPer + ',', @DisAmt = @DisAmt + ',',
+        @Pur_Tax_Per = @Pur_Tax_Per + ',', @Total = @Total + ','
+    WHILE CHARINDEX(',', @Total) > 0
+    BEGIN
+        SET @c1 = LEFT(@Item_Code, CHARINDEX(',', @Item_Code) - 1)
+        SET @Item_Code = SUBSTRING(@Item_Code, CHARINDEX(',', @Item_Code) + 1, LEN(@Item_Code))
+        SET @c2 = LEFT(@Item_Model_No, CHARINDEX(',', @Item_Model_No) - 1)
+        SET @Item_Model_No = SUBSTRING(@Item_Model_No, CHARINDEX(',', @Item_Model_No) + 1, LEN(@Item_Model_No))
+        SET @c3 = LEFT(@Hsn_Code, CHARINDEX(',', @Hsn_Code) - 1)
+        SET @Hsn_Code = SUBSTRING(@Hsn_Code, CHARINDEX(',', @Hsn_Code) + 1, LEN(@Hsn_Code))
+        SET @c4 = LEFT(@Qty, CHARINDEX(',', @Qty) - 1)
+        SET @Qty = SUBSTRING(@Qty, CHARINDEX(',', @Qty) + 1, LEN(@Qty))
+        SET @c5 = LEFT(@Pur_Price, CHARINDEX(',', @Pur_Price) - 1)
+        SET @Pur_Price = SUBSTRING(@Pur_Price, CHARINDEX(',', @Pur_Price) + 1, LEN(@Pur_Price))
+        SET @c6 = LEFT(@Sale_Price, CHARINDEX(',', @Sale_Price) - 1)
+        SET @Sale_Price = SUBSTRING(@Sale_Price, CHARINDEX(',', @Sale_Price) + 1, LEN(@Sale_Price))
+        SET @c7 = LEFT(@DisPer, CHARINDEX(',', @DisPer) - 1)
+        SET @DisPer = SUBSTRING(@DisPer, CHARINDEX(',', @DisPer) + 1, LEN(@DisPer))
+        SET @c8 = LEFT(@DisAmt, CHARINDEX(',', @DisAmt) - 1)
+        SET @DisAmt = SUBSTRING(@DisAmt, CHARINDEX(',', @DisAmt) + 1, LEN(@DisAmt))
+        SET @c9 = LEFT(@Pur_Tax_Per, CHARINDEX(',', @Pur_Tax_Per) - 1)
+        SET @Pur_Tax_Per = SUBSTRING(@Pur_Tax_Per, CHARINDEX(',', @Pur_Tax_Per) + 1, LEN(@Pur_Tax_Per))
+        SET @c10 = LEFT(@Total, CHARINDEX(',', @Total) - 1)
+        SET @Total = SUBSTRING(@Total, CHARINDEX(',', @Total) + 1, LEN(@Total))
+        INSERT INTO SaleDtls (Sale_Bill_No, Vc_PartyCode, Item_Code, Item_Model_No, Hsn_Code, Qty, Pur_Price, Sale_Price, DisPer, DisAmt, Pur_Tax_Per, Total, Org_Code)
+        VALUES (@Sale_Bill_No, @Vc_PartyCode, CAST(ISNULL(NULLIF(@c1, ''), '0') AS int), @c2, @c3,
+            CAST(ISNULL(NULLIF(@c4, ''), '0') AS numeric(18,2)), CAST(ISNULL(NULLIF(@c5, ''), '0') AS numeric(18,2)),
+            CAST(ISNULL(NULLIF(@c6, ''), '0') AS numeric(18,2)), CAST(ISNULL(NULLIF(@c7, ''), '0') AS numeric(18,2)),
+            CAST(ISNULL(NULLIF(@c8, ''), '0') AS numeric(18,2)), CAST(ISNULL(NULLIF(@c9, ''), '0') AS numeric(18,2)),
+            CAST(ISNULL(NULLIF(@c10, ''), '0') AS numeric(18,2)), @Org_Code)
+    END
+END
+GO

@@ -27,7 +27,7 @@ namespace TorleLix.TRANSACTION
             {
                 // Both ends of the financial year are allowed. Only dates strictly before Fromdate
                 // or after Todate are rejected.
-                if (Convert.ToDateTime(EstimateDate.Text)>Convert.ToDateTime(clsConnection.Todate) || Convert.ToDateTime(EstimateDate.Text) < Convert.ToDateTime(clsConnection.Fromdate))
+                if (EstimateDate.Value.Date>Convert.ToDateTime(clsConnection.Todate) || EstimateDate.Value.Date < Convert.ToDateTime(clsConnection.Fromdate))
                 {
                     MessageBox.Show("Sale Date must be Current Financial Year");
                     return;
@@ -40,7 +40,7 @@ namespace TorleLix.TRANSACTION
                     return;
                 }
 
-                if (objV.CheckBlank("Sale Transaction", cmbACtype, txtChallanNo, txtCustomerName, cmbBillType, txtGrandTotal, cmbbillmode) == false)
+                if (objV.CheckBlank("Sale Transaction", cmbACtype, txtChallanNo, txtCustomerName, cmbBillType, txtGrandTotal, cmbbillmode))
                 {
                     return;
                 }
@@ -618,7 +618,7 @@ namespace TorleLix.TRANSACTION
                     if (txtDisAmt.Text == "") txtDisAmt.Text = "0.00";
                     // Only the two known GST modes recalculate. Any other text leaves the total
                     // unchanged.
-                    if (objV.CheckBlank("Sale", cmbGstInc) == false)
+                    if (objV.CheckBlank("Sale", cmbGstInc))
                     {
 
                         return;

@@ -512,7 +512,8 @@ namespace TorleLix.TRANSACTION
             // 
             this.cmbbillmode.FormattingEnabled = true;
             this.cmbbillmode.Items.AddRange(new object[] {
-            "Direct"});
+            "Direct",
+            "Challan"});
             this.cmbbillmode.Location = new System.Drawing.Point(276, 60);
             this.cmbbillmode.Name = "cmbbillmode";
             this.cmbbillmode.Size = new System.Drawing.Size(100, 21);

@@ -394,7 +394,7 @@ namespace TorleLix.TRANSACTION
                         txtDisAmt.Text = "0.00";
                     if (txtSaleRate.Text == "")
                         txtSaleRate.Text = "0.00";
-                    if (!objV.CheckBlank("Purchase", cmbGstInc))
+                    if (objV.CheckBlank("Purchase", cmbGstInc))
                     {
                         return;
                     }
