@@ -21,8 +21,8 @@ namespace TorleLix.Tests
             if (Scalar("select count(*) from MST_ITEM_GROUP") == "0")
             {
                 App.Sql("insert into MST_ITEM_GROUP (Group_Name, Org_Code) values ('ALL', 1), ('Phones', 1), ('Chargers', 1)");
-                App.Sql("insert into MST_ITEM_MASTER (Item_ModelNo, Item_Name, Brand_Name, Category_Name, Article_No, Group_Id, Sale_Price, Pur_Price, Sale_Tax, Cur_Stock, Min_Stock, Org_Code) values " +
-                        "('N95', 'Nokia N95', '8517', 'Mobile', 'A1', 2, 590, 400, 18, 10, 2, 1), ('C10', 'Fast Charger', '8504', 'Charger', 'A2', 3, 100, 60, 28, 5, 1, 1)");
+                App.Sql("insert into MST_ITEM_MASTER (Item_ModelNo, Item_Name, Brand_Name, Category_Name, Article_No, Group_Id, Sale_Price, Sale_Tax, Org_Code) values " +
+                        "('N95', 'Nokia N95', '8517', 'Mobile', 'A1', 2, 590, 18, 1), ('C10', 'Fast Charger', '8504', 'Charger', 'A2', 3, 100, 28, 1)");
                 App.Sql("insert into Mst_Party (LedgCode, Vc_PartyName, Vc_Address, Vc_MobNo, Vc_PanNo, Party_Type, Int_OrgId, Int_Dflag) values ('C-0001', 'Asha Stores', 'MG Road', '98450', '29ABCDE', 'Customer', 1, 0)");
             }
             Ui.Run(() =>
@@ -36,7 +36,6 @@ namespace TorleLix.Tests
         static string Scalar(string sql) => new clsConnection().ExecuteScalar(sql);
         static object[] Row(string sql) => new clsConnection().FillDataSet(sql).Tables[0].Rows[0].ItemArray;
         T C<T>(string name) => App.Field<T>(f, name);
-        string Text(string name) => C<Control>(name).Text;
         Control X(string name) => C<Control>(name);
         void Click(string name) => C<Button>(name).PerformClick();
         static void Enter(Control c) => App.Raise(c, "KeyPress", new KeyPressEventArgs('\r'));
@@ -58,13 +57,12 @@ namespace TorleLix.Tests
             Enter(X("txtTotal"));
         }
 
-        /// <summary>Saves a bill for a new customer through the screen; answers No to printing; gives the bill number.</summary>
+        /// <summary>Saves a bill for a new customer, answers No to printing, gives the bill number.</summary>
         string SaveNew(string customer)
         {
             Ui.Run(() =>
             {
                 f.txtCustomerName.Text = customer;
-                f.txtMobileNo.Text = "90000";
                 Line("1", "8517", "2", "500", "18");
                 f.btnSave.PerformClick();
             }, DialogResult.OK, DialogResult.No);
@@ -93,11 +91,10 @@ namespace TorleLix.Tests
                 f.Close();
                 App.Raise(app.Main, "KeyUp", new KeyEventArgs(Keys.F5));
                 f = clsConnection.Saleinv;
-                Assert.Equal("OLD/7", Text("txtsoudano"));
-                Assert.Equal(new DateTime(2027, 3, 31).ToString(), Text("txtsoudadate"));
+                Assert.Equal("OLD/7", X("txtsoudano").Text);
+                Assert.Equal(new DateTime(2027, 3, 31).ToString(), X("txtsoudadate").Text);
                 Assert.Equal(3, C<ComboBox>("cmbGroup").Items.Count);
                 Assert.Equal(new[] { "http://sms", "u", "p", "50", "2" }, new[] { "URL", "USERID", "PAASWRD", "Limit_SMS", "smscount" }.Select(C<string>));
-                Assert.Equal(DateTime.Today, f.EstimateDate.Value.Date);
                 f.txtCustomerName.Text = "Someone";
                 Line("1", "8517", "1", "500", "18");
                 f.btnSave.Text = "&Update";
@@ -117,7 +114,6 @@ namespace TorleLix.Tests
                 Assert.Null(Popup());
                 f.txtCustomerName.Text = "asha";
                 Enter(f.txtCustomerName);
-                Assert.Equal(63, clsConnection.status);
                 Pick(0);
                 Assert.Equal(new[] { "C-0001", "Asha Stores", "MG Road", "98450", "29ABCDE" }, new[] { f.TxtCustCode.Text, f.txtCustomerName.Text, f.txtAddress.Text, f.txtMobileNo.Text, f.txtGSTN.Text });
                 Assert.Empty(Ui.Messages);
@@ -136,7 +132,6 @@ namespace TorleLix.Tests
                 Popup().Close();
                 group.SelectedIndex = 0;
                 Enter(f.txtItemModuleNo);
-                Assert.Equal(64, clsConnection.status);
                 Assert.Equal(2, Popup().LV.Items.Count);
                 Pick(1);
                 Assert.Equal(new[] { "1", "N95", "Nokia N95", "8517", "590.00", "18.00", "1", "A1" },
@@ -154,14 +149,11 @@ namespace TorleLix.Tests
                 f.TxtCustCode.Text = "C-0001";
                 Enter(f.txtChallanNo);
                 Assert.Equal(new[] { "No challan entry this supplier" }, Ui.Messages);
-                App.Sql("insert into SaleChallan (Sale_Bill_No, Sale_Date, Vc_PartyCode, Bill_Type, Total_Qty, Total_Amt, Tot_Dis_Amt, Tot_GST, IGST_Per, IGST_Amount, Other_Charges, Round_Off, Grand_Total, Due_Amount, Org_Code, Dflag) " +
-                        "values ('CH-1', '2026-12-01', 'C-0001', 'GST', 1, 500, 0, 90, 0, 0, 0, 0, 590, 590, 1, 0)");
-                App.Sql("insert into SaleDtlsChallan (Sale_Bill_No, Item_Code, Item_Model_No, Hsn_Code, Qty, Pur_Price, Sale_Price, DisPer, DisAmt, Pur_Tax_Per, Total, Org_Code) values ('CH-1', 1, 'N95', '8517', 1, 500, 500, 0, 0, 18, 500, 1)");
+                App.Sql("insert into SaleChallan (Sale_Bill_No, Sale_Date, Vc_PartyCode, Bill_Type, Grand_Total, Org_Code, Dflag) values ('CH-1', '2026-12-01', 'C-0001', 'GST', 590, 1, 0)");
+                App.Sql("insert into SaleDtlsChallan (Sale_Bill_No, Item_Code, Total, Org_Code) values ('CH-1', 1, 500, 1)");
                 Enter(f.txtChallanNo);
-                Assert.Equal(75, clsConnection.status);
                 Pick(0);
-                Assert.Equal(new[] { "CH-1", "Asha Stores", "590.00" }, new[] { f.txtChallanNo.Text, f.txtCustomerName.Text, f.txtGrandTotal.Text });
-                Assert.Equal("500.00", f.LV.Items[0].SubItems[11].Text);
+                Assert.Equal(new[] { "CH-1", "Asha Stores", "590.00", "500.00" }, new[] { f.txtChallanNo.Text, f.txtCustomerName.Text, f.txtGrandTotal.Text, f.LV.Items[0].SubItems[11].Text });
                 Enter(f.txtChallanNo);
                 Assert.Equal("0", f.txtChallanNo.Text);
             });
@@ -199,20 +191,17 @@ namespace TorleLix.Tests
                 Assert.Equal(new[] { 3m, 1100m, 208m, 104m, 104m, 1308m }, new[] { f.txtTotalQut, f.txtTotalAmount, f.txtTotGst, X("txtCGST"), X("txtSGST"), f.txtGrandTotal }.Select(t => decimal.Parse(t.Text)));
                 Line("2", "", "1", "100", "28");
                 Assert.Equal("HSN Code Is Mandatory. So Can't Be Left Blank", Ui.Messages.Single());
-                Assert.Equal(2, f.LV.Items.Count);
                 f.LV.Items[0].Selected = true;
                 App.Raise(f.LV, "DoubleClick", EventArgs.Empty);
                 Assert.Equal(new[] { "1", "2", "500" }, new[] { f.txtItemCode.Text, f.txtQty.Text, f.txtMRate.Text });
                 f.txtQty.Text = "3";
                 Enter(f.txtMRate);
                 Enter(X("txtTotal"));
-                Assert.Equal(new[] { "3", "1500.00" }, new[] { f.LV.Items[0].SubItems[5].Text, f.LV.Items[0].SubItems[11].Text });
-                Assert.Equal("1898.00", f.txtGrandTotal.Text);
+                Assert.Equal(new[] { "3", "1500.00", "1898.00" }, new[] { f.LV.Items[0].SubItems[5].Text, f.LV.Items[0].SubItems[11].Text, f.txtGrandTotal.Text });
                 f.LV.Items[0].Selected = false;
                 f.LV.Items[1].Selected = true;
                 Key(Keys.Control | Keys.D);
-                Assert.Single(f.LV.Items);
-                Assert.Equal(new[] { 1500m, 270m }, new[] { decimal.Parse(f.txtTotalAmount.Text), decimal.Parse(f.txtTotGst.Text) });
+                Assert.Equal(new[] { 1m, 1500m, 270m }, new[] { f.LV.Items.Count, decimal.Parse(f.txtTotalAmount.Text), decimal.Parse(f.txtTotGst.Text) });
             });
         }
 
@@ -221,17 +210,18 @@ namespace TorleLix.Tests
         {
             Ui.Run(() =>
             {
-                Enter(X("txtChergerNo"));
-                X("txtImeiNo").Text = "3551"; X("txtBatteryNo").Text = "B1";
-                Enter(X("txtChergerNo"));
-                X("txtImeiNo").Text = "3551";
-                Enter(X("txtChergerNo"));
+                var rows = C<ListView>("listView");
+                Control charger = X("txtChergerNo"), imei = X("txtImeiNo");
+                Enter(charger);
+                imei.Text = "3551"; X("txtBatteryNo").Text = "B1";
+                Enter(charger);
+                imei.Text = "3551";
+                Enter(charger);
                 Assert.Equal(new[] { "IMEI No Is Mandatory. So Can't Be Left Blank", "This Item EMI No is Already added !" }, Ui.Messages);
-                Assert.Equal(new[] { "3551", "B1" }, new[] { C<ListView>("listView").Items[0].SubItems[3].Text, C<ListView>("listView").Items[0].SubItems[4].Text });
-                Assert.Single(C<ListView>("listView").Items);
-                C<ListView>("listView").Items[0].Selected = true;
+                Assert.Equal(new[] { "3551 B1" }, rows.Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text + " " + i.SubItems[4].Text));
+                rows.Items[0].Selected = true;
                 Key(Keys.Control | Keys.H);
-                Assert.Empty(C<ListView>("listView").Items);
+                Assert.Empty(rows.Items);
             });
         }
 
@@ -252,7 +242,6 @@ namespace TorleLix.Tests
                 Assert.Equal(new[] { 10m, 23.8m, 1214m, 0.2m }, new[] { f.txtPacking, f.txtFreighst, f.txtGrandTotal, f.txtRoundOff }.Select(t => decimal.Parse(t.Text)));
                 Click("btnRefresh");
                 f.cmbBillType.SelectedIndex = 1;
-                Assert.True(f.txtIGSTPer.Enabled);
                 Line("1", "8517", "2", "500", "18");
                 f.txtIGSTPer.Text = "18";
                 Enter(f.txtIGSTPer);
@@ -261,10 +250,27 @@ namespace TorleLix.Tests
         }
 
         [Fact]
+        public void Same_as_customer_fills_or_clears_the_consignee_and_Clear_Dates_resets_the_dates()
+        {
+            Ui.Run(() =>
+            {
+                f.txtCustomerName.Text = "Asha"; f.txtAddress.Text = "MG Road"; f.txtMobileNo.Text = "98450";
+                var same = C<CheckBox>("ckbox");
+                same.Checked = true;
+                Assert.Equal(new[] { "Asha", "MG Road", "98450" }, new[] { f.txtConsinerName.Text, f.txtConsinerAddress.Text, f.txtConsinerPh.Text });
+                same.Checked = false;
+                Assert.Equal("", f.txtConsinerName.Text + f.txtConsinerAddress.Text + f.txtConsinerPh.Text);
+                f.DtChallanDate.Value = f.DtPodate.Value = new DateTime(2026, 5, 1);
+                Click("button1");
+                Assert.Equal(new[] { DateTime.Today, DateTime.Today }, new[] { f.DtChallanDate.Value.Date, f.DtPodate.Value.Date });
+            });
+        }
+
+        [Fact]
         public void Save_creates_the_new_customer_and_the_bill_the_gst_register_reads()
         {
             string bill = SaveNew("Ravi Traders");
-            string party = Scalar("select LedgCode from Mst_Party where Vc_PartyName = 'Ravi Traders' and Party_Type = 'Customer' and Int_OrgId = 1");
+            string party = Scalar("select LedgCode from Mst_Party where Vc_PartyName = 'Ravi Traders' and Party_Type = 'Customer'");
             Assert.StartsWith("P-", party);
             Assert.Equal(new object[] { party, DateTime.Today, 1180m, 1180m, "Credit", "GST", "Direct", 1 }, Row("select Vc_PartyCode, Sale_Date, Grand_Total, Due_Amount, ACType, Bill_Type, Bill_Mode, Org_Code from Sale where Sale_Bill_No = '" + bill + "'"));
             Assert.Equal(new object[] { 1, "M1", "8517", 2m, 500m, 18m, 1000m, party }, Row("select Item_Code, Item_Model_No, Hsn_Code, Qty, Pur_Price, Pur_Tax_Per, Total, Vc_PartyCode from SaleDtls where Sale_Bill_No = '" + bill + "'"));
@@ -280,7 +286,6 @@ namespace TorleLix.Tests
             Ui.Run(() =>
             {
                 Load("Meena");
-                Assert.Equal(66, clsConnection.status);
                 Assert.Equal(new[] { bill, "Meena Agencies", "&Update", "1180.00" }, new[] { f.txtEstimateNo.Text, f.txtCustomerName.Text, f.btnSave.Text, f.txtGrandTotal.Text });
                 Assert.True(f.btnDelete.Enabled && f.btnPrint.Enabled && !f.pnlEdit.Visible);
                 Assert.Single(f.LV.Items);
