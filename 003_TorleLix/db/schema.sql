@@ -967,3 +967,126 @@ BEGIN
     END
 END
 GO
+
+-- Retail invoices (Frm_RetailInvoice, "Sale Invoice B2C"). INS numbers the bill MAX+1 per
+-- organisation, at least five digits so that the bill numbers sort as text (the screen's lookups order
+-- by Sale_Bill_No), and answers 'message:<bill no>'; UP rewrites the bill @Sale_Id and its
+-- lines; DEL removes both. The lines come as comma lists, the n-th item of each for the n-th
+-- line. @partyname and @Fyear have no column.
+CREATE PROCEDURE USP_HD_RETAIL
+    @action varchar(10),
+    @partyname varchar(100) = '',
+    @Vc_PartyCode varchar(20) = '',
+    @Sale_Bill_No varchar(50) = '',
+    @Sale_Date datetime = NULL,
+    @Bill_Type varchar(10) = '',
+    @Total_Qty numeric(18,2) = 0,
+    @Total_Amt numeric(18,2) = 0,
+    @Tot_Dis_Amt numeric(18,2) = 0,
+    @Tot_GST numeric(18,2) = 0,
+    @IGST_Per numeric(18,2) = 0,
+    @IGST_Amount numeric(18,2) = 0,
+    @Grand_Total numeric(18,2) = 0,
+    @Narration varchar(500) = '',
+    @Other_Charges numeric(18,2) = 0,
+    @Org_Code int,
+    @Round_Off numeric(18,2) = 0,
+    @Due_Amount numeric(18,2) = 0,
+    @Challan_No varchar(50) = '',
+    @Bill_Mode varchar(20) = '',
+    @Challan_Date datetime = NULL,
+    @PO_No varchar(50) = '',
+    @PO_Date datetime = NULL,
+    @ConsinerName varchar(100) = '',
+    @ConsinerAddress varchar(250) = '',
+    @ConsinerPhone varchar(50) = '',
+    @TransfortName varchar(100) = '',
+    @PlaceOfSupply varchar(100) = '',
+    @ConsignmentNo varchar(50) = '',
+    @TranPhoneNo varchar(50) = '',
+    @Freight_Charge numeric(18,2) = 0,
+    @Freight_HSNCode varchar(20) = '',
+    @Freight_GST numeric(18,2) = 0,
+    @Packing_Charge numeric(18,2) = 0,
+    @Packing_GST numeric(18,2) = 0,
+    @BILLTYPE varchar(20) = '',
+    @Advance numeric(18,2) = 0,
+    @PreOB numeric(18,2) = 0,
+    @Fyear varchar(20) = '',
+    @TotalActualProfitAmt numeric(18,2) = 0,
+    @Sale_Id int = 0,
+    @Item_Code varchar(max) = '',
+    @Item_Model_No varchar(max) = '',
+    @Hsn_Code varchar(max) = '',
+    @Qty varchar(max) = '',
+    @Pur_Price varchar(max) = '',
+    @Sale_Price varchar(max) = '',
+    @DisPer varchar(max) = '',
+    @DisAmt varchar(max) = '',
+    @Pur_Tax_Per varchar(max) = '',
+    @Total varchar(max) = '',
+    @PurRate varchar(max) = '',
+    @ActualPurRate varchar(max) = '',
+    @ActualProfitAmt varchar(max) = '',
+    @message varchar(500) OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF @action = 'DEL'
+    BEGIN
+        DELETE FROM RETAILDtls WHERE Sale_Bill_No = @Sale_Bill_No AND Org_Code = @Org_Code
+        DELETE FROM RETAIL WHERE Sale_Id = @Sale_Id AND Org_Code = @Org_Code
+        SET @message = 'Sale Invoice Deleted Successfully:' + @Sale_Bill_No
+        RETURN
+    END
+    IF @action = 'INS'
+    BEGIN
+        SELECT @Sale_Bill_No = CAST(ISNULL(MAX(CAST(Sale_Bill_No AS int)), 0) + 1 AS varchar(10)) FROM RETAIL WHERE Org_Code = @Org_Code
+        WHILE LEN(@Sale_Bill_No) < 5 SET @Sale_Bill_No = '0' + @Sale_Bill_No
+        INSERT INTO RETAIL (Sale_Bill_No, Org_Code, Dflag) VALUES (@Sale_Bill_No, @Org_Code, 0)
+        SET @Sale_Id = SCOPE_IDENTITY()
+        SET @message = 'Sale Invoice Saved Successfully:' + @Sale_Bill_No
+    END
+    ELSE IF @action = 'UP'
+    BEGIN
+        DELETE FROM RETAILDtls WHERE Sale_Bill_No = @Sale_Bill_No AND Org_Code = @Org_Code
+        SET @message = 'Sale Invoice Updated Successfully:' + @Sale_Bill_No
+    END
+    ELSE RETURN
+    UPDATE RETAIL SET Sale_Date = @Sale_Date, Vc_PartyCode = @Vc_PartyCode, Bill_Type = @Bill_Type, Bill_Mode = @Bill_Mode,
+        ACType = @BILLTYPE, Challan_No = @Challan_No, ChallnDate = @Challan_Date, PoNo = @PO_No, PoDate = @PO_Date,
+        Total_Qty = @Total_Qty, Total_Amt = @Total_Amt, Tot_Dis_Amt = @Tot_Dis_Amt, Tot_GST = @Tot_GST, IGST_Per = @IGST_Per,
+        IGST_Amount = @IGST_Amount, Other_Charges = @Other_Charges, Freight_Charge = @Freight_Charge, Freight_HSNCode = @Freight_HSNCode,
+        Freight_GST = @Freight_GST, Packing_Charge = @Packing_Charge, Packing_GST = @Packing_GST, Round_Off = @Round_Off,
+        Grand_Total = @Grand_Total, Advance = @Advance, PreOB = @PreOB, Due_Amount = @Due_Amount, TotalActualProfitAmt = @TotalActualProfitAmt,
+        Narration = @Narration, ConsinerName = @ConsinerName, ConsinerAddress = @ConsinerAddress, ConsinerPhone = @ConsinerPhone,
+        TransfortName = @TransfortName, PlaceOfSupply = @PlaceOfSupply, ConsignmentNo = @ConsignmentNo, TranPhoneNo = @TranPhoneNo
+    WHERE Sale_Id = @Sale_Id AND Org_Code = @Org_Code
+    DECLARE @c1 varchar(100), @c2 varchar(100), @c4 varchar(100), @c5 varchar(100), @c6 varchar(100), @c7 varchar(100), @c8 varchar(100),
+        @c9 varchar(100), @c10 varchar(100), @c11 varchar(100), @c12 varchar(100), @c13 varchar(100), @c14 varchar(100)
+    SELECT @Item_Code = @Item_Code + ',', @Item_Model_No = @Item_Model_No + ',', @Hsn_Code = @Hsn_Code + ',', @Qty = @Qty + ',',
+        @Pur_Price = @Pur_Price + ',', @Sale_Price = @Sale_Price + ',', @DisPer = @DisPer + ',', @DisAmt = @DisAmt + ',',
+        @Pur_Tax_Per = @Pur_Tax_Per + ',', @Total = @Total + ',', @PurRate = @PurRate + ',', @ActualPurRate = @ActualPurRate + ',',
+        @ActualProfitAmt = @ActualProfitAmt + ','
+    WHILE CHARINDEX(',', @Item_Code) > 1
+    BEGIN
+        SELECT @c1 = LEFT(@Item_Code, CHARINDEX(',', @Item_Code) - 1), @c2 = LEFT(@Item_Model_No, CHARINDEX(',', @Item_Model_No) - 1),
+            @c4 = LEFT(@Hsn_Code, CHARINDEX(',', @Hsn_Code) - 1), @c5 = LEFT(@Qty, CHARINDEX(',', @Qty) - 1),
+            @c6 = LEFT(@Pur_Price, CHARINDEX(',', @Pur_Price) - 1), @c7 = LEFT(@Sale_Price, CHARINDEX(',', @Sale_Price) - 1),
+            @c8 = LEFT(@DisPer, CHARINDEX(',', @DisPer) - 1), @c9 = LEFT(@DisAmt, CHARINDEX(',', @DisAmt) - 1),
+            @c10 = LEFT(@Pur_Tax_Per, CHARINDEX(',', @Pur_Tax_Per) - 1), @c11 = LEFT(@Total, CHARINDEX(',', @Total) - 1),
+            @c12 = LEFT(@PurRate, CHARINDEX(',', @PurRate) - 1), @c13 = LEFT(@ActualPurRate, CHARINDEX(',', @ActualPurRate) - 1),
+            @c14 = LEFT(@ActualProfitAmt, CHARINDEX(',', @ActualProfitAmt) - 1)
+        INSERT INTO RETAILDtls (Sale_Bill_No, Vc_PartyCode, Item_Code, Item_Model_No, Hsn_Code, Qty, Pur_Price, Sale_Price, DisPer, DisAmt,
+            Pur_Tax_Per, Total, PurRate, ActualPurRate, ActualProfitAmt, Org_Code)
+        VALUES (@Sale_Bill_No, @Vc_PartyCode, @c1, @c2, @c4, @c5, @c6, @c7, @c8, @c9, @c10, @c11, @c12, @c13, @c14, @Org_Code)
+        SELECT @Item_Code = SUBSTRING(@Item_Code, CHARINDEX(',', @Item_Code) + 1, LEN(@Item_Code)), @Item_Model_No = SUBSTRING(@Item_Model_No, CHARINDEX(',', @Item_Model_No) + 1, LEN(@Item_Model_No)),
+            @Hsn_Code = SUBSTRING(@Hsn_Code, CHARINDEX(',', @Hsn_Code) + 1, LEN(@Hsn_Code)), @Qty = SUBSTRING(@Qty, CHARINDEX(',', @Qty) + 1, LEN(@Qty)),
+            @Pur_Price = SUBSTRING(@Pur_Price, CHARINDEX(',', @Pur_Price) + 1, LEN(@Pur_Price)), @Sale_Price = SUBSTRING(@Sale_Price, CHARINDEX(',', @Sale_Price) + 1, LEN(@Sale_Price)),
+            @DisPer = SUBSTRING(@DisPer, CHARINDEX(',', @DisPer) + 1, LEN(@DisPer)), @DisAmt = SUBSTRING(@DisAmt, CHARINDEX(',', @DisAmt) + 1, LEN(@DisAmt)),
+            @Pur_Tax_Per = SUBSTRING(@Pur_Tax_Per, CHARINDEX(',', @Pur_Tax_Per) + 1, LEN(@Pur_Tax_Per)), @Total = SUBSTRING(@Total, CHARINDEX(',', @Total) + 1, LEN(@Total)),
+            @PurRate = SUBSTRING(@PurRate, CHARINDEX(',', @PurRate) + 1, LEN(@PurRate)), @ActualPurRate = SUBSTRING(@ActualPurRate, CHARINDEX(',', @ActualPurRate) + 1, LEN(@ActualPurRate)),
+            @ActualProfitAmt = SUBSTRING(@ActualProfitAmt, CHARINDEX(',', @ActualProfitAmt) + 1, LEN(@ActualProfitAmt))
+    END
+END
+GO

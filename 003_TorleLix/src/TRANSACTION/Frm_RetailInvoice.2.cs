@@ -39,7 +39,7 @@ namespace TorleLix.TRANSACTION
 
                     // Without a GST mode chosen there is no way to tell whether the rate includes
                     // tax, so nothing is calculated.
-                    if (!objV.CheckBlank("Purchase", cmbGstInc))
+                    if (objV.CheckBlank("Purchase", cmbGstInc))
                     {
                         return;
                     }
@@ -265,7 +265,7 @@ namespace TorleLix.TRANSACTION
                         txtDisAmt.Text = "0.00";
 
 
-                    if (!objV.CheckBlank("Sale", cmbGstInc))
+                    if (objV.CheckBlank("Sale", cmbGstInc))
                     {
                         return;
                     }

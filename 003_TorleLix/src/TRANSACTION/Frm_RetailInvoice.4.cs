@@ -25,7 +25,7 @@ namespace TorleLix.TRANSACTION
                 }
 
 
-                if (objV.CheckBlank("Sale Transaction", cmbACtype, txtChallanNo, txtCustomerName, cmbBillType, txtGrandTotal, cmbbillmode) == false)
+                if (objV.CheckBlank("Sale Transaction", cmbACtype, txtChallanNo, txtCustomerName, cmbBillType, txtGrandTotal, cmbbillmode))
                 {
                     return;
                 }
