@@ -55,19 +55,18 @@ namespace TorleLix.Tests
             Pick();
         }
 
-        static void AddLine(Frm_RetailInvoice s, string qty, string rate = null)
+        static void AddLine(Frm_RetailInvoice s, string qty)
         {
             s.txtItemModuleNo.Text = "RX";
             Enter(s.txtItemModuleNo);
             Pick();
             s.txtQty.Text = qty;
-            if (rate != null) s.txtMRate.Text = rate;
             Enter(s.txtMRate);
             Enter(F<TextBox>(s, "txtTotal"));
         }
 
         /// <summary>A new bill for the customer, saved through the screen (print declined); its number.</summary>
-        string SaveBill(string customer, string mode = "Cash", string advance = "0", string qty = "2")
+        string SaveBill(string customer, string mode = "Cash", string advance = "0")
         {
             Frm_RetailInvoice s = null;
             Ui.Run(() =>
@@ -77,7 +76,7 @@ namespace TorleLix.Tests
                 if (Q("select count(*) from Mst_Party where Vc_PartyName='" + customer + "'") != "0") Customer(s, customer);
                 s.cmbACtype.Text = mode;
                 s.txtAdvance.Text = advance;
-                AddLine(s, qty);
+                AddLine(s, "2");
             });
             Ui.Run(() => s.btnSave.PerformClick(), DialogResult.OK, DialogResult.No);
             Assert.StartsWith("Sale Invoice Saved Successfully:", Ui.Messages[0]);
