@@ -28,6 +28,7 @@ namespace TorleLix.Tests
 
         static void OpensOnce(string field, string caption, Action open)
         {
+            CloseScreen(field);
             Form before = Screen(field);
             open();
             Form opened = Screen(field);
