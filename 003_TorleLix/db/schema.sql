@@ -967,3 +967,154 @@ BEGIN
     END
 END
 GO
+
+-- Despatch entries (Frm_DespatchEntry), 49 parameters, the detail lines as backtick lists
+-- (the n-th item of each list is the n-th line). INS numbers the despatch (the highest D_No
+-- + 1: the screen opens a despatch by D_No alone) and, with an advance, makes its payment
+-- voucher (the highest Mr_No + 1), answering '...:<voucher no>', read after the ':'. UP
+-- rewrites a despatch and its lines; DEL marks it deleted, DEL_PER deletes it with its lines.
+-- The totals and the passing weight may come blank (the screen fills them from its line entry
+-- and vehicle pick-list, which the code lacks) and are then kept empty.
+CREATE PROCEDURE USP_DESPATCH
+    @ACTION varchar(10),
+    @D_Id int = 0,
+    @D_No varchar(50) = '',
+    @D_Date datetime = NULL,
+    @Cons_No varchar(50) = '',
+    @V_Challan_No varchar(50) = '',
+    @Origin varchar(100) = '',
+    @OR_Address varchar(250) = '',
+    @OR_Contact_Name varchar(100) = '',
+    @OR_Contact_No varchar(50) = '',
+    @Destination varchar(100) = '',
+    @DE_Address varchar(250) = '',
+    @DE_Contact_Name varchar(100) = '',
+    @DE_Contact_No varchar(50) = '',
+    @Truck_No varchar(20) = '',
+    @Own_Id int = 0,
+    @Driver varchar(100) = '',
+    @Dl_No varchar(50) = '',
+    @ExparyDate datetime = NULL,
+    @Rate_Per_Ton numeric(18,2) = 0,
+    @Exp_Delivery_Date datetime = NULL,
+    @Total_Quantity varchar(50) = '',
+    @Gross_Weight varchar(50) = '',
+    @Net_Weight varchar(50) = '',
+    @VO_Ledger_Id varchar(20) = '',
+    @Total_Fare numeric(18,2) = 0,
+    @Advance numeric(18,2) = 0,
+    @Due numeric(18,2) = 0,
+    @Narration varchar(500) = '',
+    @Payment_Voucher_No varchar(50) = '',
+    @Org_Code int = 0,
+    @finyear varchar(20) = '',
+    @USERID varchar(20) = '',
+    @LR_NO varchar(50) = '',
+    @LR_DATE datetime = NULL,
+    @D_ITEMCODE varchar(max) = '',
+    @INV_NO varchar(max) = '',
+    @INV_DATE varchar(max) = '',
+    @D_QTY varchar(max) = '',
+    @D_GROSS varchar(max) = '',
+    @D_NETWT varchar(max) = '',
+    @Broker_Id int = 0,
+    @Broker_CRs numeric(18,2) = 0,
+    @Broker_Pton numeric(18,2) = 0,
+    @PartyName varchar(100) = '',
+    @PartyAdd varchar(250) = '',
+    @PartyConNo varchar(50) = '',
+    @DeclareWt numeric(18,2) = 0,
+    @PassingWt varchar(50) = '',
+    @MESSAGE varchar(500) OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @code int, @inv varchar(50), @date datetime, @qty numeric(18,2), @gross numeric(18,2), @net numeric(18,2)
+    IF @ACTION = 'DEL_PER'
+    BEGIN
+        DELETE FROM DT_DESPATCH WHERE D_NO = @D_No
+        DELETE FROM HD_DESPATCH WHERE D_No = @D_No
+        SET @MESSAGE = 'Despatch No ' + @D_No + ' Deleted Permanently'
+        RETURN
+    END
+    IF @ACTION = 'DEL'
+    BEGIN
+        UPDATE HD_DESPATCH SET Dflag = 1 WHERE D_No = @D_No
+        SET @MESSAGE = 'Despatch No ' + @D_No + ' Deleted'
+        RETURN
+    END
+    IF @ACTION = 'INS'
+    BEGIN
+        SELECT @D_No = CAST(ISNULL(MAX(CAST(D_No AS int)), 0) + 1 AS varchar(50)) FROM HD_DESPATCH
+        SET @MESSAGE = 'Despatch No ' + @D_No + ' Saved Successfully'
+        IF @Advance > 0
+        BEGIN
+            SELECT @Payment_Voucher_No = CAST(ISNULL(MAX(CAST(Mr_No AS int)), 0) + 1 AS varchar(50)) FROM HD_PAYMENT_VOUCHER
+            INSERT INTO HD_PAYMENT_VOUCHER (Mr_No) VALUES (@Payment_Voucher_No)
+            SET @MESSAGE = @MESSAGE + ', Advance Voucher No:' + @Payment_Voucher_No
+        END
+        INSERT INTO HD_DESPATCH (D_No, D_Date, Cons_No, V_Challan_No, Origin, OR_Address, OR_Contact_Name, OR_Contact_No, Destination, DE_Address, DE_Contact_Name, DE_Contact_No, Truck_No, Own_Id, Driver, Dl_No, ExparyDate, Rate_Per_Ton, Exp_Delivery_Date, Total_Quantity, Gross_Weight, Net_Weight, DeclareWt, PassingWt, VO_Ledger_Id, Total_Fare, Advance, Due, Narration, Payment_Voucher_No, LR_NO, LR_DATE, Broker_Id, Broker_CRs, Broker_Pton, PartyName, PartyAdd, PartyConNo, Org_Code, Dflag)
+        VALUES (@D_No, @D_Date, @Cons_No, @V_Challan_No, @Origin, @OR_Address, @OR_Contact_Name, @OR_Contact_No, @Destination, @DE_Address, @DE_Contact_Name, @DE_Contact_No, @Truck_No, @Own_Id, @Driver, @Dl_No, @ExparyDate, @Rate_Per_Ton, @Exp_Delivery_Date, NULLIF(@Total_Quantity, ''), NULLIF(@Gross_Weight, ''), NULLIF(@Net_Weight, ''), @DeclareWt, NULLIF(@PassingWt, ''), @VO_Ledger_Id, @Total_Fare, @Advance, @Due, @Narration, @Payment_Voucher_No, @LR_NO, @LR_DATE, @Broker_Id, @Broker_CRs, @Broker_Pton, @PartyName, @PartyAdd, @PartyConNo, @Org_Code, 0)
+    END
+    ELSE IF @ACTION = 'UP'
+    BEGIN
+        UPDATE HD_DESPATCH SET D_Date = @D_Date, Cons_No = @Cons_No, V_Challan_No = @V_Challan_No, Origin = @Origin, OR_Address = @OR_Address, OR_Contact_Name = @OR_Contact_Name, OR_Contact_No = @OR_Contact_No, Destination = @Destination, DE_Address = @DE_Address, DE_Contact_Name = @DE_Contact_Name, DE_Contact_No = @DE_Contact_No, Truck_No = @Truck_No, Own_Id = @Own_Id, Driver = @Driver, Dl_No = @Dl_No, ExparyDate = @ExparyDate, Rate_Per_Ton = @Rate_Per_Ton, Exp_Delivery_Date = @Exp_Delivery_Date, Total_Quantity = NULLIF(@Total_Quantity, ''), Gross_Weight = NULLIF(@Gross_Weight, ''), Net_Weight = NULLIF(@Net_Weight, ''), DeclareWt = @DeclareWt, PassingWt = NULLIF(@PassingWt, ''), VO_Ledger_Id = @VO_Ledger_Id, Total_Fare = @Total_Fare, Advance = @Advance, Due = @Due, Narration = @Narration, Payment_Voucher_No = @Payment_Voucher_No, LR_NO = @LR_NO, LR_DATE = @LR_DATE, Broker_Id = @Broker_Id, Broker_CRs = @Broker_CRs, Broker_Pton = @Broker_Pton, PartyName = @PartyName, PartyAdd = @PartyAdd, PartyConNo = @PartyConNo
+        WHERE D_No = @D_No AND Dflag = 0
+        DELETE FROM DT_DESPATCH WHERE D_NO = @D_No
+        SET @MESSAGE = 'Despatch No ' + @D_No + ' Updated Successfully'
+    END
+    ELSE
+        RETURN
+    IF @D_ITEMCODE = ''
+        RETURN
+    SET @D_ITEMCODE = @D_ITEMCODE + '`'
+    SET @INV_NO = @INV_NO + '`'
+    SET @INV_DATE = @INV_DATE + '`'
+    SET @D_QTY = @D_QTY + '`'
+    SET @D_GROSS = @D_GROSS + '`'
+    SET @D_NETWT = @D_NETWT + '`'
+    WHILE @D_ITEMCODE <> ''
+    BEGIN
+        SET @code = LEFT(@D_ITEMCODE, CHARINDEX('`', @D_ITEMCODE) - 1)
+        SET @inv = LEFT(@INV_NO, CHARINDEX('`', @INV_NO) - 1)
+        SET @date = LEFT(@INV_DATE, CHARINDEX('`', @INV_DATE) - 1)
+        SET @qty = LEFT(@D_QTY, CHARINDEX('`', @D_QTY) - 1)
+        SET @gross = LEFT(@D_GROSS, CHARINDEX('`', @D_GROSS) - 1)
+        SET @net = LEFT(@D_NETWT, CHARINDEX('`', @D_NETWT) - 1)
+        INSERT INTO DT_DESPATCH (D_NO, D_ITEMCODE, INV_NO, INV_DATE, D_QTY, D_GROSS, D_NETWT)
+        VALUES (@D_No, @code, @inv, @date, @qty, @gross, @net)
+        SET @D_ITEMCODE = SUBSTRING(@D_ITEMCODE, CHARINDEX('`', @D_ITEMCODE) + 1, LEN(@D_ITEMCODE))
+        SET @INV_NO = SUBSTRING(@INV_NO, CHARINDEX('`', @INV_NO) + 1, LEN(@INV_NO))
+        SET @INV_DATE = SUBSTRING(@INV_DATE, CHARINDEX('`', @INV_DATE) + 1, LEN(@INV_DATE))
+        SET @D_QTY = SUBSTRING(@D_QTY, CHARINDEX('`', @D_QTY) + 1, LEN(@D_QTY))
+        SET @D_GROSS = SUBSTRING(@D_GROSS, CHARINDEX('`', @D_GROSS) + 1, LEN(@D_GROSS))
+        SET @D_NETWT = SUBSTRING(@D_NETWT, CHARINDEX('`', @D_NETWT) + 1, LEN(@D_NETWT))
+    END
+END
+GO
+
+-- A new driver from the despatch entry's driver panel, with the scan of the driving licence.
+CREATE PROCEDURE USP_DRIVER_MST
+    @action varchar(10),
+    @DR_ID int = 0,
+    @D_NAME varchar(100),
+    @D_ADDRESS varchar(250) = '',
+    @MOB_NO varchar(50) = '',
+    @DL_NO varchar(50),
+    @DL_EXP_DATE datetime = NULL,
+    @HELPER varchar(100) = '',
+    @DL_COPY varbinary(max) = NULL,
+    @Fname varchar(260) = '',
+    @Int_OrgId int,
+    @message varchar(500) OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF @action = 'INS'
+    BEGIN
+        INSERT INTO Mst_Driver (D_NAME, D_ADDRESS, MOB_NO, DL_NO, DL_EXP_DATE, HELPER, DL_COPY, Fname, Int_OrgId, Dflag)
+        VALUES (@D_NAME, @D_ADDRESS, @MOB_NO, @DL_NO, @DL_EXP_DATE, @HELPER, @DL_COPY, @Fname, @Int_OrgId, 0)
+        SET @message = 'Driver Saved Successfully'
+    END
+END
+GO

@@ -326,9 +326,11 @@ namespace TorleLix.SIDE_DISPLAY
                     //for despatch
                     if (clsConnection.status == 29)
                     {
+                        // The origin lookup lists OriginFrom before Destination, the destination lookup after.
+                        int o = lblSideDisplay.Text == "ORIGIN DETAILS" ? 2 : 3;
                         clsConnection.DE.txtDid.Text = LV.SelectedItems[0].SubItems[1].Text;
-                        clsConnection.DE.txtDestPlace.Text = LV.SelectedItems[0].SubItems[2].Text;
-                        clsConnection.DE.txtOriginPlace.Text = LV.SelectedItems[0].SubItems[3].Text;
+                        clsConnection.DE.txtDestPlace.Text = LV.SelectedItems[0].SubItems[5 - o].Text;
+                        clsConnection.DE.txtOriginPlace.Text = LV.SelectedItems[0].SubItems[o].Text;
                         clsConnection.DE.dtpDeliveryDate.Text =
                             obj.ExecuteScalar("select CONVERT(varchar(20),DATEADD(dd,DeliveryDays,'" + clsConnection.DE.dtpDate.Value.ToString("MM/dd/yyyy") + "'),103)" +
                             " from FREIGHT_SETUP where Dflag=0 AND OriginFrom='" + clsConnection.DE.txtOriginPlace.Text + "' " +

@@ -27,9 +27,9 @@ namespace TorleLix.TRANSACTION
             {
                 TorleLix.SIDE_DISPLAY.EditSidedisplay EG = new SIDE_DISPLAY.EditSidedisplay();
                 EG.lblSideDisplay.Text = "ORIGIN DETAILS";
-                // Set before the list is filled. Each lookup on this form uses its own value (28,
-                // 29, 34, 35, 36).
-                DAL.clsConnection.status = 28;
+                // Set before the list is filled. The origin and destination lookups share 29, whose
+                // pop-up branch fills both places from the picked route.
+                DAL.clsConnection.status = 29;
                 // With a destination already chosen, the origin must pair with it exactly, so only
                 // routes that exist in FREIGHT_SETUP are listed. Without one, any origin
                 // containing the typed text is offered.
@@ -455,9 +455,9 @@ namespace TorleLix.TRANSACTION
                 lblPath.Text = fileDialog.FileName.ToString();
             }
             // Derived from lblPath even when the dialog is cancelled, so a cancel reuses the
-            // previously chosen path. For C:\docs\dl.pdf this gives filename "dl.pdf" and filetype
-            // "pdf". With no dot, LastIndexOf returns -1 and the whole path becomes filetype.
-            filename = lblPath.Text.Substring(Convert.ToInt32(lblPath.Text.LastIndexOf("\\")) + 1, lblPath.Text.Length - (Convert.ToInt32(lblPath.Text.LastIndexOf("\\")) + 1));
+            // previously chosen path. For C:\docs\dl.pdf (/docs/dl.pdf on Mono) this gives filename
+            // "dl.pdf" and filetype "pdf". With no dot, the whole path becomes filetype.
+            filename = lblPath.Text.Substring(Convert.ToInt32(lblPath.Text.LastIndexOf(Path.DirectorySeparatorChar)) + 1, lblPath.Text.Length - (Convert.ToInt32(lblPath.Text.LastIndexOf(Path.DirectorySeparatorChar)) + 1));
             filetype = lblPath.Text.Substring(Convert.ToInt32(lblPath.Text.LastIndexOf(".")) + 1, lblPath.Text.Length - (Convert.ToInt32(lblPath.Text.LastIndexOf(".")) + 1));
             // The dialog filter lists only PDF files, but this check also accepts JPG, so a JPG
             // path typed into the dialog gets through.
@@ -498,7 +498,7 @@ namespace TorleLix.TRANSACTION
                 }
                 // The driver name and DL number must be filled. CheckBlank reports which is
                 // missing.
-                if (objV.CheckBlank("Vehicle Master", txtDriverName, txtDLno) == false)
+                if (objV.CheckBlank("Vehicle Master", txtDriverName, txtDLno))
                 {
                     return;
                 }

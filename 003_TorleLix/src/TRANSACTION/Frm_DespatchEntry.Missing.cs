@@ -31,21 +31,17 @@ namespace TorleLix.TRANSACTION
         }
 
         /// <summary>
-        /// Gives a new despatch its LR number once the origin is confirmed: the origin's first three
-        /// letters and the next serial of despatches from that origin, e.g. KOL/12. The same number
-        /// goes to the consignment no, which SaveData requires ("Please Enter Origin Place"). A
-        /// loaded despatch, or one in delivery entry, keeps its numbers.
+        /// Numbers a new despatch once its origin is confirmed. SaveData asks for the origin when
+        /// the consignment no is blank, so the number goes there, and to the LR no: the next of
+        /// the organisation's consignment numbers. A number already there (a loaded despatch, or
+        /// the delivery of a saved one, whose numbers ValidDelivery locks) is kept.
         /// </summary>
         public void GenerateLRNo()
         {
             try
             {
-                if (btnSave.Text != "Save" || !txtConsignmentNo.Enabled) return;
-                string origin = txtOriginPlace.Text.Trim().ToUpper();
-                string prefix = origin.Length > 3 ? origin.Substring(0, 3) : origin;
-                int count = Convert.ToInt32(obj.ExecuteScalar("select COUNT(*) from HD_DESPATCH where Origin='" + SqlText(txtOriginPlace.Text) + "'"));
-                txtLRNo.Text = prefix + "/" + (count + 1);
-                txtConsignmentNo.Text = txtLRNo.Text;
+                if (txtConsignmentNo.Text != "") return;
+                txtConsignmentNo.Text = txtLRNo.Text = obj.ExecuteScalar("select ISNULL(MAX(CAST(Cons_No AS int)),0)+1 from HD_DESPATCH where Org_Code='" + SqlText(clsConnection.OrgId) + "'");
             }
             catch (Exception ex)
             {
@@ -55,7 +51,8 @@ namespace TorleLix.TRANSACTION
 
         /// <summary>
         /// Empties the form for the next despatch after a save or a delete: fields, item lines and
-        /// dates are reset, the form is back in "Save" mode and c and d start again at 0.
+        /// dates as the form opens, back in "Save" mode with the despatch search shown, and c and
+        /// d at 0, so the next save asks about delivery again.
         /// </summary>
         public void RefreshAll()
         {
@@ -69,18 +66,13 @@ namespace TorleLix.TRANSACTION
                 txtItemName, txtItemId, txtQuantity, txttotalAmt, txtGrossWt, txtNwt, txtGwt,
                 txtTotalQty, txtTotGrosswt, txtNetWt, txtTotFare, txtDue, txtmrno, txtNarration);
             LV.Items.Clear();
-            dtpDate.Value = DateTime.Today;
-            dtpLRdt.Value = DateTime.Today;
-            dtpDeliveryDate.Value = DateTime.Today;
-            DLExpDate.Value = DateTime.Today;
+            dtpDate.Value = dtpLRdt.Value = dtpDeliveryDate.Value = DLExpDate.Value = DateTime.Today;
             txtAdvAmt.Text = "0.00";
             btnSave.Text = "Save";
             btnDelete.Enabled = false;
             pnlEdit.Visible = true;
-            pnlDriver.Visible = false;
             c = 0;
             d = 0;
-            dtpDate.Focus();
         }
     }
 }

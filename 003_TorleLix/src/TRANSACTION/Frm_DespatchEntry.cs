@@ -28,7 +28,7 @@ namespace TorleLix.TRANSACTION
                     return;
                 }
 
-                if (objV.CheckBlank("", txtTruckNo, txtRateTon, txtOriginPlace, txtDestPlace, txtdriver1, txtDLno1, txtTotFare) == false)
+                if (objV.CheckBlank("", txtTruckNo, txtRateTon, txtOriginPlace, txtDestPlace, txtdriver1, txtDLno1, txtTotFare))
                 {
                     c = 2;
                     return;
