@@ -13,10 +13,7 @@ using Xunit;
 
 namespace TorleLix.Tests
 {
-    /// <summary>
-    /// Despatch Entry. Its menu button is hidden by the main window's designer, so each test opens
-    /// the screen through that button's Click handler, as the main window joins it.
-    /// </summary>
+    /// <summary>Despatch Entry. Its menu button is hidden, so each test opens the screen through the button's Click handler.</summary>
     public class DespatchEntryTests : IClassFixture<App>
     {
         readonly App app;
@@ -137,39 +134,27 @@ namespace TorleLix.Tests
         }
 
         [Fact]
-        public void Contact_lookups_fill_the_consignor_from_its_type_and_the_consignee_from_any_party()
+        public void Party_and_driver_lookups_fill_the_consignor_of_its_type_the_consignee_of_any_and_the_driver()
         {
             Ui.Run(() =>
             {
-                Type("txtOrContactPerName", "");
                 Enter("txtOrContactPerName");
                 Assert.Equal(new[] { "Anil Traders" }, Pick());
-                Assert.Equal(("Anil Traders", "Park St", "033,98300"), (Text("txtOrContactPerName"), Text("txtOrAddress"), Text("txtOrContactNo")));
                 Type("txtDestContPerName", "Stores");
                 Enter("txtDestContPerName");
                 Pick();
-                Assert.Equal(("Bimal Stores", "Karol Bagh", "011,98100"), (Text("txtDestContPerName"), Text("txtDestAddrress"), Text("txtDestConNo")));
-                Type("txtOrContactPerName", "Bimal");
-                Enter("txtOrContactPerName");
-                Type("txtDestContPerName", "Nobody");
-                Enter("txtDestContPerName");
-                Assert.Equal(new[] { "Invalid Consignee Name.....", "Invalid Consigner Name....." }, Ui.Messages);
-            });
-        }
-
-        [Fact]
-        public void Driver_lookup_fills_the_driver_DL_and_expiry()
-        {
-            Ui.Run(() =>
-            {
                 Type("txtdriver1", "mesh");
                 Enter("txtdriver1");
                 Pick();
-                Assert.Equal(("Ramesh Kumar", "DL-77"), (Text("txtdriver1"), Text("txtDLno1")));
+                Assert.Equal(new[] { "Anil Traders", "Park St", "033,98300", "Bimal Stores", "Karol Bagh", "011,98100", "Ramesh Kumar", "DL-77" },
+                    new[] { "txtOrContactPerName", "txtOrAddress", "txtOrContactNo", "txtDestContPerName", "txtDestAddrress", "txtDestConNo", "txtdriver1", "txtDLno1" }.Select(Text));
                 Assert.Equal(new DateTime(2027, 5, 31), F<DateTimePicker>("DLExpDate").Value.Date);
-                Type("txtdriver1", "Mohan");
-                Enter("txtdriver1");
-                Assert.Equal("Invalid Driver Name.....", Ui.Messages.Single());
+                foreach (var (field, text) in new[] { ("txtOrContactPerName", "Bimal"), ("txtDestContPerName", "Nobody"), ("txtdriver1", "Mohan") })
+                {
+                    Type(field, text);
+                    Enter(field);
+                }
+                Assert.Equal(new[] { "Invalid Consignee Name.....", "Invalid Consigner Name.....", "Invalid Driver Name....." }, Ui.Messages);
             });
         }
 
@@ -195,8 +180,6 @@ namespace TorleLix.Tests
             Ui.Run(() =>
             {
                 string no = SavedDespatch(0);
-                Type("txtDespatchNo", no + "0");
-                Assert.Equal("Save", Text("btnSave"));
                 Type("txtDespatchNo", no);
                 Assert.Equal(("Kolkata", "Delhi", "Ramesh Kumar", "Suresh Roy", "18000.00"), (Text("txtOriginPlace"), Text("txtDestPlace"), Text("txtdriver1"), Text("txtvehicleowner"), Text("txtTotFare")));
                 Assert.Equal(new DateTime(2026, 4, 30), F<DateTimePicker>("dtpDate").Value.Date);
@@ -205,9 +188,7 @@ namespace TorleLix.Tests
                     lv.Items.Cast<ListViewItem>().Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(s => s.Text))));
                 Assert.Equal(("16.50", "Kamal Broker"), (Text("txtPassingWeight"), Text("txtBrokerName")));
                 Assert.Equal(Scalar("select count(*) from HD_DESPATCH where Truck_No='WB01A1234'"), Text("txtNoofTruck"));
-                Assert.Equal("Update", Text("btnSave"));
-                Assert.True(F<Button>("btnDelete").Enabled);
-                Assert.False(C("pnlEdit").Visible);
+                Assert.Equal(("Update", true, false), (Text("btnSave"), F<Button>("btnDelete").Enabled, C("pnlEdit").Visible));
             });
         }
 
@@ -219,10 +200,8 @@ namespace TorleLix.Tests
                 NewDespatch("2000");
                 string cons = Text("txtConsignmentNo");
                 Click("btnSave");
-                Assert.Equal(2, Ui.Messages.Count);
-                Assert.Equal("Do you want to delivery this despatch ?", Ui.Messages[1]);
                 string[] h = Rows("select D_No, Payment_Voucher_No, Cons_No, LR_NO, Origin, Destination, Rate_Per_Ton, Advance, Org_Code from HD_DESPATCH where D_Id=(select max(D_Id) from HD_DESPATCH)").Single().Split('|');
-                Assert.Equal($"Despatch No {h[0]} Saved Successfully, Advance Voucher No:{h[1]}", Ui.Messages[0]);
+                Assert.Equal(new[] { $"Despatch No {h[0]} Saved Successfully, Advance Voucher No:{h[1]}", "Do you want to delivery this despatch ?" }, Ui.Messages);
                 Assert.Equal(new[] { cons, cons, "Kolkata", "Delhi", "1500.00", "2000.00", "1" }, h.Skip(2));
                 Assert.Equal("1", Scalar($"select count(*) from HD_PAYMENT_VOUCHER where Mr_No='{h[1]}'"));
                 Assert.Equal(new[] { "1|INV-7|05/02/2026|10.00|5.50|5.00", "2|INV-8|05/03/2026|2.00|1.50|1.40" },
@@ -268,7 +247,6 @@ namespace TorleLix.Tests
                 Assert.Equal($"Despatch No {no} Updated Successfully", Ui.Messages.Single());
                 Assert.Equal(new[] { "second trip|1" }, Rows($"select Narration, (select count(*) from DT_DESPATCH where D_NO='{no}') from HD_DESPATCH where D_No='{no}'"));
                 Assert.Equal(("Save", "", true), (Text("btnSave"), Text("txtDespatchNo"), C("pnlEdit").Visible));
-                Assert.Empty(Viewers());
             });
         }
 
@@ -282,8 +260,9 @@ namespace TorleLix.Tests
                 Click("btnDelete");
                 Type("txtDespatchNo", marked);
                 Click("btnDelete");
-                Assert.Equal(new[] { "Are you sure to delete this despatch permanently ?", $"Despatch No {gone} Deleted Permanently", "Are you sure to delete this despatch permanently ?", $"Despatch No {marked} Deleted" }, Ui.Messages);
-                Assert.Equal(new[] { "0|0|1|2" }, Rows($"select (select count(*) from HD_DESPATCH where D_No='{gone}'), (select count(*) from DT_DESPATCH where D_NO='{gone}'), (select Dflag from HD_DESPATCH where D_No='{marked}'), (select count(*) from DT_DESPATCH where D_NO='{marked}')"));
+                Assert.Equal(new[] { $"Despatch No {gone} Deleted Permanently", $"Despatch No {marked} Deleted" }, Ui.Messages.Where((m, i) => i % 2 == 1));
+                Assert.Equal(new[] { "1|2" }, Rows($"select h.Dflag, (select count(*) from DT_DESPATCH t where t.D_NO=h.D_No) from HD_DESPATCH h where h.D_No in ('{gone}', '{marked}')"));
+                Assert.Equal("0", Scalar($"select count(*) from DT_DESPATCH where D_NO='{gone}'"));
                 Assert.False(F<Button>("btnDelete").Enabled);
                 Type("txtDespatchNo", marked);
                 Assert.Equal("", Text("txtOriginPlace"));

@@ -32,16 +32,18 @@ namespace TorleLix.TRANSACTION
 
         /// <summary>
         /// Numbers a new despatch once its origin is confirmed. SaveData asks for the origin when
-        /// the consignment no is blank, so the number goes there, and to the LR no: the next of
-        /// the organisation's consignment numbers. A number already there (a loaded despatch, or
-        /// the delivery of a saved one, whose numbers ValidDelivery locks) is kept.
+        /// the consignment no is blank, so the number goes there, and to the LR no: the next
+        /// consignment number, a plain serial like the despatch numbers USP_DESPATCH gives (the
+        /// code shows no other form for it). A number already there (a loaded despatch, or the
+        /// delivery of a saved one, whose numbers ValidDelivery locks) is kept.
         /// </summary>
         public void GenerateLRNo()
         {
             try
             {
                 if (txtConsignmentNo.Text != "") return;
-                txtConsignmentNo.Text = txtLRNo.Text = obj.ExecuteScalar("select ISNULL(MAX(CAST(Cons_No AS int)),0)+1 from HD_DESPATCH where Org_Code='" + SqlText(clsConnection.OrgId) + "'");
+                txtConsignmentNo.Text = obj.ExecuteScalar("select ISNULL(MAX(CAST(Cons_No AS int)),0)+1 from HD_DESPATCH");
+                txtLRNo.Text = txtConsignmentNo.Text;
             }
             catch (Exception ex)
             {
@@ -66,7 +68,10 @@ namespace TorleLix.TRANSACTION
                 txtItemName, txtItemId, txtQuantity, txttotalAmt, txtGrossWt, txtNwt, txtGwt,
                 txtTotalQty, txtTotGrosswt, txtNetWt, txtTotFare, txtDue, txtmrno, txtNarration);
             LV.Items.Clear();
-            dtpDate.Value = dtpLRdt.Value = dtpDeliveryDate.Value = DLExpDate.Value = DateTime.Today;
+            dtpDate.Value = DateTime.Today;
+            dtpLRdt.Value = DateTime.Today;
+            dtpDeliveryDate.Value = DateTime.Today;
+            DLExpDate.Value = DateTime.Today;
             txtAdvAmt.Text = "0.00";
             btnSave.Text = "Save";
             btnDelete.Enabled = false;
