@@ -98,7 +98,7 @@ namespace TorleLix.Tests
             Ui.Run(() =>
             {
                 Open(menu: true);
-                Assert.Equal("90", Box("txtsoudano").Text);
+                Assert.Equal(Db("select top 1 Mr_No from HD_RECEIPT_VOUCHER where Org_Code=1 order by R_id desc"), Box("txtsoudano").Text);
                 foreach (var picker in new[] { "dtpVrDate", "dtpMRDate", "dtpCheqDate" })
                     Assert.Equal(DateTime.Today, F<DateTimePicker>(picker).Value.Date);
                 Header("CASH", "RAM", "500");

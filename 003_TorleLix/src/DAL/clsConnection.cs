@@ -235,23 +235,23 @@ namespace TorleLix.DAL
             combo.DisplayMember = displayMember;
         }
 
-        /// <summary>The last number and date saved on the screen the key names, newest first.</summary>
+        /// <summary>The number and date last saved on the screen the key names.</summary>
         public DataSet FillSoudano(string formName)
         {
-            string table, number, date;
+            string table, number, date, id;
             switch (formName)
             {
-                case "frm_SaleChallan": table = "SaleChallan"; number = "Sale_Bill_No"; date = "Sale_Date"; break;
-                case "frm_SaleSouda": table = "Sale"; number = "Sale_Bill_No"; date = "Sale_Date"; break;
-                case "Frm_purchase_Return": table = "PurchaseReturn"; number = "Purbill_No"; date = "Pur_Date"; break;
-                default: table = "HD_RECEIPT_VOUCHER"; number = "mr_no"; date = "Voucher_date"; break;
+                case "frm_SaleChallan": table = "SaleChallan"; number = "Sale_Bill_No"; date = "Sale_Date"; id = "Sale_Id"; break;
+                case "frm_SaleSouda": table = "Sale"; number = "Sale_Bill_No"; date = "Sale_Date"; id = "Sale_Id"; break;
+                case "Frm_purchase_Return": table = "PurchaseReturn"; number = "Purbill_No"; date = "Pur_Date"; id = "Pur_Id"; break;
+                default: table = "HD_RECEIPT_VOUCHER"; number = "mr_no"; date = "Voucher_date"; id = "R_id"; break;
             }
-            return FillDataSet("select top 1 " + number + "," + date + " from " + table + " where Org_Code='" + OrgId.Replace("'", "''") + "' order by " + date + " desc," + number + " desc");
+            return FillDataSet("select top 1 " + number + "," + date + " from " + table + " where Org_Code=@Org order by " + id + " desc", new SqlParameter("@Org", OrgId));
         }
 
         public bool CheckExist(string table, string column, string value)
         {
-            return ExecuteScalar("select count(*) from " + table + " where " + column + "='" + value.Replace("'", "''") + "'") != "0";
+            return FillDataSet("select count(*) from " + table + " where " + column + "=@Value", new SqlParameter("@Value", value)).Tables[0].Rows[0][0].ToString() != "0";
         }
 
         /// <summary>The user's rights ("R", "RW", "RWU" ...) on a screen of a module; "" when none are set.</summary>
