@@ -318,6 +318,7 @@ namespace TorleLix.DAL
             display.LV.Columns.Add("");
             display.LV.Columns.Add("");
             display.LV.Items.Add("1").SubItems.Add(billNo);
+            _ = display.LV.Handle; // Mono's ListView keeps a selection only once its handle exists.
             display.LV.Items[0].Selected = true;
             display.PickSelected();
         }

@@ -28,7 +28,7 @@ namespace TorleLix.REGISTER
             txtTotSGST.Text = Convert.ToString(0);
             txtTotIGST.Text = Convert.ToString(0);
             txtGrandTotal.Text = Convert.ToString(0);
-            // The sums read cells 8 to 12 and cell 20 by position, so reordering the grid's
+            // The sums read cells 8 to 11, 13 and 20 by position, so reordering the grid's
             // columns changes which figures land in which box. The 5%, 12% and 18% boxes are reset
             // to 0 but never summed here. With an empty grid every box stays at 0.
             if (GV.Rows.Count > 0)
@@ -42,7 +42,7 @@ namespace TorleLix.REGISTER
                     txtTot28perTax.Text = Convert.ToDecimal(Convert.ToDecimal(txtTot28perTax.Text) + Convert.ToDecimal(GV.Rows[i].Cells[9].Value)).ToString();
                     txtTotCGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotCGST.Text) + Convert.ToDecimal(GV.Rows[i].Cells[10].Value)).ToString();
                     txtTotSGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotSGST.Text) + Convert.ToDecimal(GV.Rows[i].Cells[11].Value)).ToString();
-                    txtTotIGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotIGST.Text) + Convert.ToDecimal(GV.Rows[i].Cells[12].Value)).ToString();
+                    txtTotIGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotIGST.Text) + Convert.ToDecimal(GV.Rows[i].Cells[13].Value)).ToString();
                     txtGrandTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtGrandTotal.Text) + Convert.ToDecimal(GV.Rows[i].Cells[20].Value)).ToString();
                 }
             }
@@ -284,10 +284,10 @@ namespace TorleLix.REGISTER
                 clsConnection.MDIR.lblFormName.Text = "Purchase";
                 clsConnection.purchase.Location = new Point(200, 130);
 
-                // Cell 2 of the clicked row is passed as the key with the "Purno" field name.
-                // Double-clicking the header row gives RowIndex -1, which throws and is reported
-                // by the catch below.
-                obj.datatransfer_drildown(GV.Rows[e.RowIndex].Cells[2].Value.ToString(), "Purno");
+                // Cell 3 of the clicked row, the invoice number, is passed as the key with the
+                // "Purno" field name. Double-clicking the header row gives RowIndex -1, which
+                // throws and is reported by the catch below.
+                obj.datatransfer_drildown(GV.Rows[e.RowIndex].Cells[3].Value.ToString(), "Purno");
             }
             catch (Exception ex)
             {

@@ -324,9 +324,9 @@ namespace TorleLix.REGISTER
             }
         }
         /// <summary>
-        /// Sums one slab from columns 8 and 9, CGST, SGST and IGST from 10 to 12, and the grand
-        /// total from column 20. These positions match a narrower single-slab layout, not the
-        /// 27-column register query.
+        /// Sums one slab from columns 8 and 9, CGST and SGST from 10 and 11, the IGST tax from 13
+        /// (12 is the IGST taxable) and the grand total from column 20. These positions match a
+        /// narrower single-slab layout, not the 27-column register query.
         /// </summary>
         public void TotalAmt_5()
         {
@@ -356,7 +356,7 @@ namespace TorleLix.REGISTER
                     txtTotSGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotSGST.Text) +
                        Convert.ToDecimal(GV.Rows[i].Cells[11].Value)).ToString();
                     txtTotIGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotIGST.Text) +
-                       Convert.ToDecimal(GV.Rows[i].Cells[12].Value)).ToString();
+                       Convert.ToDecimal(GV.Rows[i].Cells[13].Value)).ToString();
                     txtGrandTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtGrandTotal.Text) +
                        Convert.ToDecimal(GV.Rows[i].Cells[20].Value)).ToString();
                 }
@@ -394,7 +394,7 @@ namespace TorleLix.REGISTER
                     txtTotSGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotSGST.Text) +
                        Convert.ToDecimal(GV.Rows[i].Cells[11].Value)).ToString();
                     txtTotIGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotIGST.Text) +
-                       Convert.ToDecimal(GV.Rows[i].Cells[12].Value)).ToString();
+                       Convert.ToDecimal(GV.Rows[i].Cells[13].Value)).ToString();
                     txtGrandTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtGrandTotal.Text) +
                        Convert.ToDecimal(GV.Rows[i].Cells[20].Value)).ToString();
                 }
@@ -432,7 +432,7 @@ namespace TorleLix.REGISTER
                     txtTotSGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotSGST.Text) +
                        Convert.ToDecimal(GV.Rows[i].Cells[11].Value)).ToString();
                     txtTotIGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotIGST.Text) +
-                       Convert.ToDecimal(GV.Rows[i].Cells[12].Value)).ToString();
+                       Convert.ToDecimal(GV.Rows[i].Cells[13].Value)).ToString();
                     txtGrandTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtGrandTotal.Text) +
                        Convert.ToDecimal(GV.Rows[i].Cells[20].Value)).ToString();
                 }
