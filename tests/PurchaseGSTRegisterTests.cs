@@ -267,7 +267,7 @@ namespace TorleLix.Tests
                 Assert.True(p.Visible && p.isOpened);
                 Assert.Equal(("P-102", "IGST", "D-2", "2360.00", "360.00", "&Update"),
                     (p.txtPurBillNo.Text, p.cmbBillType.Text, p.txtSupplierCode.Text, p.txtGrandTotal.Text, p.txtIGSTAmount.Text, p.btnSave.Text));
-                Assert.Equal((new DateTime(2026, 4, 12), new DateTime(2026, 4, 15)), (p.PurchaseDate.Value.Date, p.ReceiveDate.Value.Date));
+                Assert.Equal(("12/04/2026", "15/04/2026"), (p.PurchaseDate.Text, p.ReceiveDate.Text));
                 Assert.Equal(new[] { "1", "2", "T18", "Tyre 145/80", "4011", "4.00", "500.00", "600.00", "0.00", "0.00", "18.00", "2000.00" },
                     p.LV.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(i => i.Text));
                 Assert.Equal(("Transaction", "Purchase"), (clsConnection.mdlname, clsConnection.MDIR.lblFormName.Text));

@@ -888,8 +888,8 @@ GO
 -- with its lines (PurchaseDtls, same bill number, supplier and organisation). The tax
 -- columns hold what they hold in Report_Sale_Gst_Tax. PurBill_No, Party_Code (the supplier),
 -- Freight_Ch and Other_Discount are the bill's Purbill_No, Vc_PartyCode, Freight_Charge and
--- Other_Deduction; the rest are the bill's own columns. Taxes divide by 100.0 and 2.0, so that
--- they keep their paise where the amounts are whole numbers.
+-- Other_Deduction; the rest are the bill's own columns. Taxes divide by 100.0, so that they
+-- keep their paise where the amounts are whole numbers.
 CREATE VIEW Report_PurchaseGST_Tax AS
 SELECT h.Purbill_No AS PurBill_No, h.Pur_Date, h.Vc_PartyCode AS Party_Code, h.Org_Code,
        CAST(SUM(CASE WHEN d.Pur_Tax_Per = 5 THEN d.Total ELSE 0 END) AS numeric(18,2)) AS TaxableGST_5_Per,
@@ -901,8 +901,8 @@ SELECT h.Purbill_No AS PurBill_No, h.Pur_Date, h.Vc_PartyCode AS Party_Code, h.O
        CAST(SUM(CASE WHEN d.Pur_Tax_Per = 28 THEN d.Total ELSE 0 END) AS numeric(18,2)) AS TaxableGST_28_Per,
        CAST(SUM(CASE WHEN d.Pur_Tax_Per = 28 THEN d.Total * 28 / 100.0 ELSE 0 END) AS numeric(18,2)) AS TaxGST_28,
        CAST(SUM(CASE WHEN d.Pur_Tax_Per = 0 THEN d.Total ELSE 0 END) AS numeric(18,2)) AS TaxFree,
-       CAST(ISNULL(SUM(CASE WHEN h.Bill_Type = 'IGST' THEN 0 ELSE d.Total * d.Pur_Tax_Per / 100.0 END), 0) / 2.0 AS numeric(18,2)) AS Tot_CGST,
-       CAST(ISNULL(SUM(CASE WHEN h.Bill_Type = 'IGST' THEN 0 ELSE d.Total * d.Pur_Tax_Per / 100.0 END), 0) / 2.0 AS numeric(18,2)) AS Tot_SGST,
+       CAST(ISNULL(SUM(CASE WHEN h.Bill_Type = 'IGST' THEN 0 ELSE d.Total * d.Pur_Tax_Per / 100.0 END), 0) / 2 AS numeric(18,2)) AS Tot_CGST,
+       CAST(ISNULL(SUM(CASE WHEN h.Bill_Type = 'IGST' THEN 0 ELSE d.Total * d.Pur_Tax_Per / 100.0 END), 0) / 2 AS numeric(18,2)) AS Tot_SGST,
        CAST(ISNULL(SUM(CASE WHEN h.Bill_Type = 'IGST' THEN d.Total ELSE 0 END), 0) AS numeric(18,2)) AS TaxableIGST_Per,
        CAST(ISNULL(SUM(CASE WHEN h.Bill_Type = 'IGST' THEN d.Total * d.Pur_Tax_Per / 100.0 ELSE 0 END), 0) AS numeric(18,2)) AS TaxTGST,
        h.Freight_GST, h.Freight_Charge AS Freight_Ch, h.Packing_Charge, h.Packing_GST,

@@ -145,6 +145,7 @@ namespace TorleLix.TRANSACTION
             // 
             // PurchaseDate
             // 
+            this.PurchaseDate.CustomFormat = "dd/MM/yyyy";
             this.PurchaseDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.PurchaseDate.Location = new System.Drawing.Point(357, 12);
             this.PurchaseDate.Name = "PurchaseDate";
@@ -162,6 +163,7 @@ namespace TorleLix.TRANSACTION
             // 
             // ReceiveDate
             // 
+            this.ReceiveDate.CustomFormat = "dd/MM/yyyy";
             this.ReceiveDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.ReceiveDate.Location = new System.Drawing.Point(607, 12);
             this.ReceiveDate.Name = "ReceiveDate";
