@@ -1,12 +1,13 @@
 #!/usr/bin/env bash
 # Starts the program: the SQL Server stand-in on this machine with a new database made from
-# 003_TorleLix/db/schema.sql, then the program under Mono (under xvfb-run when there is no display).
+# 003_TorleLix/db/schema.sql and any data scripts named on its command line, then the program under
+# Mono (under xvfb-run when there is no display).
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build -c Release stubs/SqlServer -v q -nologo
 dotnet build 003_TorleLix -v q -nologo
 mkdir -p sqlserver-data
-dotnet stubs/SqlServer/bin/Release/net10.0/SqlServer.dll --data sqlserver-data --db TorleLix --fresh 003_TorleLix/db/schema.sql > sqlserver-data/server.log 2>&1 &
+dotnet stubs/SqlServer/bin/Release/net10.0/SqlServer.dll --data sqlserver-data --db TorleLix --fresh 003_TorleLix/db/schema.sql "$@" > sqlserver-data/server.log 2>&1 &
 server=$!
 trap 'kill $server 2>/dev/null' EXIT
 until grep -q '^ready' sqlserver-data/server.log; do
