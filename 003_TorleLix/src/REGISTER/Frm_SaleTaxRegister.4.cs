@@ -49,7 +49,7 @@ namespace TorleLix.REGISTER
 
                 // Both combos must have a value. Otherwise wQry stays empty and no slab block
                 // would match.
-                if (objVal.CheckBlank("Purchase GST Register", cmbGSTType, cmbGSTWise) == false) { return; }
+                if (objVal.CheckBlank("Purchase GST Register", cmbGSTType, cmbGSTWise)) { return; }
                 string wQry = ""; 
                 // Unbinds the grid first, so rows from an earlier run are not left showing if the
                 // new query or binding fails.

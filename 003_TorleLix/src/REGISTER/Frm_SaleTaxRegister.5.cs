@@ -22,11 +22,11 @@ namespace TorleLix.REGISTER
         {
             try
             {
-                // CheckBlank gets the form caption text and both date pickers. A false result ends
-                // the handler before any report object is created.
+                // CheckBlank gets the form caption text and both date pickers. A true result (a
+                // blank date) ends the handler before any report object is created.
                 if (objVal.CheckBlank("Purchase GST Register",
                     FromDate,
-                    ToDate) == false) return;
+                    ToDate)) return;
                 // Permitted returns "R" for the current module and form name, and that result
                 // blocks printing. Any other return value, including an empty string, lets the
                 // report open.

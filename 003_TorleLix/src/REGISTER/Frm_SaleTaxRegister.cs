@@ -43,7 +43,7 @@ namespace TorleLix.REGISTER
 			try
 			{
 				// Stops before the rights check when either date control is blank.
-				if (!objVal.CheckBlank("Sale Tax Register", new object[] { FromDate, ToDate }))
+				if (objVal.CheckBlank("Sale Tax Register", new object[] { FromDate, ToDate }))
 				{
 					return;
 				}
