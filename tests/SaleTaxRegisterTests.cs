@@ -30,7 +30,7 @@ namespace TorleLix.Tests
                 bills = new[]
                 {
                     Save("Asha", "10/12/2026", false, "1000:18", "100:28"),
-                    Save("Bala", "11/12/2026", false, "200:5", "50:0"),
+                    Save("Bala", "11/12/2026", false, "210:5", "50:0"),
                     Save("Chen", "12/12/2026", true, "500:18"),
                     Save("Bala", "12/12/2026", false, "300:0"),
                     Save("Asha", "09/12/2026", false, "100:12"),
@@ -118,10 +118,10 @@ namespace TorleLix.Tests
                 Assert.Equal(new[] { bills[0], bills[1], bills[2], bills[3] }, Column(2));
                 Assert.Equal(new[] { "10/12/2026", "Asha Stores", "29ABCDE", "1000.00", "180.00", "100.00", "28.00", "104.00", "104.00", "0.00", "0.00", "1308.00" },
                     new[] { 1, 3, 6, 11, 12, 13, 14, 15, 16, 17, 20, 24 }.Select(i => Convert.ToString(GV.Rows[0].Cells[i].Value)));
-                Assert.Equal(new[] { "200.00", "10.00", "50.00", "5.00", "260.00" }, new[] { 7, 8, 20, 16, 24 }.Select(i => Convert.ToString(GV.Rows[1].Cells[i].Value)));
+                Assert.Equal(new[] { "210.00", "10.50", "50.00", "5.25", "270.00" }, new[] { 7, 8, 20, 16, 24 }.Select(i => Convert.ToString(GV.Rows[1].Cells[i].Value)));
                 Assert.Equal(new[] { "500.00", "90.00", "0.00", "90.00", "590.00" }, new[] { 11, 12, 16, 17, 24 }.Select(i => Convert.ToString(GV.Rows[2].Cells[i].Value)));
                 Assert.Equal(new[] { Color.Maroon, Color.Maroon, Color.Yellow, Color.Empty }, GV.Rows.Cast<DataGridViewRow>().Select(w => w.DefaultCellStyle.BackColor));
-                Assert.Equal(new[] { "200.00", "10.00", "0.00", "0.00", "1500.00", "270.00", "100.00", "28.00", "109.00", "109.00", "90.00", "2458.00" },
+                Assert.Equal(new[] { "210.00", "10.50", "0.00", "0.00", "1500.00", "270.00", "100.00", "28.00", "109.25", "109.25", "90.00", "2468.00" },
                     Totals("tottaxble5per", "txtTot5perTax", "tottaxble12per", "txtTot12perTax", "tottaxble18per", "txtTot18perTax", "tottaxble28per", "txtTot28perTax", "txtTotCGST", "txtTotSGST", "txtTotIGST", "txtGrandTotal"));
                 Party.Text = "nobody";
                 Enter(Party);
@@ -132,7 +132,7 @@ namespace TorleLix.Tests
                 Assert.Equal(new[] { "Bala Traders", "C-0002" }, new[] { Party.Text, Code.Text });
                 Click("btnView");
                 Assert.Equal(new[] { bills[1], bills[3] }, Column(2));
-                Assert.Equal("560.00", T("txtGrandTotal"));
+                Assert.Equal("570.00", T("txtGrandTotal"));
                 r.FromDate.Text = "09/12/2026";
                 Party.Text = ""; Code.Text = "";
                 Click("btnView");
@@ -152,7 +152,7 @@ namespace TorleLix.Tests
                 C<CheckBox>("chkZero").Checked = false;
                 Click("button2");
                 Assert.Equal(new[] { bills[1] }, Column(2));
-                Assert.Equal(new[] { "5.00", "260.00" }, Totals("txtTotSGST", "txtGrandTotal"));
+                Assert.Equal(new[] { "5.25", "270.00" }, Totals("txtTotSGST", "txtGrandTotal"));
                 Click("button1");
                 Assert.Equal(new[] { bills[2] }, Column(2));
                 Assert.Equal(new[] { "90.00", "0.00", "590.00" }, Totals("txtTotIGST", "txtTotSGST", "txtGrandTotal"));
