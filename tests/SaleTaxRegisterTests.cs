@@ -284,7 +284,8 @@ namespace TorleLix.Tests
                     app.MenuButton("Sale GST Register-B2B").PerformClick();
                     r = clsConnection.Saletaxregister;
                     Assert.True(r.Visible && r.isOpened && r.MdiParent == app.Main);
-                    if (close == "btnClose") Click(close); else App.Raise(C<Control>(close), "Click", EventArgs.Empty);
+                    if (close == "btnClose") Click(close);
+                    else foreach (var e in new[] { "MouseDown", "MouseUp" }) App.Raise(C<Control>(close), e, new MouseEventArgs(MouseButtons.Left, 1, 5, 8, 0));
                     Assert.False(r.isOpened || r.Visible);
                     Assert.Equal("", clsConnection.MDIR.lblFormName.Text);
                 }
