@@ -860,8 +860,8 @@ GO
 --   Tot_CGST, Tot_SGST  the two halves of the bill's tax when the bill is not IGST, else 0;
 --   TaxableIGST_Per   the bill's taxable value when it is IGST (inter-state), else 0;
 --   TaxTGST           the bill's IGST tax when it is IGST, else 0;
--- the rest are the bill's own columns. Taxes divide by 100.0 and 2.0, so that whole amounts
--- (kept as integers by the stand-in) give decimal taxes there too.
+-- the rest are the bill's own columns. Taxes divide by 100.0, so that they keep their paise
+-- where the amounts are whole numbers.
 CREATE VIEW Report_Sale_Gst_Tax AS
 SELECT h.Sale_Bill_No, h.Sale_Date, h.Vc_PartyCode, h.Org_Code,
        CAST(SUM(CASE WHEN d.Pur_Tax_Per = 5 THEN d.Total ELSE 0 END) AS numeric(18,2)) AS TaxableGST_5_Per,
@@ -873,8 +873,8 @@ SELECT h.Sale_Bill_No, h.Sale_Date, h.Vc_PartyCode, h.Org_Code,
        CAST(SUM(CASE WHEN d.Pur_Tax_Per = 28 THEN d.Total ELSE 0 END) AS numeric(18,2)) AS TaxableGST_28_Per,
        CAST(SUM(CASE WHEN d.Pur_Tax_Per = 28 THEN d.Total * 28 / 100.0 ELSE 0 END) AS numeric(18,2)) AS TaxGST_28,
        CAST(SUM(CASE WHEN d.Pur_Tax_Per = 0 THEN d.Total ELSE 0 END) AS numeric(18,2)) AS TaxFree,
-       CAST(ISNULL(SUM(CASE WHEN h.Bill_Type = 'IGST' THEN 0 ELSE d.Total * d.Pur_Tax_Per / 100.0 END), 0) / 2.0 AS numeric(18,2)) AS Tot_CGST,
-       CAST(ISNULL(SUM(CASE WHEN h.Bill_Type = 'IGST' THEN 0 ELSE d.Total * d.Pur_Tax_Per / 100.0 END), 0) / 2.0 AS numeric(18,2)) AS Tot_SGST,
+       CAST(ISNULL(SUM(CASE WHEN h.Bill_Type = 'IGST' THEN 0 ELSE d.Total * d.Pur_Tax_Per / 100.0 END), 0) / 2 AS numeric(18,2)) AS Tot_CGST,
+       CAST(ISNULL(SUM(CASE WHEN h.Bill_Type = 'IGST' THEN 0 ELSE d.Total * d.Pur_Tax_Per / 100.0 END), 0) / 2 AS numeric(18,2)) AS Tot_SGST,
        CAST(ISNULL(SUM(CASE WHEN h.Bill_Type = 'IGST' THEN d.Total ELSE 0 END), 0) AS numeric(18,2)) AS TaxableIGST_Per,
        CAST(ISNULL(SUM(CASE WHEN h.Bill_Type = 'IGST' THEN d.Total * d.Pur_Tax_Per / 100.0 ELSE 0 END), 0) AS numeric(18,2)) AS TaxTGST,
        h.TCS_PER, h.TCS_AMT, h.Packing_GST, h.Packing_Charge, h.Other_Charges, h.Grand_Total

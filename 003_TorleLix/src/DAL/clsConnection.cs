@@ -318,8 +318,7 @@ namespace TorleLix.DAL
             display.LV.Columns.Add("");
             display.LV.Columns.Add("");
             display.LV.Items.Add("1").SubItems.Add(billNo);
-            // Mono's list reports its selected rows only once it has a window; this one is never shown.
-            IntPtr list = display.LV.Handle;
+            _ = display.LV.Handle; // Mono's ListView keeps a selection only once its handle exists.
             display.LV.Items[0].Selected = true;
             display.PickSelected();
         }
