@@ -31,6 +31,9 @@ namespace TorleLix.Tests
                 clsConnection.Fromdate = "2026-04-01";
                 clsConnection.Todate = "2027-03-31";
                 clsConnection.beginDate = "01/04/2026";
+                // A fresh start has no screen open; screens left open by another fixture's window are not.
+                foreach (FieldInfo screen in typeof(clsConnection).GetFields().Where(f => typeof(Form).IsAssignableFrom(f.FieldType)))
+                    screen.FieldType.GetField("isOpened")?.SetValue(screen.GetValue(null), false);
                 clsConnection.MDIR = Main = new MDIOAPACCOUNT();
                 Main.Show();
             });
