@@ -11,13 +11,19 @@ namespace TorleLix.Tests
     /// Test fixture: the stand-in with a fresh database made from the schema, and the main window
     /// started as Program.Main starts it, with App.config's settings pointed at the stand-in.
     /// </summary>
-    public sealed class App : IDisposable
+    public class App : IDisposable
     {
-        public readonly StandIn Server = new StandIn(0, "TorleLix", "003_TorleLix/db/schema.sql");
+        public readonly StandIn Server;
         public MDIOAPACCOUNT Main;
 
-        public App()
+        public App() : this(new string[0])
         {
+        }
+
+        /// <summary>The same, with data scripts loaded after the schema.</summary>
+        protected App(params string[] data)
+        {
+            Server = new StandIn(0, "TorleLix", new[] { "003_TorleLix/db/schema.sql" }.Concat(data).ToArray());
             Ui.Run(() =>
             {
                 clsConnection.server = "127.0.0.1," + Server.Port;

@@ -15,39 +15,11 @@ namespace TorleLix.Tests
 {
     /// <summary>The stand-in with the schema and the purchase bills of tests/data/Purchases.sql, and
     /// the main window as App starts it.</summary>
-    public sealed class PurchasesApp : IDisposable
+    public sealed class PurchasesApp : App
     {
-        public readonly StandIn Server = new StandIn(0, "TorleLix", "003_TorleLix/db/schema.sql", "tests/data/Purchases.sql");
-        public MDIOAPACCOUNT Main;
-
-        public PurchasesApp()
+        public PurchasesApp() : base("tests/data/Purchases.sql")
         {
-            Ui.Run(() =>
-            {
-                clsConnection.server = "127.0.0.1," + Server.Port;
-                clsConnection.ConnectDB = "TorleLix";
-                clsConnection.ConnectDB_User = "sa";
-                clsConnection.ConnectDB_Pass = "";
-                clsConnection.OrgId = clsConnection.orgcode = "1";
-                clsConnection.OrgShortName = "TLX";
-                clsConnection.Userid = "1";
-                clsConnection.finyear = "2026-2027";
-                clsConnection.Fromdate = "2026-04-01";
-                clsConnection.Todate = "2027-03-31";
-                clsConnection.beginDate = "01/04/2026";
-                clsConnection.MDIR = Main = new MDIOAPACCOUNT();
-                Main.Show();
-            });
         }
-
-        public void Dispose()
-        {
-            Ui.Run(() => Main.Dispose());
-            Server.Dispose();
-        }
-
-        public Button MenuButton(string text) =>
-            Main.Controls.OfType<DevComponents.DotNetBar.ExplorerBar>().Single().Controls.OfType<Button>().Single(b => b.Text == text);
     }
 
     public class PurchaseGSTRegisterTests : IClassFixture<PurchasesApp>
