@@ -24,6 +24,7 @@ namespace TorleLix.Tests
         {
             var ready = new ManualResetEvent(false);
             Control control = null;
+            bool running = true;
             var thread = new Thread(() =>
             {
                 control = new Control();
@@ -32,13 +33,21 @@ namespace TorleLix.Tests
                 timer.Tick += (s, e) => AnswerMessageBoxes();
                 timer.Start();
                 ready.Set();
-                while (true) Application.Run();
+                while (running) Application.Run();
+                timer.Stop();
             });
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             ready.WaitOne();
             marshal = control;
+            // When the test domain unloads, Mono finalizes every object in it on its finalizer thread, and
+            // libgdiplus frees fonts wrongly when that races a UI thread still painting: end the UI thread first.
+            AppDomain.CurrentDomain.DomainUnload += (s, e) =>
+            {
+                marshal.BeginInvoke((MethodInvoker)(() => { running = false; Application.ExitThread(); }));
+                thread.Join(10000);
+            };
         }
 
         static void AnswerMessageBoxes()
