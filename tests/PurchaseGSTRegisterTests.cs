@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using TorleLix.DAL;
-using TorleLix.MASTER;
 using TorleLix.REGISTER;
 using TorleLix.REPORT;
 using TorleLix.SIDE_DISPLAY;

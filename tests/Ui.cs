@@ -34,7 +34,6 @@ namespace TorleLix.Tests
                 timer.Start();
                 ready.Set();
                 while (running) Application.Run();
-                timer.Stop();
             });
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
@@ -71,6 +70,11 @@ namespace TorleLix.Tests
                 Answers.Clear();
                 foreach (var a in answers) Answers.Enqueue(a);
                 try { action(); } catch (Exception ex) { error = ex; }
+                // libgdiplus is not safe to call from two threads at once: a font that Mono finalizes on its
+                // finalizer thread while this thread draws corrupts the heap now and then. Windows the action
+                // closed are finalized here, while this thread waits.
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
             }));
             if (error != null) throw new Exception("UI action failed", error);
         }
