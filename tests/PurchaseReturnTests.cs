@@ -155,6 +155,24 @@ namespace TorleLix.Tests
         }
 
         [Fact]
+        public void Double_click_brings_a_line_back_and_Enter_in_the_total_replaces_it()
+        {
+            Ui.Run(() =>
+            {
+                Open();
+                AddLine("2", "10", "5");
+                ListView lv = F<ListView>("LV");
+                lv.Items[0].Selected = true;
+                App.Raise(lv, "DoubleClick", System.EventArgs.Empty);
+                Assert.Equal(new[] { "PX-1", "2", "201.78" }, new[] { "txtItemModuleNo", "txtQty", "txtTotal" }.Select(Text));
+                F<TextBox>("txtQty").Text = "1";
+                Enter(F<TextBox>("txtDisPer"));
+                Enter(F<TextBox>("txtTotal"));
+                Assert.Equal(new[] { "1", "1", "100.89" }, new[] { lv.Items.Count.ToString(), lv.Items[0].SubItems[5].Text, lv.Items[0].SubItems[11].Text });
+            });
+        }
+
+        [Fact]
         public void Save_writes_the_return_and_its_lines_prints_it_and_clears_the_screen()
         {
             Ui.Run(() =>

@@ -191,7 +191,7 @@ namespace TorleLix.Tests
         }
 
         [Fact]
-        public void Total_adds_the_line_or_replaces_the_selected_one_and_works_out_the_bill_totals()
+        public void Total_adds_the_line_or_replaces_the_double_clicked_one_and_works_out_the_bill_totals()
         {
             Ui.Run(() =>
             {
@@ -203,11 +203,31 @@ namespace TorleLix.Tests
                 Assert.Equal(new[] { "3", "300.00", "54.00", "27.00", "27.00", "94.80", "354.00", "", "" },
                     new[] { s.txtTotalQut.Text, s.txtTotalAmount.Text, s.txtTotGst.Text, F<TextBox>(s, "txtCGST").Text, F<TextBox>(s, "txtSGST").Text, s.txtTotalProfit.Text, s.txtGrandTotal.Text, s.txtItemModuleNo.Text, s.txtQty.Text });
                 s.LV.Items[0].Selected = true;
-                s.LVEdit = true;
-                AddLine(s, "3");
+                App.Raise(s.LV, "DoubleClick", EventArgs.Empty);
+                Assert.Equal(new[] { "2", "80.00" }, new[] { s.txtQty.Text, s.txtPurprice.Text });
+                s.txtQty.Text = "3";
+                Enter(s.txtMRate);
+                Enter(F<TextBox>(s, "txtTotal"));
                 Assert.Equal(2, s.LV.Items.Count);
                 Assert.Equal(new[] { "3", "300.00" }, new[] { s.LV.Items[0].SubItems[5].Text, s.LV.Items[0].SubItems[11].Text });
                 Assert.Equal("472.00", s.txtGrandTotal.Text);
+            });
+        }
+
+        [Fact]
+        public void Enter_in_a_blank_challan_no_loads_a_challan_of_the_customer()
+        {
+            App.Sql("insert into Mst_Party (LedgCode, Vc_PartyName, Party_Type, Int_OrgId, Int_Dflag) values ('C-3', 'Challan Buyer', 'Customer', 1, 0)");
+            App.Sql("insert into SaleChallan (Sale_Bill_No, Sale_Date, Vc_PartyCode, Bill_Type, Grand_Total, Org_Code, Dflag) values ('CH-9', '2026-12-01', 'C-3', 'GST', 236, 1, 0)");
+            App.Sql("insert into SaleDtlsChallan (Sale_Bill_No, Item_Code, Qty, Total, Org_Code) select 'CH-9', Item_Code, 2, 200, 1 from MST_ITEM_MASTER");
+            Ui.Run(() =>
+            {
+                Frm_RetailInvoice s = Open();
+                Customer(s, "Challan Buyer");
+                s.txtChallanNo.Text = "";
+                Enter(s.txtChallanNo);
+                Pick();
+                Assert.Equal(new[] { "CH-9", "Challan Buyer", "236.00", "200.00" }, new[] { s.txtChallanNo.Text, s.txtCustomerName.Text, s.txtGrandTotal.Text, s.LV.Items[0].SubItems[11].Text });
             });
         }
 

@@ -163,10 +163,11 @@ namespace TorleLix.Tests
                 Assert.Equal(2, lv.Items.Count);
                 Assert.Equal("300.00", lv.Items[1].SubItems[11].Text);
                 Assert.Equal("890.00", Text("txtTotalAmount"));
-                lv.Items[0].Selected = true; lv.Items[1].Selected = false;
+                AddLine("M1", "1");
+                lv.Items[0].Selected = lv.Items[1].Selected = true;
                 Key(Keys.Control | Keys.D);
-                Assert.Equal("Phone Two", lv.Items.Cast<ListViewItem>().Single().SubItems[3].Text);
-                Assert.Equal("300.00", Text("txtTotalAmount"));
+                Assert.Equal("Phone One", lv.Items.Cast<ListViewItem>().Single().SubItems[3].Text);
+                Assert.Equal(new[] { "590.00", "696.00" }, new[] { Text("txtTotalAmount"), Text("txtGrandTotal") });
             });
         }
 
@@ -259,16 +260,20 @@ namespace TorleLix.Tests
         }
 
         [Fact]
-        public void Delete_needs_RW_or_RWU_and_a_Yes()
+        public void Delete_refuses_R_RW_and_RWU_and_needs_a_Yes()
         {
             Ui.Run(() =>
             {
                 OpenByF3();
                 SaveChallan("D-1", "M1");
                 Load("D-1");
-                C<Button>("btnDelete").PerformClick();
-                Assert.Equal("You are not authenticated to perform this operation", Ui.Messages.Last());
-                App.Sql("insert into USER_RIGHTS values ('1', 1, 'Transaction', 'Sale Challan', 'RWU')");
+                foreach (string r in new[] { "R", "RW", "RWU" })
+                {
+                    App.Sql("delete from USER_RIGHTS; insert into USER_RIGHTS values ('1', 1, 'Transaction', 'Sale Challan', '" + r + "')");
+                    C<Button>("btnDelete").PerformClick();
+                    Assert.Equal("You are not authenticated to perform this operation", Ui.Messages.Last());
+                }
+                App.Sql("delete from USER_RIGHTS");
                 C<Button>("btnDelete").PerformClick();
                 Assert.Equal("Are you sure to Delete this Sale Challan ?", Ui.Messages.Last());
                 Assert.Equal(1, Rows("select * from SaleChallan where Sale_Bill_No = 'D-1'").Rows.Count);
@@ -276,7 +281,7 @@ namespace TorleLix.Tests
                 Assert.Equal("Challan Deleted Successfully", Ui.Messages.Last());
                 Assert.Equal(0, Rows("select * from SaleChallan where Sale_Bill_No = 'D-1'").Rows.Count + Rows("select * from SaleDtlsChallan where Sale_Bill_No = 'D-1'").Rows.Count);
                 Assert.Equal("", Text("txtEstimateNo"));
-            }, DialogResult.OK, DialogResult.No, DialogResult.OK, DialogResult.No, DialogResult.Yes);
+            }, DialogResult.OK, DialogResult.No, DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.No, DialogResult.Yes);
         }
 
         [Fact]
@@ -296,9 +301,7 @@ namespace TorleLix.Tests
                 Type("txtEstimateNo", "Z-1");
                 C<Button>("btnSave").PerformClick();
                 Assert.Equal("Grand Total Can't Be a Zero or Negative Value", Ui.Messages.Last());
-                AddLine("M2", "1");
-                C<ListView>("LV").Items[0].Selected = true;
-                Key(Keys.Control | Keys.D);
+                Type("txtGrandTotal", "100");
                 C<Button>("btnSave").PerformClick();
                 Assert.Equal("Add Items To Listview..", Ui.Messages.Last());
                 Assert.Equal(0, Rows("select * from Mst_Party where Vc_PartyName = 'Nobody'").Rows.Count);

@@ -206,6 +206,23 @@ namespace TorleLix.Tests
         }
 
         [Fact]
+        public void Ctrl_D_on_a_loaded_bill_leaves_the_totals_of_the_lines_left_and_Update_stores_them()
+        {
+            string bill = SaveNew("Ctrl D Traders");
+            Ui.Run(() =>
+            {
+                Load(bill);
+                Line("2", "8504", "1", "100", "28");
+                Assert.Equal("1308.00", f.txtGrandTotal.Text);
+                f.LV.Items[1].Selected = true;
+                Key(Keys.Control | Keys.D);
+                Assert.Equal(new[] { 90m, 1180m }, new[] { X("txtCGST"), f.txtGrandTotal }.Select(t => decimal.Parse(t.Text)));
+                f.btnSave.PerformClick();
+            }, DialogResult.OK, DialogResult.No);
+            Assert.Equal(new object[] { 1180m, 1180m }, Row("select Grand_Total, Due_Amount from Sale where Sale_Bill_No = '" + bill + "'"));
+        }
+
+        [Fact]
         public void Imei_rows_need_an_imei_refuse_a_repeat_and_Ctrl_H_removes_them()
         {
             Ui.Run(() =>

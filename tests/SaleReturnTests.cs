@@ -210,7 +210,7 @@ namespace TorleLix.Tests
                 Assert.Equal((2, "1", "236.00"), (s.LV.Items.Count, s.LV.Items[0].SubItems[5].Text, s.txtGrandTotal.Text));
                 s.LV.Items[0].Selected = true;
                 App.Raise(s, "KeyUp", new KeyEventArgs(Keys.D | Keys.Control));
-                Assert.Equal((1, "100.00", "18.00"), (s.LV.Items.Count, s.txtTotalAmount.Text, s.txtTotGst.Text));
+                Assert.Equal((1, "100.00", "18.00", "118.00"), (s.LV.Items.Count, s.txtTotalAmount.Text, s.txtTotGst.Text, s.txtGrandTotal.Text));
             });
         }
 

@@ -661,6 +661,7 @@ namespace TorleLix.TRANSACTION
             this.txtChallanNo.Size = new System.Drawing.Size(80, 20);
             this.txtChallanNo.TabIndex = 38;
             this.txtChallanNo.Tag = "Challan No";
+            this.txtChallanNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtChallanNo_KeyPress);
             // 
             // lblDtChallanDate
             // 
@@ -1151,6 +1152,7 @@ namespace TorleLix.TRANSACTION
             this.LV.TabIndex = 95;
             this.LV.UseCompatibleStateImageBehavior = false;
             this.LV.View = System.Windows.Forms.View.Details;
+            this.LV.DoubleClick += new System.EventHandler(this.LV_DoubleClick);
             // 
             // lblTotalQut
             // 

@@ -277,5 +277,47 @@ namespace TorleLix.TRANSACTION
             catch (Exception)
             { }
         }
+
+        /// <summary>
+        /// Enter in a blank challan box lists the customer's challans; the side display (status 95)
+        /// fills the bill from the one picked. Any other text becomes "0", as on Sale Invoice.
+        /// </summary>
+        private void txtChallanNo_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == 13)
+            {
+                if (txtChallanNo.Text == "")
+                {
+                    SIDE_DISPLAY.EditSidedisplay frm = new SIDE_DISPLAY.EditSidedisplay();
+                    frm.lblSideDisplay.Text = "Supplier Name";
+                    obj.RetrieveDataListView("select C.Sale_Bill_No,P.Vc_PartyName from SaleChallan C, Mst_Party P where P.Int_OrgId=@Org and C.Vc_PartyCode=P.LedgCode" +
+                        " and C.Org_Code=P.Int_OrgId and C.Vc_PartyCode=@Cust and C.Dflag=0", frm.LV, 2, new SqlParameter("@Org", clsConnection.OrgId), new SqlParameter("@Cust", TxtCustCode.Text));
+                    clsConnection.status = 95;
+                    if (frm.LV.Items.Count != 0)
+                    {
+                        frm.Show();
+                        frm.LV.Items[0].Selected = true;
+                        frm.LV.Focus();
+                    }
+                    else
+                        MessageBox.Show("No challan entry this supplier");
+                }
+                else
+                    txtChallanNo.Text = "0";
+            }
+        }
+
+        /// <summary>
+        /// Double-click brings the selected line back into the line fields; Enter in the total then
+        /// replaces that line instead of adding one.
+        /// </summary>
+        private void LV_DoubleClick(object sender, EventArgs e)
+        {
+            if (LV.SelectedItems.Count == 0) return;
+            TextBox[] fields = { txtItemCode, txtItemModuleNo, txtItemName, txthsnno, txtQty, txtMRate, txtSaleRate, txtDisPer, txtDisAmt, txtStax, txtTotal, txtPurprice, txtIncPurprice, txtProfit };
+            for (int i = 0; i < fields.Length; i++) fields[i].Text = LV.SelectedItems[0].SubItems[i + 1].Text;
+            txtQty.Focus();
+            LVEdit = true;
+        }
     }
 }

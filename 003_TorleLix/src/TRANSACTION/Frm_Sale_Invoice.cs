@@ -274,6 +274,7 @@ namespace TorleLix.TRANSACTION
                     {
                         LV.Items[i].Remove();
                         this.grand();
+                        this.subgrand();
                         i--;
                     }
                 }

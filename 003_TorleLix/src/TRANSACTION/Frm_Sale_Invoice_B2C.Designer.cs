@@ -126,7 +126,7 @@ public static int ctr=0;
         {
             try
             {
-                if ((obj.Permitted(TorleLix.DAL.clsConnection.mdlname, TorleLix.DAL.clsConnection.MDIR.lblFormName.Text) == "RW") || (obj.Permitted(TorleLix.DAL.clsConnection.mdlname, TorleLix.DAL.clsConnection.MDIR.lblFormName.Text) == "RWU"))
+                if (!((obj.Permitted(TorleLix.DAL.clsConnection.mdlname, TorleLix.DAL.clsConnection.MDIR.lblFormName.Text) == "R") || (obj.Permitted(TorleLix.DAL.clsConnection.mdlname, TorleLix.DAL.clsConnection.MDIR.lblFormName.Text) == "RW") || (obj.Permitted(TorleLix.DAL.clsConnection.mdlname, TorleLix.DAL.clsConnection.MDIR.lblFormName.Text) == "RWU")))
 
                 {
                     if (System.Windows.Forms.MessageBox.Show("Are you sure to Delete this Sale Challan ?", "DELETE CONFIRMATION", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)

@@ -162,7 +162,7 @@ namespace TorleLix.TRANSACTION
                 {
                     if (LV.Items[f].Selected == true)
                     {
-                        LV.Items[f].Remove(); grand();
+                        LV.Items[f].Remove(); grand(); subgrand(); f--;
                     }
                 }
             }

@@ -254,6 +254,7 @@ namespace TorleLix.TRANSACTION
                         // Totals are recomputed after each removal so the footer matches the rows
                         // left in LV.
                         grand();
+                        subgrand();
                     }
                 }
             }

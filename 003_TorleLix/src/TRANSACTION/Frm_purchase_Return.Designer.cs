@@ -742,6 +742,7 @@ namespace TorleLix.TRANSACTION
             this.LV.TabIndex = 65;
             this.LV.UseCompatibleStateImageBehavior = false;
             this.LV.View = System.Windows.Forms.View.Details;
+            this.LV.DoubleClick += new System.EventHandler(this.LV_DoubleClick);
             // 
             // colSlNo
             // 

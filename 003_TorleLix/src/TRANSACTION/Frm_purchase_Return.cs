@@ -472,6 +472,19 @@ namespace TorleLix.TRANSACTION
             {
             }
         }
+
+        /// <summary>
+        /// Double-click puts a line back into the entry boxes; Enter in the total then replaces
+        /// that line instead of adding one.
+        /// </summary>
+        private void LV_DoubleClick(object sender, EventArgs e)
+        {
+            if (LV.SelectedItems.Count == 0) return;
+            TextBox[] fields = { txtItemCode, txtItemModuleNo, txtItemName, txthsnno, txtQty, txtMRate, txtSaleRate, txtDisPer, txtDisAmt, txtStax, txtTotal };
+            for (int i = 0; i < fields.Length; i++) fields[i].Text = LV.SelectedItems[0].SubItems[i + 1].Text;
+            txtQty.Focus();
+            LVEdit = true;
+        }
         #endregion
 
         #region "For Edit/Update Option"
