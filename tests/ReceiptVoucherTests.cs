@@ -33,7 +33,9 @@ namespace TorleLix.Tests
             App.Sql(head + "('90', '2099-01-01', '2099-01-01', 'P-4', '1', 'CASH', 1, 'x', '', null, 'STATE BANK OF INDIA', 'No', null, null, 1, 0)");
             App.Sql(string.Format(head + "('7001', '{0}', '{0}', 'P-5', 'A-0199', 'CHEQUE/DD', 400, 'CHEQUE No- 55', '55', '{0}', 'UCO BANK', 'Yes', 'P', null, 1, 0), " +
                 "('7101', '{0}', '{0}', 'P-5', 'A-0199', 'CHEQUE/DD', 100, 'By CHEQUE No- 56', '56', '{0}', 'UCO BANK', 'No', 'C', '2020-01-01', 1, 0), " +
-                "('7102', '{0}', '{0}', 'P-5', 'A-0199', 'CHEQUE/DD', 100, 'By CHEQUE No- 57', '57', '{0}', 'UCO BANK', 'No', 'B', '2020-01-01', 1, 0)", DateTime.Today.ToString("yyyy-MM-dd")));
+                "('7102', '{0}', '{0}', 'P-5', 'A-0199', 'CHEQUE/DD', 100, 'By CHEQUE No- 57', '57', '{0}', 'UCO BANK', 'No', 'B', '2020-01-01', 1, 0), " +
+                "('7103', '2026-11-01', '2026-11-01', 'P-5', 'A-0199', 'CHEQUE/DD', 100, 'CHEQUE No- 58', '58', '2026-11-01', 'UCO BANK', 'No', 'C', '2026-11-05', 1, 0), " +
+                "('7104', '2026-11-01', '2026-11-01', 'P-5', 'A-0199', 'CHEQUE/DD', 100, 'CHEQUE No- 59', '59', '2026-11-01', 'UCO BANK', 'No', 'B', '2026-11-20', 1, 0)", DateTime.Today.ToString("yyyy-MM-dd")));
             App.Sql("insert into DT_RECEIPT_VOUCHER (Mr_No, Invoice_No, Invoice_Date, Bill_Amount, Outstanding_Amount, Adjust_Amount, Balance_Amt, Org_Code, Dflag) values ('7001', 'S-51', '2026-04-09', 1000, 1000, 400, 600, 1, 0)");
         }
 
@@ -389,6 +391,57 @@ namespace TorleLix.Tests
                 Click("btnSave");
                 Assert.Equal(new[] { "Pass Date Should Not Be Lesser" }, Ui.Messages);
             });
+        }
+
+        [Fact]
+        public void Pass_and_bounce_dates_past_the_12th_read_back_as_saved_and_Update_keeps_the_pass_date()
+        {
+            Ui.Run(() =>
+            {
+                Open();
+                Click("btnEdit");
+                Type("txtEditMR", "7104");
+                Pick(F<ListView>("PayRecceiptLV"), 0);
+                Assert.Equal(new DateTime(2026, 11, 20), F<DateTimePicker>("Dtchequepass").Value.Date);
+                Type("txtEditMR", "7103");
+                Pick(F<ListView>("PayRecceiptLV"), 0);
+                Assert.Equal(new DateTime(2026, 11, 5), F<DateTimePicker>("Dtchequepass").Value.Date);
+                Click("btnSave");
+            }, DialogResult.OK, DialogResult.No);
+            Assert.Equal("Receipt Voucher Updated Successfully", Ui.Messages[0]);
+            Assert.Equal("05/11/2026", Db("select convert(varchar(20),Pass_Date,103) from HD_RECEIPT_VOUCHER where Mr_No='7103'"));
+        }
+
+        [Theory]
+        [InlineData("CHEQUE/DD")]
+        [InlineData("RTGS/NEFT")]
+        public void Without_bills_the_built_narration_is_saved_less_By_and_kept_by_a_refused_and_a_done_Update(string mode)
+        {
+            string built = null, mr = null;
+            Ui.Run(() =>
+            {
+                Open();
+                Mode(mode);
+                Type("txtPartyName", "RAJU");
+                Pick(F<ListView>("LvParty"), 0);
+                Box("txtChequeNo").Text = "778899";
+                Lookup("txtAccLedger", "HDFC B", 0);
+                F<ComboBox>("cmbAdjustBill").Text = "No";
+                Enter(F<ComboBox>("cmbAdjustBill"));
+                Box("txtAmount").Text = "50";
+                built = Box("txtNarration").Text;
+                Click("btnSave");
+                Click("btnEdit");
+                Type("txtEditMR", mr = Ui.Messages[0]);
+                Pick(F<ListView>("PayRecceiptLV"), 0);
+                App.Sql("insert into USER_RIGHTS values ('1', 1, 'Transaction', 'Receipt Voucher B2B', 'RW')");
+                try { Click("btnSave"); }
+                finally { App.Sql("delete from USER_RIGHTS"); }
+                Click("btnSave");
+            }, DialogResult.OK, DialogResult.No, DialogResult.OK, DialogResult.OK, DialogResult.No);
+            string stored = Db("select Narration from HD_RECEIPT_VOUCHER where Mr_No='" + mr + "'");
+            Assert.StartsWith(mode.Split('/')[0] + " No- 778899 /Dt.", stored);
+            Assert.Equal("By " + stored, built);
         }
 
         [Fact]

@@ -24,7 +24,7 @@ namespace TorleLix.ACCOUNTS
             {
                 if (txtNarration.Text == "") { MessageBox.Show("Narration Field Should Not Be Blank"); cmbAdjustBill.Focus(); return; }
                 lenNar = txtNarration.Text.Length;
-                txtNarration.Text = txtNarration.Text.Substring(3, lenNar - 3);
+                if (txtNarration.Text.StartsWith("By ")) txtNarration.Text = txtNarration.Text.Substring(3, lenNar - 3);
             }
             if (cmbAdjustBill.Text == "Yes")
             {
@@ -161,7 +161,7 @@ namespace TorleLix.ACCOUNTS
                     if (Dtchequepass.Visible == true)
                     {
                         d = Convert.ToDateTime(Dtchequepass.Value).ToString("MM/dd/yyyy");
-                        if (Convert.ToDateTime(Dtchequepass.Text) < Convert.ToDateTime(dtpVrDate.Text))
+                        if (Convert.ToDateTime(Dtchequepass.Value) < Convert.ToDateTime(dtpVrDate.Text))
                         {
                             MessageBox.Show("Pass Date Should Not Be Lesser");
                             return;

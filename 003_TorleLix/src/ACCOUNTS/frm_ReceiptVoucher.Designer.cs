@@ -532,7 +532,8 @@ namespace TorleLix.ACCOUNTS
             // 
             // Dtchequepass
             // 
-            this.Dtchequepass.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.Dtchequepass.CustomFormat = "dd/MM/yyyy";
+            this.Dtchequepass.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.Dtchequepass.Location = new System.Drawing.Point(800, 64);
             this.Dtchequepass.Name = "Dtchequepass";
             this.Dtchequepass.Size = new System.Drawing.Size(205, 20);

@@ -306,19 +306,19 @@ namespace TorleLix.ACCOUNTS
           
             if (cmbPayMode.Text == "CASH")
             {
-                txtNarration.Text = " CASH/MR No- " + txtMoneyReceipt.Text + " /Dt." + dtpCheqDate.Text + "/" + txtBankName.Text + " /" + txtPartyName.Text ;
+                txtNarration.Text = "By CASH/MR No- " + txtMoneyReceipt.Text + " /Dt." + dtpCheqDate.Text + "/" + txtBankName.Text + " /" + txtPartyName.Text ;
             }
             if (cmbPayMode.Text == "CHEQUE/DD")
             {
-                txtNarration.Text = " CHEQUE No- " + txtChequeNo.Text + " /Dt." + dtpCheqDate.Text + "/" + txtBankName.Text + " /" + txtPartyName.Text;
+                txtNarration.Text = "By CHEQUE No- " + txtChequeNo.Text + " /Dt." + dtpCheqDate.Text + "/" + txtBankName.Text + " /" + txtPartyName.Text;
             }
             if (cmbPayMode.Text == "RTGS/NEFT")
             {
-                txtNarration.Text = " RTGS No- " + txtChequeNo.Text + " /Dt." + dtpCheqDate.Text + "/" + txtBankName.Text + " /" + txtPartyName.Text;
+                txtNarration.Text = "By RTGS No- " + txtChequeNo.Text + " /Dt." + dtpCheqDate.Text + "/" + txtBankName.Text + " /" + txtPartyName.Text;
             }
             if (cmbPayMode.Text == "TRANSFER")
             {
-                txtNarration.Text = " TRANSFER No- " + txtChequeNo.Text + " /Dt." + dtpCheqDate.Text + "/" + txtBankName.Text + " /" + txtPartyName.Text;
+                txtNarration.Text = "By TRANSFER No- " + txtChequeNo.Text + " /Dt." + dtpCheqDate.Text + "/" + txtBankName.Text + " /" + txtPartyName.Text;
             }
            
         }
