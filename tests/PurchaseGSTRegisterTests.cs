@@ -172,7 +172,7 @@ namespace TorleLix.Tests
                 Click(s, "btnPrint");
                 string page = Report();
                 Assert.Contains("Report: rpt_purchase_tax_register\r\n", page);
-                Assert.Contains("Selection formula: {Report_PurchaseGST_Tax.Org_Code}=1and {Purchase.ReceiveDate} in #04/01/2026# to #04/30/2026#", page);
+                Assert.Contains("Selection formula: {Report_PurchaseGST_Tax.Org_Code}=1 and {Purchase.ReceiveDate} in #04/01/2026# to #04/30/2026#", page);
                 Assert.Contains("FromDate = 01/04/2026", page);
                 Assert.Contains("ToDate = 30/04/2026", page);
                 Assert.Contains("Database: TorleLix on server " + clsConnection.server, page);
@@ -197,7 +197,7 @@ namespace TorleLix.Tests
                 Assert.Contains("rpt_purchase_GSTWISE18_register\r\nSelection formula: {Report_PurchaseGST_Tax.TaxableGST_5_Per}=0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}<>0", Report());
                 Click(s, "btnMontwise");
                 string page = Report();
-                Assert.Contains("rpt_purchase_tax_register_MonthWise\r\nSelection formula: {Report_PurchaseGST_Tax.Org_Code}=1and {Purchase.ReceiveDate} in #04/01/2026# to #04/30/2026#", page);
+                Assert.Contains("rpt_purchase_tax_register_MonthWise\r\nSelection formula: {Report_PurchaseGST_Tax.Org_Code}=1 and {Purchase.ReceiveDate} in #04/01/2026# to #04/30/2026#", page);
                 Assert.Contains("ToDate = 30/04/2026", page);
                 Assert.Equal(4, Application.OpenForms.OfType<frm_Report>().Count());
             });
@@ -218,13 +218,11 @@ namespace TorleLix.Tests
                 SaveAs(json, () => Click(s, "btnexporttojson"));
                 Assert.Equal("FILE SAVED", Ui.Messages.Last());
             });
-            foreach (string file in new[] { xls, json })
-            {
-                var table = new System.Data.DataSet();
-                table.ReadXml(file);
-                Assert.Equal("P-102", table.Tables[0].Rows.Cast<System.Data.DataRow>().Single()["Invoice No"]);
-                File.Delete(file);
-            }
+            var table = new System.Data.DataSet();
+            table.ReadXml(xls);
+            Assert.Equal("P-102", table.Tables[0].Rows.Cast<System.Data.DataRow>().Single()["Invoice No"]);
+            Assert.Equal("P-102", (string)Newtonsoft.Json.Linq.JArray.Parse(File.ReadAllText(json)).Single()["Invoice No"]);
+            File.Delete(xls); File.Delete(json);
         }
 
         [Fact]
@@ -284,7 +282,8 @@ namespace TorleLix.Tests
             foreach (string close in new[] { "llclose", "label17", "btnClose" })
                 OnScreen("01/04/2026", "30/04/2026", s =>
                 {
-                    App.Raise(F<Control>(s, close), "Click", EventArgs.Empty);
+                    if (close != "llclose") App.Raise(F<Control>(s, close), "Click", EventArgs.Empty);
+                    else foreach (var e in new[] { "MouseDown", "MouseUp" }) App.Raise(F<Control>(s, close), e, new MouseEventArgs(MouseButtons.Left, 1, 5, 8, 0));
                     Assert.Equal((false, false, ""), (s.isOpened, s.Visible, clsConnection.MDIR.lblFormName.Text));
                 });
         }

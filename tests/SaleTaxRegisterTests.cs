@@ -232,12 +232,11 @@ namespace TorleLix.Tests
                 Click("btnexporttojson");
             });
             Assert.Equal(new[] { "Invalid Selection", "Invalid Selection", "FILE SAVED", "FILE SAVED" }, Ui.Messages);
-            foreach (var file in new[] { xls, json })
-            {
-                var table = new System.Data.DataSet();
-                table.ReadXml(file);
-                Assert.Equal(new[] { bills[2], "Chen Exports", "590.00" }, new[] { "Invoice No", "Party Name", "Grand_Total" }.Select(c => Convert.ToString(table.Tables[0].Rows[0][c])));
-            }
+            var table = new System.Data.DataSet();
+            table.ReadXml(xls);
+            var row = Newtonsoft.Json.Linq.JArray.Parse(File.ReadAllText(json)).Single();
+            Assert.Equal(new[] { bills[2], "Chen Exports", "590.00" }, new[] { "Invoice No", "Party Name", "Grand_Total" }.Select(c => Convert.ToString(table.Tables[0].Rows[0][c])));
+            Assert.Equal((bills[2], "Chen Exports", 590m), ((string)row["Invoice No"], (string)row["Party Name"], (decimal)row["Grand_Total"]));
         }
 
         [Fact]

@@ -228,7 +228,7 @@ namespace TorleLix.REGISTER
                     // Crystal date literals inside # # are read as month/day/year, hence
                     // MM/dd/yyyy here, while the parameters below are passed as dd/MM/yyyy text
                     // for display on the report.
-                    filter += "and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                    filter += " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
 
                     // The connection is set before the report is attached and filtered, so the
                     // viewer reads from the application's current database rather than the one

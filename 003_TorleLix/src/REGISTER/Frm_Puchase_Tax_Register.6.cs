@@ -101,8 +101,8 @@ namespace TorleLix.REGISTER
                     fileDialog.Filter = "jsondata|*.json";
                     if (fileDialog.ShowDialog() == DialogResult.OK)
                     {
-                        // Same XML output as the spreadsheet save; only the file filter differs.
-                        dt.WriteXml((fileDialog.FileName), XmlWriteMode.IgnoreSchema);
+                        // The listed table as a JSON array of rows.
+                        System.IO.File.WriteAllText(fileDialog.FileName, Newtonsoft.Json.JsonConvert.SerializeObject(dt));
                         MessageBox.Show("FILE SAVED");
                     }
                 }
@@ -153,7 +153,7 @@ namespace TorleLix.REGISTER
 
                     // The date literal between # signs is built in MM/dd/yyyy, independent of the
                     // display format, e.g. 5 March 2024 becomes #03/05/2024#.
-                    str = str + "and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                    str = str + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
 
                     // The connection must be set on the report before the viewer loads it, or the
                     // report would use the connection saved in its own file.

@@ -594,7 +594,7 @@ namespace TorleLix.REGISTER
             this.llclose.TabIndex = 34;
             this.llclose.TabStop = true;
             this.llclose.Text = "Close (Esc)";
-            this.llclose.Click += new System.EventHandler(this.llclose_Click);
+            this.llclose.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llclose_Click);
             // 
             // btnClose
             // 

@@ -25,7 +25,7 @@ namespace TorleLix.REGISTER
                     };
                     if (dialog.ShowDialog() == DialogResult.OK)
                     {
-                        this.dt.WriteXml(dialog.FileName, XmlWriteMode.IgnoreSchema);
+                        System.IO.File.WriteAllText(dialog.FileName, Newtonsoft.Json.JsonConvert.SerializeObject(this.dt));
                         MessageBox.Show("FILE SAVED");
                     }
                 }
