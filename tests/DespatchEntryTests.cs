@@ -27,11 +27,11 @@ namespace TorleLix.Tests
                 if (Scalar("select count(*) from FREIGHT_SETUP") == "0")
                     App.Sql(@"insert into FREIGHT_SETUP (OriginFrom, Destination, Dec_Rate_vehicle, DeliveryDays, Int_OrgId, Dflag) values ('Kolkata', 'Delhi', 1500, 3, 1, 0), ('Kolkata', 'Patna', 900, 2, 1, 0), ('Ranchi', 'Delhi', 1200, 4, 1, 0);
                         insert into Mst_Party (Vc_PartyName, Vc_Address, Vc_PhoneOff, Vc_MobNo, Party_Type, Int_OrgId, Int_Dflag) values ('Anil Traders', 'Park St', '033', '98300', 'Consignee/Consigner', 1, 0), ('Bimal Stores', 'Karol Bagh', '011', '98100', 'Customer', 1, 0);
-                        insert into Mst_Vehicle (Vc_V_No, Dec_DWeight) values ('WB01A1234', 16.5);
-                        insert into Mst_Vowner (Vc_OwnerName) values ('Suresh Roy');
+                        insert into Mst_Vehicle (Vc_V_No, Vc_V_Type, Int_VO_Id, Dec_DWeight) values ('WB01A1234', '10 Wheel', 1, 16.5);
+                        insert into Mst_Vowner (Vc_OwnerName, Vc_MobNo, Vc_PanNo, LedgCode) values ('Suresh Roy', '98311', 'ABCDE1234F', 'L-9');
                         insert into MST_BROKER (B_Name, Dflag) values ('Kamal Broker', 0);
                         insert into Mst_Driver (D_NAME, DL_NO, DL_EXP_DATE, Int_OrgId, Dflag) values ('Ramesh Kumar', 'DL-77', '2027-05-31', 1, 0);
-                        insert into MST_ITEM_MASTER (Item_Name, Org_Code) values ('Cement', 1), ('Steel', 1)");
+                        insert into MST_ITEM_MASTER (Item_Name, Net_Wt, Gross_Wt, Org_Code) values ('Cement', 50, 50.5, 1), ('Steel', 1.4, 1.5, 1)");
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is frm_Report || f is EditSidedisplay).ToList()) f.Dispose();
                 clsConnection.DE.Close();
                 clsConnection.DE.isOpened = false;
@@ -75,7 +75,7 @@ namespace TorleLix.Tests
         }
 
         /// <summary>Fills a new despatch as a user does, with two item lines put in the list as the line entry
-        /// would (the code has no handler that adds a line).</summary>
+        /// puts them.</summary>
         void NewDespatch(string advance)
         {
             Type("txtOriginPlace", "Kolkata");
@@ -171,6 +171,75 @@ namespace TorleLix.Tests
                     Leave(field);
                 }
                 Assert.Equal(new[] { "Vehicle No Dosn't Exist...", "Origin Place Dosn't Exist...", "Destination Place Dosn't Exist...", "Driver Dosn't Exist...", "DL No Dosn't Exist..." }, Ui.Messages);
+            });
+        }
+
+        [Fact]
+        public void A_mistyped_place_warns_once_and_puts_the_cursor_back()
+        {
+            Ui.Run(() =>
+            {
+                C("txtOriginPlace").Focus();
+                Type("txtOriginPlace", "Xyz");
+                C("txtOrContactPerName").Focus();
+                for (int i = 0; i < 30; i++) { Ui.Pump(); System.Threading.Thread.Sleep(50); }
+                string[] shown = Ui.Messages.ToArray();
+                Type("txtOriginPlace", "Kolkata");
+                Assert.Equal(new[] { "Origin Place Dosn't Exist..." }, shown);
+                Assert.Same(C("txtOriginPlace"), de.ActiveControl);
+            });
+        }
+
+        [Fact]
+        public void Item_lookup_fills_the_line_and_Enter_in_its_last_box_adds_it_to_the_list()
+        {
+            Ui.Run(() =>
+            {
+                Type("txtInvNo", "INV-9");
+                F<DateTimePicker>("dtpInvDate").Value = new DateTime(2026, 5, 4);
+                Type("txtItemName", "ste");
+                Enter("txtItemName");
+                Pick();
+                Type("txtQuantity", "2");
+                Type("txtGwt", "3");
+                Enter("txtGwt");
+                Assert.Equal("1 2 INV-9 05/04/2026 Steel 2 3 1.40", string.Join(" ", F<ListView>("LV").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(i => i.Text)));
+                Assert.Equal("", string.Concat(new[] { "txtItemId", "txtInvNo", "txtItemName", "txtQuantity", "txttotalAmt", "txtNwt", "txtGwt" }.Select(Text)));
+            });
+        }
+
+        [Fact]
+        public void Truck_broker_party_and_despatch_number_lookups_fill_the_screen()
+        {
+            Ui.Run(() =>
+            {
+                Type("txtTruckNo", "wb");
+                Enter("txtTruckNo");
+                Assert.Equal(new[] { "WB01A1234" }, Pick());
+                Enter("txtBrokerName");
+                Pick();
+                Type("txtPartyName", "Bim");
+                Enter("txtPartyName");
+                Pick();
+                Assert.Equal(new[] { "10 Wheel", "1", "Suresh Roy", "L-9", "16.50", Scalar("select count(*) from HD_DESPATCH where Truck_No='WB01A1234'"), "1", "Kamal Broker", "Bimal Stores" },
+                    new[] { "txtTruckType", "txtVOid", "txtvehicleowner", "txtVOLedgerCode", "txtPassingWeight", "txtNoofTruck", "txtBrokerId", "txtBrokerName", "txtPartyName" }.Select(Text));
+                string no = SavedDespatch(0);
+                Enter("txtDespatchNo");
+                Pick();
+                Assert.Equal((no, "Update"), (Text("txtDespatchNo"), Text("btnSave")));
+            });
+        }
+
+        [Fact]
+        public void A_save_refused_for_want_of_lines_asks_nothing_more_and_keeps_the_entry()
+        {
+            Ui.Run(() =>
+            {
+                NewDespatch("0");
+                F<ListView>("LV").Items.Clear();
+                Click("btnSave");
+                Assert.Equal("Add Items To Listview..", Ui.Messages.Single());
+                Assert.Equal("Kolkata", Text("txtOriginPlace"));
             });
         }
 

@@ -75,6 +75,8 @@ CREATE TABLE MST_ITEM_MASTER (
     Pur_Tax       numeric(18,2),
     Cur_Stock     numeric(18,2),
     Min_Stock     numeric(18,2),
+    Net_Wt        numeric(18,2),
+    Gross_Wt      numeric(18,2),
     Org_Code      int
 )
 GO
@@ -104,16 +106,24 @@ CREATE TABLE FREIGHT_SETUP (
 )
 GO
 
--- Vehicles by number; Dec_DWeight is the passing weight.
+-- Vehicles by number; Dec_DWeight is the passing weight, Int_VO_Id the owner.
 CREATE TABLE Mst_Vehicle (
+    Int_V_Id    int IDENTITY(1,1) PRIMARY KEY,
     Vc_V_No     varchar(20),
+    Vc_V_Type   varchar(50),
+    Int_VO_Id   int,
     Dec_DWeight numeric(18,2)
 )
 GO
 
+-- Vehicle owners; LedgCode is the owner's ledger.
 CREATE TABLE Mst_Vowner (
     Int_VO_Id    int IDENTITY(1,1) PRIMARY KEY,
-    Vc_OwnerName varchar(100)
+    Vc_OwnerName varchar(100),
+    Vc_Address   varchar(250),
+    Vc_MobNo     varchar(50),
+    Vc_PanNo     varchar(20),
+    LedgCode     varchar(20)
 )
 GO
 

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
@@ -97,7 +98,10 @@ namespace TorleLix.TRANSACTION
 
         private void txtTruckNo_Leave(object sender, EventArgs e)
         {
-            if (txtTruckNo.Text != "")
+            // Under Mono the main window raises Leave again on the box that still has the cursor
+            // each time it is activated, as after the message below; only a real leave is checked,
+            // so the message shows once. The place, driver and DL number checks do the same.
+            if (txtTruckNo.Text != "" && ActiveControl != txtTruckNo)
             {
                 if (obj.CheckExist("Mst_Vehicle", "Vc_V_No", txtTruckNo.Text) == false)
                 {
@@ -179,7 +183,7 @@ namespace TorleLix.TRANSACTION
 
         private void txtOriginPlace_Leave(object sender, EventArgs e)
         {
-            if (txtOriginPlace.Text != "")
+            if (txtOriginPlace.Text != "" && ActiveControl != txtOriginPlace)
             {
                 if (obj.CheckExist("FREIGHT_SETUP", "OriginFrom", txtOriginPlace.Text) == false)
                 {
@@ -197,7 +201,7 @@ namespace TorleLix.TRANSACTION
         }
         private void txtDestPlace_Leave(object sender, EventArgs e)
         {
-            if (txtDestPlace.Text != "")
+            if (txtDestPlace.Text != "" && ActiveControl != txtDestPlace)
             {
                 if (obj.CheckExist("FREIGHT_SETUP", "Destination", txtDestPlace.Text) == false)
                 {
@@ -369,11 +373,85 @@ namespace TorleLix.TRANSACTION
                 }
             }
         }
+
+        /// <summary>
+        /// Opens a pick-list as the party and driver lookups open theirs, on the query's rows that
+        /// hold the typed text (@Search; @Org is the organisation), the first selected; the pop-up's
+        /// branch for the status fills the screen from the row picked.
+        /// </summary>
+        private void Lookup(string title, int status, string query, int columns, string typed, string none)
+        {
+            TorleLix.SIDE_DISPLAY.EditSidedisplay EG = new SIDE_DISPLAY.EditSidedisplay();
+            EG.lblSideDisplay.Text = title;
+            DAL.clsConnection.status = status;
+            obj.RetrieveDataListView(query, EG.LV, columns, new SqlParameter("@Org", DAL.clsConnection.OrgId), new SqlParameter("@Search", "%" + typed + "%"));
+            EG.LV.Columns[1].Width = 0;
+            EG.LV.Columns[2].Width = 200;
+            if (EG.LV.Items.Count != 0)
+            {
+                EG.Show();
+                EG.LV.Items[0].Selected = true;
+                EG.LV.Focus();
+            }
+            else
+            {
+                MessageBox.Show(none, "Despatch", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        private void txtTruckNo_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Status 26 takes the vehicle, its type, its owner with the owner's ledger, and its
+            // passing weight, in this order.
+            if (e.KeyChar == (char)13)
+                Lookup("VEHICLE DETAILS", 26, "select V.Int_V_Id,V.Vc_V_No,V.Vc_V_Type,VO.Int_VO_Id,VO.Vc_OwnerName,VO.Vc_Address,VO.Vc_MobNo,VO.Vc_PanNo,VO.LedgCode,V.Dec_DWeight from Mst_Vehicle V left join Mst_Vowner VO on V.Int_VO_Id=VO.Int_VO_Id where V.Vc_V_No like @Search order by V.Vc_V_No asc", 10, txtTruckNo.Text, "Invalid Truck No.....");
+        }
+
+        private void txtItemName_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Status 27 puts the item's net weight in the amount and net weight boxes, its gross
+            // weight in both gross weight boxes.
+            if (e.KeyChar == (char)13)
+                Lookup("ITEM DETAILS", 27, "select Item_Code,Item_Name,Net_Wt,Gross_Wt from MST_ITEM_MASTER where Org_Code=@Org and Item_Name like @Search order by Item_Name asc", 4, txtItemName.Text, "Invalid Item Name.....");
+        }
+
+        /// <summary>
+        /// Enter in the line's last box adds the line to LV in the columns the despatch loader fills
+        /// and SaveData reads, numbered on from the rows above, and empties the line for the next.
+        /// </summary>
+        private void txtGwt_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)13)
+            {
+                LV.Items.Add((LV.Items.Count + 1).ToString()).SubItems.AddRange(new[] { txtItemId.Text, txtInvNo.Text, dtpInvDate.Value.ToString("MM/dd/yyyy"), txtItemName.Text, txtQuantity.Text, txtGwt.Text, txtNwt.Text });
+                objV.ClearAllControls(txtItemId, txtInvNo, txtItemName, txtQuantity, txttotalAmt, txtGrossWt, txtNwt, txtGwt);
+                txtInvNo.Focus();
+            }
+        }
+
+        private void txtDespatchNo_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)13)
+                Lookup("DESPATCH DETAILS", 31, "select D_Id,D_No,convert(varchar(20),D_Date,103),Origin,Destination from HD_DESPATCH where Dflag=0 and Org_Code=@Org and D_No like @Search order by D_Id desc", 5, txtDespatchNo.Text, "Invalid Despatch No.....");
+        }
+
+        private void txtBrokerName_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)13)
+                Lookup("BROKER DETAILS", 40, "select B_Id,B_Name from MST_BROKER where Dflag=0 and B_Name like @Search order by B_Name asc", 2, txtBrokerName.Text, "Invalid Broker Name.....");
+        }
+
+        private void txtPartyName_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)13)
+                Lookup("PARTY DETAILS", 44, "select Int_PartyId,Vc_PartyName,Vc_Address,Vc_PhoneOff+','+Vc_MobNo from Mst_Party where Int_Dflag=0 and Int_OrgId=@Org AND Vc_PartyName like @Search order by Vc_PartyName asc", 4, txtPartyName.Text, "Invalid Party Name.....");
+        }
+
         private void txtdriver1_Leave(object sender, EventArgs e)
         {
             try
             {
-                if (txtdriver1.Text != "")
+                if (txtdriver1.Text != "" && ActiveControl != txtdriver1)
                 {
                     // Only the name is checked here. It is not checked against the organisation or
                     // the Dflag filter used by the driver lookup.
@@ -394,7 +472,7 @@ namespace TorleLix.TRANSACTION
         {
             try
             {
-                if (txtDLno1.Text != "")
+                if (txtDLno1.Text != "" && ActiveControl != txtDLno1)
                 {
                     // The DL number must belong to a live driver of this organisation whose name
                     // equals txtdriver1, so the driver name has to be entered first.

@@ -122,6 +122,10 @@ namespace TorleLix.TRANSACTION
             this.lblConPTon = new System.Windows.Forms.Label();
             this.txtConPTon = new System.Windows.Forms.TextBox();
             this.txtBrokerId = new System.Windows.Forms.TextBox();
+            this.lblInvNo = new System.Windows.Forms.Label();
+            this.txtInvNo = new System.Windows.Forms.TextBox();
+            this.lblInvDate = new System.Windows.Forms.Label();
+            this.dtpInvDate = new TorleLix.DatePicker();
             this.lblItemName = new System.Windows.Forms.Label();
             this.txtItemName = new System.Windows.Forms.TextBox();
             this.lblQuantity = new System.Windows.Forms.Label();
@@ -489,6 +493,7 @@ namespace TorleLix.TRANSACTION
             this.txtDespatchNo.Size = new System.Drawing.Size(150, 20);
             this.txtDespatchNo.TabIndex = 1;
             this.txtDespatchNo.TextChanged += new System.EventHandler(this.txtDespatchNo_TextChanged);
+            this.txtDespatchNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtDespatchNo_KeyPress);
             // 
             // lblConsignor
             // 
@@ -681,6 +686,7 @@ namespace TorleLix.TRANSACTION
             this.txtPartyName.Name = "txtPartyName";
             this.txtPartyName.Size = new System.Drawing.Size(200, 20);
             this.txtPartyName.TabIndex = 35;
+            this.txtPartyName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtPartyName_KeyPress);
             // 
             // lblPartyAddress
             // 
@@ -746,6 +752,7 @@ namespace TorleLix.TRANSACTION
             this.txtTruckNo.Size = new System.Drawing.Size(110, 20);
             this.txtTruckNo.TabIndex = 43;
             this.txtTruckNo.Tag = "Truck No";
+            this.txtTruckNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtTruckNo_KeyPress);
             this.txtTruckNo.Leave += new System.EventHandler(this.txtTruckNo_Leave);
             // 
             // lblTruckType
@@ -973,6 +980,7 @@ namespace TorleLix.TRANSACTION
             this.txtBrokerName.Name = "txtBrokerName";
             this.txtBrokerName.Size = new System.Drawing.Size(160, 20);
             this.txtBrokerName.TabIndex = 70;
+            this.txtBrokerName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtBrokerName_KeyPress);
             // 
             // lblConPTon
             // 
@@ -998,10 +1006,44 @@ namespace TorleLix.TRANSACTION
             this.txtBrokerId.TabIndex = 73;
             this.txtBrokerId.Visible = false;
             // 
+            // lblInvNo
+            // 
+            this.lblInvNo.AutoSize = true;
+            this.lblInvNo.Location = new System.Drawing.Point(10, 265);
+            this.lblInvNo.Name = "lblInvNo";
+            this.lblInvNo.Size = new System.Drawing.Size(62, 13);
+            this.lblInvNo.TabIndex = 73;
+            this.lblInvNo.Text = "Invoice No";
+            // 
+            // txtInvNo
+            // 
+            this.txtInvNo.Location = new System.Drawing.Point(10, 282);
+            this.txtInvNo.Name = "txtInvNo";
+            this.txtInvNo.Size = new System.Drawing.Size(90, 20);
+            this.txtInvNo.TabIndex = 73;
+            // 
+            // lblInvDate
+            // 
+            this.lblInvDate.AutoSize = true;
+            this.lblInvDate.Location = new System.Drawing.Point(105, 265);
+            this.lblInvDate.Name = "lblInvDate";
+            this.lblInvDate.Size = new System.Drawing.Size(70, 13);
+            this.lblInvDate.TabIndex = 74;
+            this.lblInvDate.Text = "Invoice Date";
+            // 
+            // dtpInvDate
+            // 
+            this.dtpInvDate.CustomFormat = "dd/MM/yyyy";
+            this.dtpInvDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtpInvDate.Location = new System.Drawing.Point(105, 282);
+            this.dtpInvDate.Name = "dtpInvDate";
+            this.dtpInvDate.Size = new System.Drawing.Size(100, 20);
+            this.dtpInvDate.TabIndex = 74;
+            // 
             // lblItemName
             // 
             this.lblItemName.AutoSize = true;
-            this.lblItemName.Location = new System.Drawing.Point(10, 265);
+            this.lblItemName.Location = new System.Drawing.Point(210, 265);
             this.lblItemName.Name = "lblItemName";
             this.lblItemName.Size = new System.Drawing.Size(57, 13);
             this.lblItemName.TabIndex = 74;
@@ -1009,15 +1051,16 @@ namespace TorleLix.TRANSACTION
             // 
             // txtItemName
             // 
-            this.txtItemName.Location = new System.Drawing.Point(10, 282);
+            this.txtItemName.Location = new System.Drawing.Point(210, 282);
             this.txtItemName.Name = "txtItemName";
-            this.txtItemName.Size = new System.Drawing.Size(200, 20);
+            this.txtItemName.Size = new System.Drawing.Size(180, 20);
             this.txtItemName.TabIndex = 75;
+            this.txtItemName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtItemName_KeyPress);
             // 
             // lblQuantity
             // 
             this.lblQuantity.AutoSize = true;
-            this.lblQuantity.Location = new System.Drawing.Point(220, 265);
+            this.lblQuantity.Location = new System.Drawing.Point(395, 265);
             this.lblQuantity.Name = "lblQuantity";
             this.lblQuantity.Size = new System.Drawing.Size(51, 13);
             this.lblQuantity.TabIndex = 76;
@@ -1025,15 +1068,15 @@ namespace TorleLix.TRANSACTION
             // 
             // txtQuantity
             // 
-            this.txtQuantity.Location = new System.Drawing.Point(220, 282);
+            this.txtQuantity.Location = new System.Drawing.Point(395, 282);
             this.txtQuantity.Name = "txtQuantity";
-            this.txtQuantity.Size = new System.Drawing.Size(70, 20);
+            this.txtQuantity.Size = new System.Drawing.Size(65, 20);
             this.txtQuantity.TabIndex = 77;
             // 
             // lbltotalAmt
             // 
             this.lbltotalAmt.AutoSize = true;
-            this.lbltotalAmt.Location = new System.Drawing.Point(300, 265);
+            this.lbltotalAmt.Location = new System.Drawing.Point(465, 265);
             this.lbltotalAmt.Name = "lbltotalAmt";
             this.lbltotalAmt.Size = new System.Drawing.Size(39, 13);
             this.lbltotalAmt.TabIndex = 78;
@@ -1041,15 +1084,15 @@ namespace TorleLix.TRANSACTION
             // 
             // txttotalAmt
             // 
-            this.txttotalAmt.Location = new System.Drawing.Point(300, 282);
+            this.txttotalAmt.Location = new System.Drawing.Point(465, 282);
             this.txttotalAmt.Name = "txttotalAmt";
-            this.txttotalAmt.Size = new System.Drawing.Size(80, 20);
+            this.txttotalAmt.Size = new System.Drawing.Size(75, 20);
             this.txttotalAmt.TabIndex = 79;
             // 
             // lblGrossWt
             // 
             this.lblGrossWt.AutoSize = true;
-            this.lblGrossWt.Location = new System.Drawing.Point(390, 265);
+            this.lblGrossWt.Location = new System.Drawing.Point(545, 265);
             this.lblGrossWt.Name = "lblGrossWt";
             this.lblGrossWt.Size = new System.Drawing.Size(51, 13);
             this.lblGrossWt.TabIndex = 80;
@@ -1057,15 +1100,15 @@ namespace TorleLix.TRANSACTION
             // 
             // txtGrossWt
             // 
-            this.txtGrossWt.Location = new System.Drawing.Point(390, 282);
+            this.txtGrossWt.Location = new System.Drawing.Point(545, 282);
             this.txtGrossWt.Name = "txtGrossWt";
-            this.txtGrossWt.Size = new System.Drawing.Size(80, 20);
+            this.txtGrossWt.Size = new System.Drawing.Size(75, 20);
             this.txtGrossWt.TabIndex = 81;
             // 
             // lblNwt
             // 
             this.lblNwt.AutoSize = true;
-            this.lblNwt.Location = new System.Drawing.Point(480, 265);
+            this.lblNwt.Location = new System.Drawing.Point(625, 265);
             this.lblNwt.Name = "lblNwt";
             this.lblNwt.Size = new System.Drawing.Size(39, 13);
             this.lblNwt.TabIndex = 82;
@@ -1073,15 +1116,15 @@ namespace TorleLix.TRANSACTION
             // 
             // txtNwt
             // 
-            this.txtNwt.Location = new System.Drawing.Point(480, 282);
+            this.txtNwt.Location = new System.Drawing.Point(625, 282);
             this.txtNwt.Name = "txtNwt";
-            this.txtNwt.Size = new System.Drawing.Size(80, 20);
+            this.txtNwt.Size = new System.Drawing.Size(75, 20);
             this.txtNwt.TabIndex = 83;
             // 
             // lblGwt
             // 
             this.lblGwt.AutoSize = true;
-            this.lblGwt.Location = new System.Drawing.Point(570, 265);
+            this.lblGwt.Location = new System.Drawing.Point(705, 265);
             this.lblGwt.Name = "lblGwt";
             this.lblGwt.Size = new System.Drawing.Size(33, 13);
             this.lblGwt.TabIndex = 84;
@@ -1089,14 +1132,15 @@ namespace TorleLix.TRANSACTION
             // 
             // txtGwt
             // 
-            this.txtGwt.Location = new System.Drawing.Point(570, 282);
+            this.txtGwt.Location = new System.Drawing.Point(705, 282);
             this.txtGwt.Name = "txtGwt";
-            this.txtGwt.Size = new System.Drawing.Size(80, 20);
+            this.txtGwt.Size = new System.Drawing.Size(75, 20);
             this.txtGwt.TabIndex = 85;
+            this.txtGwt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtGwt_KeyPress);
             // 
             // txtItemId
             // 
-            this.txtItemId.Location = new System.Drawing.Point(660, 280);
+            this.txtItemId.Location = new System.Drawing.Point(785, 280);
             this.txtItemId.Name = "txtItemId";
             this.txtItemId.Size = new System.Drawing.Size(40, 20);
             this.txtItemId.TabIndex = 86;
@@ -1476,6 +1520,10 @@ namespace TorleLix.TRANSACTION
             this.Controls.Add(this.lblConPTon);
             this.Controls.Add(this.txtConPTon);
             this.Controls.Add(this.txtBrokerId);
+            this.Controls.Add(this.lblInvNo);
+            this.Controls.Add(this.txtInvNo);
+            this.Controls.Add(this.lblInvDate);
+            this.Controls.Add(this.dtpInvDate);
             this.Controls.Add(this.lblItemName);
             this.Controls.Add(this.txtItemName);
             this.Controls.Add(this.lblQuantity);
@@ -1625,6 +1673,10 @@ namespace TorleLix.TRANSACTION
         private System.Windows.Forms.Label lblConPTon;
         public System.Windows.Forms.TextBox txtConPTon;
         public System.Windows.Forms.TextBox txtBrokerId;
+        private System.Windows.Forms.Label lblInvNo;
+        private System.Windows.Forms.TextBox txtInvNo;
+        private System.Windows.Forms.Label lblInvDate;
+        private System.Windows.Forms.DateTimePicker dtpInvDate;
         private System.Windows.Forms.Label lblItemName;
         public System.Windows.Forms.TextBox txtItemName;
         private System.Windows.Forms.Label lblQuantity;

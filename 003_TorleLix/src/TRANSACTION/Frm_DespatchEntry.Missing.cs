@@ -65,7 +65,7 @@ namespace TorleLix.TRANSACTION
                 txtTruckNo, txtTruckType, txtvehicleowner, txtContactNo, txtPanNo, txtPassingWeight, txtNoofTruck,
                 txtVid, txtVOid, txtVOLedgerCode, txtAddress,
                 txtdriver1, txtDLno1, txtDriverID, txtRateTon, txtBrokerName, txtBrokerId, txtConPTon,
-                txtItemName, txtItemId, txtQuantity, txttotalAmt, txtGrossWt, txtNwt, txtGwt,
+                txtInvNo, txtItemName, txtItemId, txtQuantity, txttotalAmt, txtGrossWt, txtNwt, txtGwt,
                 txtTotalQty, txtTotGrosswt, txtNetWt, txtTotFare, txtDue, txtmrno, txtNarration);
             LV.Items.Clear();
             dtpDate.Value = DateTime.Today;

@@ -35,7 +35,7 @@ namespace TorleLix.TRANSACTION
                 }
               
                 // c = 0 tells btnSave_Click that the field checks passed. It is set before the
-                // item-list check below.
+                // item-list check below, which sets c = 2 when it refuses the save.
                 c = 0;
 
                 // Blank numeric fields are sent as "0" rather than as empty text.
@@ -55,6 +55,7 @@ namespace TorleLix.TRANSACTION
                 if (LV.Items.Count == 0)
                 {
                     MessageBox.Show("Add Items To Listview..");
+                    c = 2;
                     return;
                 }
 
