@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -20,8 +21,14 @@ namespace TorleLix.Tests
         public static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
         static Control marshal;
 
+        [DllImport("libc")]
+        static extern IntPtr signal(int signum, IntPtr handler);
+
         static Ui()
         {
+            // When libgdiplus corrupts the heap, glibc aborts inside malloc with its lock held, and Mono's crash
+            // report for SIGABRT then waits on that lock for ever: let SIGABRT end the test host at once instead.
+            signal(6, IntPtr.Zero);
             var ready = new ManualResetEvent(false);
             Control control = null;
             bool running = true;
