@@ -127,6 +127,23 @@ namespace TorleLix.Tests
         }
 
         [Fact]
+        public void Screen_closed_with_its_X_opens_again()
+        {
+            Ui.Run(() =>
+            {
+                CloseScreen("IG");
+                app.MenuButton("Item Group Master(CTRL+G)").PerformClick();
+                Form first = Screen("IG");
+                first.Close();
+                Assert.Equal("", app.Main.lblFormName.Text);
+                app.MenuButton("Item Group Master(CTRL+G)").PerformClick();
+                Assert.Empty(Ui.Messages);
+                Assert.NotSame(first, Screen("IG"));
+                Screen("IG").Close();
+            });
+        }
+
+        [Fact]
         public void Shift_L_shows_the_expiry_labels_Alt_L_the_upload_button_and_Shift_M_hides_them()
         {
             Ui.Run(() =>

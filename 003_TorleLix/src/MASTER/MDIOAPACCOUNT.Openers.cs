@@ -427,6 +427,16 @@ namespace TorleLix.MASTER
         {
         }
 
+        /// <summary>
+        /// A screen closed any way, by its window's X too, can be opened again: as the screens with
+        /// a FormClosed handler do, its isOpened is cleared, and the form name as their Close does.
+        /// </summary>
+        private void ScreenClosed(object sender, FormClosedEventArgs e)
+        {
+            sender.GetType().GetField("isOpened").SetValue(sender, false);
+            lblFormName.Text = "";
+        }
+
         private void MDIRoadWays_KeyPress(object sender, KeyPressEventArgs e)
         {
         }

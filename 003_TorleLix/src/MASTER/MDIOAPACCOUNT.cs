@@ -9,6 +9,9 @@ namespace TorleLix.MASTER
         public MDIOAPACCOUNT()
         {
             InitializeComponent();
+            // Each screen opened inside this window is cleared by ScreenClosed when it closes.
+            foreach (Control client in Controls)
+                if (client is MdiClient) client.ControlAdded += (s, e) => ((Form)e.Control).FormClosed += ScreenClosed;
         }
 
         #region ADMINISTARTION
@@ -21,8 +24,7 @@ namespace TorleLix.MASTER
         private void btnUserrights_Click(object sender, EventArgs e)
         {
             // The isOpened flag on the current instance is the only guard against a second copy.
-            // Nothing in this class sets it back to false, so a later open depends on that flag
-            // being cleared elsewhere.
+            // ScreenClosed sets it back to false when the screen closes, by its window's X too.
             if (DAL.clsConnection.UR.isOpened == false)
             {
                 // A new form is created on each successful open, and the static field then points
