@@ -14,7 +14,7 @@ until grep -q '^ready' sqlserver-data/server.log; do
   kill -0 $server 2>/dev/null || { cat sqlserver-data/server.log; exit 1; }
   sleep 0.2
 done
-export MONO_IOMAP=all
+export MONO_IOMAP=all MONO_WINFORMS_XIM_STYLE=disabled
 if [ -n "${DISPLAY:-}" ]; then
   mono 003_TorleLix/bin/Debug/net48/TorleLix.exe
 else
