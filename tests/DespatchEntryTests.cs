@@ -359,21 +359,6 @@ namespace TorleLix.Tests
         }
 
         /// <summary>Answers the file dialog the screen opens with the given path.</summary>
-        static void ChooseFile(string path)
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
-                if (dialog == null) return;
-                timer.Dispose();
-                object owner = dialog.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner)).Text = path;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner)).PerformClick();
-            };
-            timer.Start();
-        }
-
         [Fact]
         public void New_driver_saves_with_the_DL_copy_and_goes_into_the_despatch()
         {
@@ -384,11 +369,9 @@ namespace TorleLix.Tests
             {
                 Click("btnNewDriver");
                 Assert.True(C("pnlDriver").Visible);
-                ChooseFile(txt);
-                Click("btnUpload");
+                Ui.ChooseFile(txt, () => Click("btnUpload"));
                 Assert.Equal("Upload Only PDF and JPG Files", Ui.Messages.Single());
-                ChooseFile(pdf);
-                Click("btnUpload");
+                Ui.ChooseFile(pdf, () => Click("btnUpload"));
                 Type("txtDriverName", "Vijay Das");
                 Type("txtDLno", "DL-90");
                 F<DateTimePicker>("dtExpDate").Value = new DateTime(2028, 1, 15);

@@ -62,24 +62,6 @@ namespace TorleLix.Tests
             }, answers);
         }
 
-        /// <summary>Answers the save dialog the click opens: types the path in its file name box and presses Save.</summary>
-        static void SaveAs(string path, Action click)
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (o, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
-                if (dialog == null) return;
-                timer.Stop();
-                object owner = dialog.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
-                object Part(string name) => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-                ((ComboBox)Part("fileNameComboBox")).Text = path;
-                ((Button)Part("openSaveButton")).PerformClick();
-            };
-            timer.Start();
-            try { click(); } finally { timer.Dispose(); }
-        }
-
         [Fact]
         public void View_lists_the_bills_received_in_the_range_with_their_totals_and_colours()
         {
@@ -214,8 +196,8 @@ namespace TorleLix.Tests
                 Click(s, "btnexporttojson");
                 Assert.Equal(new[] { "Invalid Selection", "Invalid Selection" }, Ui.Messages);
                 Click(s, "button1");
-                SaveAs(xls, () => Click(s, "btnExporttoexcel"));
-                SaveAs(json, () => Click(s, "btnexporttojson"));
+                Ui.ChooseFile(xls, () => Click(s, "btnExporttoexcel"));
+                Ui.ChooseFile(json, () => Click(s, "btnexporttojson"));
                 Assert.Equal("FILE SAVED", Ui.Messages.Last());
             });
             var table = new System.Data.DataSet();

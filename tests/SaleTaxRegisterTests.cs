@@ -93,21 +93,6 @@ namespace TorleLix.Tests
         static Form Viewer() => Application.OpenForms.OfType<frm_Report>().Last();
 
         /// <summary>Answers the save dialog the screen opens with the given path.</summary>
-        static void ChooseFile(string path)
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
-                if (dialog == null) return;
-                timer.Dispose();
-                object owner = dialog.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner)).Text = path;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner)).PerformClick();
-            };
-            timer.Start();
-        }
-
         [Fact]
         public void View_lists_the_bills_of_the_dates_with_totals_and_colours_for_all_or_the_picked_party()
         {
@@ -226,10 +211,8 @@ namespace TorleLix.Tests
                 Click("btnExporttoexcel");
                 Click("btnexporttojson");
                 Click("button1");
-                ChooseFile(xls);
-                Click("btnExporttoexcel");
-                ChooseFile(json);
-                Click("btnexporttojson");
+                Ui.ChooseFile(xls, () => Click("btnExporttoexcel"));
+                Ui.ChooseFile(json, () => Click("btnexporttojson"));
             });
             Assert.Equal(new[] { "Invalid Selection", "Invalid Selection", "FILE SAVED", "FILE SAVED" }, Ui.Messages);
             var table = new System.Data.DataSet();

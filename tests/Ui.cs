@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -23,6 +25,10 @@ namespace TorleLix.Tests
 
         [DllImport("libc")]
         static extern IntPtr signal(int signum, IntPtr handler);
+        [DllImport("libc")]
+        static extern int dup2(int oldfd, int newfd);
+        [DllImport("libc")]
+        static extern int kill(int pid, int signum);
 
         static Ui()
         {
@@ -43,6 +49,7 @@ namespace TorleLix.Tests
                 while (running) Application.Run();
             });
             thread.IsBackground = true;
+            thread.Name = "UI";
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             ready.WaitOne();
@@ -71,6 +78,8 @@ namespace TorleLix.Tests
         public static void Run(Action action, params DialogResult[] answers)
         {
             Exception error = null;
+            var done = new ManualResetEvent(false);
+            ThreadPool.RegisterWaitForSingleObject(done, (s, timedOut) => { if (timedOut) DumpThreads(); }, null, 100000, true);
             marshal.Invoke((MethodInvoker)(() =>
             {
                 Messages.Clear();
@@ -83,7 +92,51 @@ namespace TorleLix.Tests
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
             }));
+            done.Set();
             if (error != null) throw new Exception("UI action failed", error);
+        }
+
+        /// <summary>
+        /// For an action still running after 100 s: Mono writes every thread's stack to standard output on SIGQUIT.
+        /// The dump goes to a file, and from there to standard error with the UI thread's stack first, since vstest
+        /// prints the start of standard error when its blame collector ends the hung test host.
+        /// </summary>
+        static void DumpThreads()
+        {
+            string file = Path.GetTempFileName();
+            using (var stream = new FileStream(file, FileMode.Append))
+            {
+                dup2((int)stream.SafeFileHandle.DangerousGetHandle(), 1);
+                kill(Process.GetCurrentProcess().Id, 3);
+                Thread.Sleep(3000);
+            }
+            string dump = File.ReadAllText(file);
+            int ui = Math.Max(0, dump.IndexOf("\"UI\""));
+            using (var error = new StreamWriter(Console.OpenStandardError())) error.Write(dump.Substring(ui) + dump.Substring(0, ui));
+        }
+
+        /// <summary>Runs the click, which opens a file dialog; types the path into the dialog and presses its Open or Save.</summary>
+        public static void ChooseFile(string path, Action click)
+        {
+            object Field(object o, Type type, string name) => type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+            bool listed = false;
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
+                if (dialog == null) return;
+                object owner = Field(dialog, dialog.GetType(), "owner");
+                // Mono lists the folder on a worker thread that posts the list to the dialog: the dialog closes
+                // only after that thread has ended and its list has been shown, and is pressed again while it stays.
+                object view = Field(owner, typeof(FileDialog), "mwfFileView"), folders = Field(view, view.GetType(), "vfs");
+                var worker = (Thread)Field(folders, folders.GetType(), "worker");
+                if (worker != null && worker.IsAlive) { listed = false; return; }
+                if (!listed) { listed = true; return; }
+                ((ComboBox)Field(owner, typeof(FileDialog), "fileNameComboBox")).Text = path;
+                ((Button)Field(owner, typeof(FileDialog), "openSaveButton")).PerformClick();
+            };
+            timer.Start();
+            try { click(); } finally { timer.Dispose(); }
         }
 
         /// <summary>Lets pending window messages run, e.g. after Show().</summary>
