@@ -358,7 +358,6 @@ namespace TorleLix.Tests
             });
         }
 
-        /// <summary>Answers the file dialog the screen opens with the given path.</summary>
         [Fact]
         public void New_driver_saves_with_the_DL_copy_and_goes_into_the_despatch()
         {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using TorleLix.DAL;
 using TorleLix.REGISTER;
@@ -92,7 +91,6 @@ namespace TorleLix.Tests
 
         static Form Viewer() => Application.OpenForms.OfType<frm_Report>().Last();
 
-        /// <summary>Answers the save dialog the screen opens with the given path.</summary>
         [Fact]
         public void View_lists_the_bills_of_the_dates_with_totals_and_colours_for_all_or_the_picked_party()
         {
