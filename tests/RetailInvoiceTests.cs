@@ -209,26 +209,32 @@ namespace TorleLix.Tests
                 Enter(s.txtMRate);
                 Enter(F<TextBox>(s, "txtTotal"));
                 Assert.Equal(2, s.LV.Items.Count);
-                Assert.Equal(new[] { "3", "300.00" }, new[] { s.LV.Items[0].SubItems[5].Text, s.LV.Items[0].SubItems[11].Text });
+                Assert.Equal(new[] { "3", "300.00", "68.40", "94.80" }, new[] { 5, 11, 13, 14 }.Select(i => s.LV.Items[0].SubItems[i].Text));
                 Assert.Equal("472.00", s.txtGrandTotal.Text);
             });
         }
 
         [Fact]
-        public void Enter_in_a_blank_challan_no_loads_a_challan_of_the_customer()
+        public void Enter_in_a_blank_challan_no_loads_a_challan_of_the_customer_and_the_bill_saves_with_its_purchase_prices_and_profit()
         {
             App.Sql("insert into Mst_Party (LedgCode, Vc_PartyName, Party_Type, Int_OrgId, Int_Dflag) values ('C-3', 'Challan Buyer', 'Customer', 1, 0)");
-            App.Sql("insert into SaleChallan (Sale_Bill_No, Sale_Date, Vc_PartyCode, Bill_Type, Grand_Total, Org_Code, Dflag) values ('CH-9', '2026-12-01', 'C-3', 'GST', 236, 1, 0)");
-            App.Sql("insert into SaleDtlsChallan (Sale_Bill_No, Item_Code, Qty, Total, Org_Code) select 'CH-9', Item_Code, 2, 200, 1 from MST_ITEM_MASTER");
+            App.Sql("insert into SaleChallan (Sale_Bill_No, Sale_Date, Vc_PartyCode, Bill_Type, Grand_Total, Other_Charges, Org_Code, Dflag) values ('CH-9', '2026-12-01', 'C-3', 'GST', 236, 0, 1, 0)");
+            App.Sql("insert into SaleDtlsChallan (Sale_Bill_No, Item_Code, Item_Model_No, Hsn_Code, Qty, Pur_Price, Sale_Price, DisPer, DisAmt, Pur_Tax_Per, Total, Org_Code) select 'CH-9', Item_Code, 'RX-100', '8517', 2, 100, 200, 0, 0, 18, 200, 1 from MST_ITEM_MASTER");
+            Frm_RetailInvoice s = null;
             Ui.Run(() =>
             {
-                Frm_RetailInvoice s = Open();
+                s = Open();
                 Customer(s, "Challan Buyer");
                 s.txtChallanNo.Text = "";
                 Enter(s.txtChallanNo);
                 Pick();
-                Assert.Equal(new[] { "CH-9", "Challan Buyer", "236.00", "200.00" }, new[] { s.txtChallanNo.Text, s.txtCustomerName.Text, s.txtGrandTotal.Text, s.LV.Items[0].SubItems[11].Text });
+                Assert.Equal(new[] { "CH-9", "Challan Buyer", "236.00", "200.00", "80.00", "68.40", "63.20", "63.20" },
+                    new[] { s.txtChallanNo.Text, s.txtCustomerName.Text, s.txtGrandTotal.Text, s.LV.Items[0].SubItems[11].Text, s.LV.Items[0].SubItems[12].Text, s.LV.Items[0].SubItems[13].Text, s.LV.Items[0].SubItems[14].Text, s.txtTotalProfit.Text });
             });
+            Ui.Run(() => s.btnSave.PerformClick(), DialogResult.OK, DialogResult.No);
+            string bill = Ui.Messages[0].Split(':')[1];
+            Assert.Equal(new[] { "CH-9", "236.00", "63.20", "2.00", "80.00", "68.40", "63.20" },
+                Row("select R.Challan_No, R.Grand_Total, R.TotalActualProfitAmt, D.Qty, D.PurRate, D.ActualPurRate, D.ActualProfitAmt from RETAIL R, RETAILDtls D where D.Sale_Bill_No=R.Sale_Bill_No and R.Sale_Bill_No='" + bill + "'"));
         }
 
         [Fact]

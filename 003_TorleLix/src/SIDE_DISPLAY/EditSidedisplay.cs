@@ -1563,6 +1563,7 @@ namespace TorleLix.SIDE_DISPLAY
                             clsConnection.RetailsINV.txtFreighst.Text = "0";
                             // for line item
                             obj.RetrieveDataListView1("select D.Item_Code,D.Item_Model_No,I.Item_Name,D.Hsn_Code,D.Qty,D.Pur_Price,D.Sale_Price,D.DisPer,D.DisAmt,D.Pur_Tax_Per,D.Total from SaleDtlsChallan D ,MST_ITEM_MASTER I where D.Item_Code=I.Item_Code and D.Sale_Bill_No='" + clsConnection.RetailsINV.txtChallanNo.Text + "' ", clsConnection.RetailsINV.LV, 11);
+                            clsConnection.RetailsINV.ChallanLines();
                             clsConnection.RetailsINV.cmbFreigst.Focus();
                             this.Dispose();
                         }

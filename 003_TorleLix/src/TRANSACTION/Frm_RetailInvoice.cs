@@ -316,8 +316,41 @@ namespace TorleLix.TRANSACTION
             if (LV.SelectedItems.Count == 0) return;
             TextBox[] fields = { txtItemCode, txtItemModuleNo, txtItemName, txthsnno, txtQty, txtMRate, txtSaleRate, txtDisPer, txtDisAmt, txtStax, txtTotal, txtPurprice, txtIncPurprice, txtProfit };
             for (int i = 0; i < fields.Length; i++) fields[i].Text = LV.SelectedItems[0].SubItems[i + 1].Text;
+            PurchaseDiscounts();
             txtQty.Focus();
             LVEdit = true;
+        }
+
+        /// <summary>Fills the two purchase-discount boxes from the item's last purchase, as the item pick (status 92) does.</summary>
+        void PurchaseDiscounts()
+        {
+            DataTable last = obj.FillDataSet("select TOP 1 DisPer,DisAmt from PurchaseDtls where Item_Code=@Item order by Purbill_No desc", new SqlParameter("@Item", txtItemCode.Text)).Tables[0];
+            txtPDisPer.Text = last.Rows.Count > 0 ? last.Rows[0][0].ToString() : "";
+            txtPSDisPer.Text = last.Rows.Count > 0 ? last.Rows[0][1].ToString() : "";
+        }
+
+        /// <summary>
+        /// Gives each line of the challan just loaded (status 95) the purchase price, net purchase price and profit
+        /// that Save and grand() read, worked out as the item pick and Enter in the rate work them out, then totals the bill.
+        /// </summary>
+        public void ChallanLines()
+        {
+            foreach (ListViewItem line in LV.Items)
+            {
+                txtItemCode.Text = line.SubItems[1].Text; txtQty.Text = line.SubItems[5].Text; txtMRate.Text = line.SubItems[6].Text;
+                txtDisPer.Text = line.SubItems[8].Text; txtDisAmt.Text = line.SubItems[9].Text; txtStax.Text = line.SubItems[10].Text;
+                txtPurprice.Text = obj.FillDataSet("select Pur_Price from MST_ITEM_MASTER where Item_Code=@Item", new SqlParameter("@Item", txtItemCode.Text)).Tables[0].Rows[0][0].ToString();
+                PurchaseDiscounts();
+                txtMRate_KeyPress(txtMRate, new KeyPressEventArgs((char)13));
+                line.SubItems.Add(txtPurprice.Text);
+                line.SubItems.Add(txtIncPurprice.Text);
+                line.SubItems.Add(txtProfit.Text);
+            }
+            objV.ClearAllControls(txtItemCode, txtQty, txtMRate, txtSaleRate, txtDisPer, txtDisAmt, txtStax, txtTotal, txtPurprice, txtIncPurprice, txtProfit, txtPDisPer, txtPSDisPer);
+            if (txtPacking.Text == "")
+                txtPacking.Text = "0.00";
+            grand();
+            subgrand();
         }
     }
 }
