@@ -207,7 +207,7 @@ namespace TorleLix.Tests
         }
 
         [Fact]
-        public void Double_click_on_a_row_opens_that_bill_in_the_purchase_form()
+        public void Double_click_on_a_row_opens_that_bill_in_the_purchase_form_and_F1_opens_Purchase_once_it_is_closed()
         {
             OnScreen("01/04/2026", "30/04/2026", s =>
             {
@@ -221,6 +221,10 @@ namespace TorleLix.Tests
                 Assert.Equal(new[] { "1", "2", "T18", "Tyre 145/80", "4011", "4.00", "500.00", "600.00", "0.00", "0.00", "18.00", "2000.00" },
                     p.LV.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(i => i.Text));
                 Assert.Equal(("Transaction", "Purchase"), (clsConnection.mdlname, clsConnection.MDIR.lblFormName.Text));
+                p.Close();
+                App.Raise(app.Main, "KeyUp", new KeyEventArgs(Keys.F1));
+                Assert.True(clsConnection.purchase != p && clsConnection.purchase.Visible);
+                Assert.Empty(Ui.Messages);
             });
         }
 

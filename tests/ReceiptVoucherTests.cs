@@ -386,7 +386,7 @@ namespace TorleLix.Tests
                 Type("txtEditMR", "7101");
                 Pick(F<ListView>("PayRecceiptLV"), 0);
                 Assert.Equal("Pass On", F<Label>("LblChequePass").Text);
-                Assert.True(F<DateTimePicker>("Dtchequepass").Visible);
+                Assert.True(F<DateTimePicker>("Dtchequepass").Visible && F<DateTimePicker>("Dtchequepass").Enabled);
                 Assert.Equal(new DateTime(2020, 1, 1), F<DateTimePicker>("Dtchequepass").Value.Date);
                 Click("btnSave");
                 Assert.Equal(new[] { "Pass Date Should Not Be Lesser" }, Ui.Messages);

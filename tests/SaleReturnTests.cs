@@ -82,14 +82,14 @@ namespace TorleLix.Tests
             Pick();
         }
 
-        /// <summary>Types one line (Excluding GST) and commits it with Enter in the total.</summary>
+        /// <summary>Types one line (Excluding GST) and commits it with Enter in the total; a null Dis 2 % is tabbed past, blank.</summary>
         static void AddLine(Frm_Sale_Invoice_Return s, string qty, string rate, string disPer = "0", string disAmt = "0")
         {
             s.txtItemCode.Text = "1"; s.txtItemModuleNo.Text = "X100"; s.txtItemName.Text = "Phone X"; s.txthsnno.Text = "8517";
             s.txtQty.Text = qty; s.txtMRate.Text = rate; s.txtStax.Text = "18";
             Enter(s.txtMRate);
-            s.txtDisPer.Text = disPer; s.txtDisAmt.Text = disAmt;
-            Enter(s.txtDisPer);
+            s.txtDisPer.Text = disPer; s.txtDisAmt.Text = disAmt ?? "";
+            if (disAmt != null) Enter(s.txtDisPer);
             Enter(F<TextBox>(s, "txtTotal"));
         }
 
@@ -199,8 +199,8 @@ namespace TorleLix.Tests
                 AddLine(s, "2", "100", "10", "5");
                 Assert.Equal(("171.00", "30.78", "15.39", "202.00", "0.22"),
                     (s.txtTotalAmount.Text, s.txtTotGst.Text, F<TextBox>(s, "txtCGST").Text, s.txtGrandTotal.Text, s.txtRoundOff.Text));
-                AddLine(s, "1", "100");
-                Assert.Equal((2, "320.00"), (s.LV.Items.Count, s.txtGrandTotal.Text));
+                AddLine(s, "1", "100", "0", null);
+                Assert.Equal((2, "0.00", "320.00"), (s.LV.Items.Count, s.LV.Items[1].SubItems[9].Text, s.txtGrandTotal.Text));
                 s.LV.Items[0].Selected = true;
                 App.Raise(s.LV, "DoubleClick", EventArgs.Empty);
                 Assert.Equal(("2", "171.00"), (s.txtQty.Text, F<TextBox>(s, "txtTotal").Text));

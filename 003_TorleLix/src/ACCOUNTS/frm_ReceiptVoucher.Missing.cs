@@ -6,12 +6,14 @@ namespace TorleLix.ACCOUNTS
     {
         /// <summary>
         /// Shows the cheque pass/bounce caption and its date, which RefreshAll and
-        /// txtRId_TextChanged hide; the caller then sets "Pass On" or "Bounce On" and the date.
+        /// txtRId_TextChanged hide, with the date open to change until a bounce disables it; the
+        /// caller then sets "Pass On" or "Bounce On" and the date.
         /// </summary>
         private void Visible1()
         {
             LblChequePass.Visible = true;
             Dtchequepass.Visible = true;
+            Dtchequepass.Enabled = true;
         }
     }
 }

@@ -1018,6 +1018,7 @@ namespace TorleLix.TRANSACTION
             this.Controls.Add(this.pnlEdit);
             this.Name = "Frm_Purchase";
             this.Text = "Purchase";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Frm_Purchase_FormClosed);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -95,6 +95,7 @@ namespace TorleLix.TRANSACTION
                 // Blank discount and charge fields are filled with zero before the totals are
                 // computed.
                 if (txtDisPer.Text == "") txtDisPer.Text = "0.00";
+                if (txtDisAmt.Text == "") txtDisAmt.Text = "0.00";
 
                 if (txtTotDisAmount.Text == "") txtTotDisAmount.Text = "0.00";
 
