@@ -218,8 +218,10 @@ namespace TorleLix.Tests
         public void Enter_in_a_blank_challan_no_loads_a_challan_of_the_customer_and_the_bill_saves_with_its_purchase_prices_and_profit()
         {
             App.Sql("insert into Mst_Party (LedgCode, Vc_PartyName, Party_Type, Int_OrgId, Int_Dflag) values ('C-3', 'Challan Buyer', 'Customer', 1, 0)");
-            App.Sql("insert into SaleChallan (Sale_Bill_No, Sale_Date, Vc_PartyCode, Bill_Type, Grand_Total, Other_Charges, Org_Code, Dflag) values ('CH-9', '2026-12-01', 'C-3', 'GST', 236, 0, 1, 0)");
-            App.Sql("insert into SaleDtlsChallan (Sale_Bill_No, Item_Code, Item_Model_No, Hsn_Code, Qty, Pur_Price, Sale_Price, DisPer, DisAmt, Pur_Tax_Per, Total, Org_Code) select 'CH-9', Item_Code, 'RX-100', '8517', 2, 100, 200, 0, 0, 18, 200, 1 from MST_ITEM_MASTER");
+            App.Sql("insert into SaleChallan (Sale_Bill_No, Sale_Date, Vc_PartyCode, Bill_Type, Grand_Total, Other_Charges, Org_Code, Dflag) values ('CH-9', '2026-12-01', 'C-3', 'GST', 201.78, 0, 1, 0)");
+            App.Sql("insert into MST_ITEM_MASTER (Item_ModelNo, Item_Name, Brand_Name, Category_Name, Sale_Price, Pur_Price, Sale_Tax, Article_No, Cur_Stock, Min_Stock, Group_Id, Org_Code) select 'CX-200', 'Challan Set', '8517', 'Mobile', 100, 80, 18, '120', 5, 1, Group_Id, 1 from MST_ITEM_GROUP");
+            App.Sql("insert into PurchaseDtls (Purbill_No, Item_Code, DisPer, DisAmt, Org_Code) select 'P1', Item_Code, 10, 5, 1 from MST_ITEM_MASTER where Item_ModelNo='CX-200'");
+            App.Sql("insert into SaleDtlsChallan (Sale_Bill_No, Item_Code, Item_Model_No, Hsn_Code, Qty, Pur_Price, Sale_Price, DisPer, DisAmt, Pur_Tax_Per, Total, Org_Code) select 'CH-9', Item_Code, 'CX-200', '8517', 2, 100, 200, 10, 5, 18, 171, 1 from MST_ITEM_MASTER where Item_ModelNo='CX-200'");
             Frm_RetailInvoice s = null;
             Ui.Run(() =>
             {
@@ -228,12 +230,12 @@ namespace TorleLix.Tests
                 s.txtChallanNo.Text = "";
                 Enter(s.txtChallanNo);
                 Pick();
-                Assert.Equal(new[] { "CH-9", "Challan Buyer", "236.00", "200.00", "80.00", "68.40", "63.20", "63.20" },
+                Assert.Equal(new[] { "CH-9", "Challan Buyer", "202.00", "171.00", "80.00", "68.40", "34.20", "34.20" },
                     new[] { s.txtChallanNo.Text, s.txtCustomerName.Text, s.txtGrandTotal.Text, s.LV.Items[0].SubItems[11].Text, s.LV.Items[0].SubItems[12].Text, s.LV.Items[0].SubItems[13].Text, s.LV.Items[0].SubItems[14].Text, s.txtTotalProfit.Text });
             });
             Ui.Run(() => s.btnSave.PerformClick(), DialogResult.OK, DialogResult.No);
             string bill = Ui.Messages[0].Split(':')[1];
-            Assert.Equal(new[] { "CH-9", "236.00", "63.20", "2.00", "80.00", "68.40", "63.20" },
+            Assert.Equal(new[] { "CH-9", "202.00", "34.20", "2.00", "80.00", "68.40", "34.20" },
                 Row("select R.Challan_No, R.Grand_Total, R.TotalActualProfitAmt, D.Qty, D.PurRate, D.ActualPurRate, D.ActualProfitAmt from RETAIL R, RETAILDtls D where D.Sale_Bill_No=R.Sale_Bill_No and R.Sale_Bill_No='" + bill + "'"));
         }
 

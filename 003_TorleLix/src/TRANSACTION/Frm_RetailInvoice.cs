@@ -331,7 +331,7 @@ namespace TorleLix.TRANSACTION
 
         /// <summary>
         /// Gives each line of the challan just loaded (status 95) the purchase price, net purchase price and profit
-        /// that Save and grand() read, worked out as the item pick and Enter in the rate work them out, then totals the bill.
+        /// that Save and grand() read, worked out as the item pick and Enter in the rate and in Dis % work them out, then totals the bill.
         /// </summary>
         public void ChallanLines()
         {
@@ -342,6 +342,7 @@ namespace TorleLix.TRANSACTION
                 txtPurprice.Text = obj.FillDataSet("select Pur_Price from MST_ITEM_MASTER where Item_Code=@Item", new SqlParameter("@Item", txtItemCode.Text)).Tables[0].Rows[0][0].ToString();
                 PurchaseDiscounts();
                 txtMRate_KeyPress(txtMRate, new KeyPressEventArgs((char)13));
+                txtDisPer_KeyPress(txtDisPer, new KeyPressEventArgs((char)13));
                 line.SubItems.Add(txtPurprice.Text);
                 line.SubItems.Add(txtIncPurprice.Text);
                 line.SubItems.Add(txtProfit.Text);
