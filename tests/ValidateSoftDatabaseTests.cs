@@ -5,10 +5,10 @@ using Xunit;
 
 namespace TorleLix.Tests
 {
-    /// <summary>ValidateSoft's own connection string names server "." and database Pharma.</summary>
+    /// <summary>ValidateSoft's connection string is the appSettings key Pharma, which names this stand-in's port.</summary>
     public sealed class PharmaServer : System.IDisposable
     {
-        public readonly StandIn Server = new StandIn(1433, "Pharma", "tests/data/Pharma.sql");
+        public readonly StandIn Server = new StandIn(14339, "Pharma", "tests/data/Pharma.sql");
         public void Dispose() => Server.Dispose();
     }
 
@@ -21,6 +21,7 @@ namespace TorleLix.Tests
         {
             Ui.Run(() =>
             {
+                v.getconst("Pharma");
                 v.getconst("Pharma");
                 Assert.Equal(ConnectionState.Open, ValidateSoft.con.State);
                 Assert.Empty(Ui.Messages);

@@ -23,13 +23,13 @@ namespace VALIDATION
         {
             try
             {
-                // The argument is an appSettings key, not a connection string. A missing key
-                // throws here, before the open, and only a message box is shown.
-                con.ConnectionString = System.Configuration.ConfigurationSettings.AppSettings[ConnectionString].ToString();
                 if (con.State == System.Data.ConnectionState.Open)
                 {
                     con.Close();
                 }
+                // The argument is an appSettings key, not a connection string. A missing key
+                // throws here, before the open, and only a message box is shown.
+                con.ConnectionString = System.Configuration.ConfigurationSettings.AppSettings[ConnectionString].ToString();
                 con.Open();
             }
             catch (System.Exception ex)
@@ -383,7 +383,7 @@ namespace VALIDATION
                 }
                 Combo1.Items.Clear();
                 Combo2.Items.Clear();
-                cn = "server=.;database=Pharma;user id=sa;password=;";
+                cn = System.Configuration.ConfigurationSettings.AppSettings["Pharma"].ToString();
                 // The adapter opens and closes its own connection from cn. The static con is not
                 // used.
                 System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter(FillQuery, cn);
@@ -432,7 +432,7 @@ namespace VALIDATION
                 }
                 Combo1.Items.Clear();
                 Combo2.Items.Clear();
-                cn = "server=.;database=Pharma;user id=sa;password=;";
+                cn = System.Configuration.ConfigurationSettings.AppSettings["Pharma"].ToString();
                 System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter(FillQuery, cn);
                 System.Data.DataSet ds = new System.Data.DataSet();
                 da.Fill(ds);
@@ -477,7 +477,7 @@ namespace VALIDATION
                     con.Close();
                 }
                 con.Close();
-                cn = "server=.;database=Pharma;user id=sa;password=";
+                cn = System.Configuration.ConfigurationSettings.AppSettings["Pharma"].ToString();
                 System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter(Query, cn);
                 System.Data.DataSet ds = new System.Data.DataSet();
                 // The new table is named TableName, and since the DataSet starts empty it is also

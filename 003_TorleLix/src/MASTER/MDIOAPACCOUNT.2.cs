@@ -178,8 +178,9 @@ namespace TorleLix.MASTER
                     {
                         mem.Write(ImageData, 0, ImageData.Length);
                         // The second argument asks GDI+ to apply any colour management embedded in
-                        // the image.
-                        BackgroundImage = Image.FromStream(mem, true);
+                        // the image. The image is copied, since it would need the stream, which is
+                        // closed at the end of this block, for as long as it is shown.
+                        BackgroundImage = new Bitmap(Image.FromStream(mem, true));
                         // Stretch scales the image to fill the window's client area whatever the
                         // image size.
                         this.BackgroundImageLayout = ImageLayout.Stretch;

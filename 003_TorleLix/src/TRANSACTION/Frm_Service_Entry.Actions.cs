@@ -84,7 +84,7 @@ namespace TorleLix.TRANSACTION
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Service Entry", MessageBoxButtons.OK, MessageBoxIcon.Information); }
         }
 
         private void txtDisPer_KeyPress(object sender, KeyPressEventArgs e)
@@ -146,7 +146,7 @@ namespace TorleLix.TRANSACTION
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Service Entry", MessageBoxButtons.OK, MessageBoxIcon.Information); }
         }
 
         private void txtDisAmt_KeyPress(object sender, KeyPressEventArgs e)
@@ -206,7 +206,7 @@ namespace TorleLix.TRANSACTION
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Service Entry", MessageBoxButtons.OK, MessageBoxIcon.Information); }
         }
 
         private void txtStax_KeyPress(object sender, KeyPressEventArgs e)
@@ -266,7 +266,7 @@ namespace TorleLix.TRANSACTION
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Service Entry", MessageBoxButtons.OK, MessageBoxIcon.Information); }
         }
 
         private void txtSearchEstNo_KeyPress(object sender, KeyPressEventArgs e)

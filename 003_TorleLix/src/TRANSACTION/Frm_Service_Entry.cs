@@ -254,6 +254,7 @@ namespace TorleLix.TRANSACTION
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Service Entry", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         public void subgrand()
@@ -511,7 +512,7 @@ namespace TorleLix.TRANSACTION
 
         private void Frm_Service_Entry_Activated(object sender, EventArgs e)
         {
-            Clear();
+            EstimateDate.Focus();
         }
 
         private void btnView_Click(object sender, EventArgs e)
