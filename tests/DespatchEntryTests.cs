@@ -378,6 +378,11 @@ namespace TorleLix.Tests
                 Assert.Equal("Driver Saved Successfully", Ui.Messages.Last());
                 Assert.Equal(new[] { "i11-dl.pdf|25-50-44-46-00|01/15/2028" }, Rows("select Fname, DL_COPY, convert(varchar(10), DL_EXP_DATE, 101) from Mst_Driver where DL_NO='DL-90' and Int_OrgId=1"));
                 Assert.Equal(("Vijay Das", "DL-90", new DateTime(2028, 1, 15), false), (Text("txtdriver1"), Text("txtDLno1"), F<DateTimePicker>("DLExpDate").Value.Date, C("pnlDriver").Visible));
+                Click("btnNewDriver");
+                Type("txtDriverName", "Arun Sen");
+                Type("txtDLno", "DL-92");
+                Click("btnOk");
+                Assert.Equal(new[] { "|" }, Rows("select Fname, DL_COPY from Mst_Driver where DL_NO='DL-92'"));
             });
         }
 

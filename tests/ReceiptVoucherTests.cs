@@ -194,7 +194,7 @@ namespace TorleLix.Tests
                 Pick(F<ListView>("lvwInvDetails"), 0);
                 Enter(Box("txtAdjustAmt"));
                 Bill(0);
-                Assert.Equal("Invoice No Already Exists", Ui.Messages.Single());
+                Assert.Equal(new[] { "Invoice No Already Exists", "Invoice No Is Mandatory. So Can't Be Left Blank" }, Ui.Messages);
                 Bill(1);
                 Assert.Equal(new[] { "S-11", "800.00", "800.00", "300.00", "500.00" }, Row("LV", 1).Skip(2));
                 Assert.Equal("500.00", Box("txtTotal").Text);
@@ -205,6 +205,9 @@ namespace TorleLix.Tests
                 Header("CASH", "RAJU", "100");
                 Type("txtInvoiceNo", "");
                 Assert.Equal("There Is No Records Found", Ui.Messages.Last());
+                Box("txtAmount").Text = "1OO";
+                Type("txtInvoiceNo", "NA");
+                Assert.Equal("Input string was not in a correct format.", Ui.Messages.Last());
             });
         }
 
@@ -254,8 +257,11 @@ namespace TorleLix.Tests
                 App.Raise(lv, "DoubleClick", EventArgs.Empty);
                 Assert.Equal("S-11", Box("txtInvoiceNo").Text);
                 Assert.Equal("800", Box("txtBalamt").Text.Split('.')[0]);
+                lv.SelectedItems.Clear();
+                lv.Items[1].Selected = true;
                 Type("txtAdjustAmt", "500");
                 Assert.Equal(new[] { "S-11", "800.00", "800.00", "500.00", "300.00" }, Row("LV", 0).Skip(2));
+                Assert.Equal("NA", Row("LV", 1)[2]);
                 Assert.Equal("700.00", Box("txtTotal").Text);
                 lv.SelectedItems.Clear();
                 lv.Items[1].Selected = true;
@@ -379,8 +385,11 @@ namespace TorleLix.Tests
             {
                 Open();
                 Click("btnEdit");
+                Type("txtEditMR", "7001");
+                Pick(F<ListView>("PayRecceiptLV"), 0);
                 Type("txtEditMR", "7102");
                 Pick(F<ListView>("PayRecceiptLV"), 0);
+                Assert.Equal((0, "0"), (F<ListView>("LV").Items.Count, Box("txtTotal").Text));
                 Assert.Equal("Bounce On", F<Label>("LblChequePass").Text);
                 Assert.False(F<DateTimePicker>("Dtchequepass").Enabled);
                 Type("txtEditMR", "7101");

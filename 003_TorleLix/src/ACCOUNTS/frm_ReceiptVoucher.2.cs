@@ -24,6 +24,11 @@ namespace TorleLix.ACCOUNTS
             {
                 if (e.KeyChar == (char) 13)
                 {
+                    // The blank check runs before the amount comparisons convert txtAdjustAmt.
+                    if (ObjVal.CheckBlank("Receipt Voucher", txtInvoiceNo, txtBillAmount, txtAdjustAmt))
+                    {
+                        return;
+                    }
                     // Invoices other than "NA" cannot be paid beyond their outstanding amount.
                     if (txtInvoiceNo.Text != "NA")
                         if (Convert.ToDecimal(txtAdjustAmt.Text) > Convert.ToDecimal(txtoutstanding1.Text))
@@ -62,13 +67,6 @@ namespace TorleLix.ACCOUNTS
                             return;
                         }
 
-
-                    // The blank check runs only after the amount comparisons, which have already
-                    // converted txtAdjustAmt.
-                    if (ObjVal.CheckBlank("Receipt Voucher", txtInvoiceNo, txtBillAmount, txtAdjustAmt))
-                    {
-                        return;
-                    }
                     // An "NA" invoice has no outstanding amount, so the outstanding check and the
                     // per-row balance are both skipped.
                     if (txtInvoiceNo.Text != "NA")
@@ -90,8 +88,8 @@ namespace TorleLix.ACCOUNTS
 
                     if (LVEdit)
                     {
-                        // Edits the selected row, which is the one the double-click loaded.
-                        ctr = LV.SelectedIndices[0];
+                        // Edits the row the double-click loaded, even if another row is selected now.
+                        ctr = indexno;
 
                         // The first column is the 1-based row number.
                         LV.Items[ctr].SubItems[0].Text = Convert.ToInt32(ctr + 1).ToString();
@@ -115,8 +113,7 @@ namespace TorleLix.ACCOUNTS
                     ObjVal.ClearAllControls(txtInvoiceNo, txtBillAmount, txtoutstanding1, txtAdjustAmt, txtBalanceAmt);
                     txtInvoiceNo.Focus();
 
-                    // The narration is rewritten only when a row is added, not when one is edited.
-                    if (!LVEdit)
+                    // The narration is rewritten when a row is added or edited.
                     {
                         if (cmbPayMode.Text == "CASH")
                         {
@@ -153,8 +150,9 @@ namespace TorleLix.ACCOUNTS
                     LVEdit = false;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Receipt Voucher", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -218,7 +216,7 @@ namespace TorleLix.ACCOUNTS
                 txtBalamt.Text = Convert.ToString(Convert.ToDecimal(txtAmount.Text) - Convert.ToDecimal(txtTotal.Text) +
                                                   Convert.ToDecimal(LV.SelectedItems[0].SubItems[5].Text));
                 txtBalanceAmt.Text = Convert.ToString(LV.SelectedItems[0].SubItems[6].Text);
-                ctr = LV.SelectedIndices[0];
+                ctr = indexno = LV.SelectedIndices[0];
                 LVEdit = true;
             }
             catch (Exception ex)

@@ -144,8 +144,8 @@ namespace TorleLix.ACCOUNTS
                         }
                     }
                     else { d = null; }
-                    string[] parameters = new string[] { "@action", "@RcptId", "@MrNo", "@MrDate", "@PartyCode", "@PayMode", "@Ledger_Code", "@Amount", "@Narration", "@ChequeNo", "@ChequeDate", "@BankName", "@BillShow", "@org_code", "@MoneyReceipt", "@VrDate", "@Invoice_Date", "@Invoice_No", "@Bill_Amount", "@Outstanding_Amount", "@Adjust_Amount", "@BalanceAmt", "@finyear", "@pass_date " };
-                    object[] values = new object[] { "UP", txtRId.Text, txtMrNo.Text, dtpMRDate.Value, txtPartyCode.Text, cmbPayMode.Text, txtAcLedcode.Text, txtAmount.Text, txtNarration.Text, txtChequeNo.Text, dtpCheqDate.Value, txtBankName.Text, cmbAdjustBill.Text, clsConnection.orgcode, txtMoneyReceipt.Text, Convert.ToDateTime(dtpVrDate.Value).ToString("MM/dd/yyyy"), l1, l2, l3, l4, l5, l6, clsConnection.finyear, Convert.ToDateTime(Dtchequepass.Value).ToString("MM/dd/yyyy") };
+                    string[] parameters = new string[] { "@action", "@RcptId", "@MrNo", "@MrDate", "@PartyCode", "@PayMode", "@Ledger_Code", "@Amount", "@Narration", "@ChequeNo", "@ChequeDate", "@BankName", "@BillShow", "@org_code", "@MoneyReceipt", "@VrDate", "@Invoice_Date", "@Invoice_No", "@Bill_Amount", "@Outstanding_Amount", "@Adjust_Amount", "@BalanceAmt", "@finyear", "@pass_date" };
+                    object[] values = new object[] { "UP", txtRId.Text, txtMrNo.Text, dtpMRDate.Value, txtPartyCode.Text, cmbPayMode.Text, txtAcLedcode.Text, txtAmount.Text, txtNarration.Text, txtChequeNo.Text, dtpCheqDate.Value, txtBankName.Text, cmbAdjustBill.Text, clsConnection.orgcode, txtMoneyReceipt.Text, Convert.ToDateTime(dtpVrDate.Value).ToString("MM/dd/yyyy"), l1, l2, l3, l4, l5, l6, clsConnection.finyear, d };
                     string query = "USP_RECEIPT_VOUCHER";
                     string returnParameter = "@Message";
                     string displayMessage = obj.ExecuteProcedure(query, parameters, values, returnParameter);
@@ -224,6 +224,7 @@ namespace TorleLix.ACCOUNTS
                 SqlDataReader dr = obj.ExecuteReader("select  hd.R_id, hd.Mr_No,convert(varchar(20),hd.Voucher_Date,106),ms.ledger_name from HD_RECEIPT_VOUCHER hd, mst_ledger_master ms where hd.Party_Code=ms.ledger_code and hd.Org_Code=ms.Org_Code and hd.Org_Code='" + clsConnection.OrgId + "' and hd.dflag=0 and hd.Mr_No like '%" + searchMr + "%'  order by hd.Voucher_Date,hd.Mr_No desc");
                 if (dr.Read())
                 {
+                    dr.Close();
                     cmbAdjustBill.Text = "Yes";
                     grpDetails.Enabled = true;
                     obj.Position(PayRecceiptLV, 650, 474, 377, 130);
@@ -235,6 +236,7 @@ namespace TorleLix.ACCOUNTS
                 }
                 else
                 {
+                    dr.Close();
                     PayRecceiptLV.Visible = false;
                     MessageBox.Show("No Record Found");
                     txtEditMR.Text = "";

@@ -25,10 +25,9 @@ namespace TorleLix.ACCOUNTS
 
             ds = obj.FillDataSet("select convert(varchar(20),Invoice_Date,103)'Invoice_Date',Invoice_No,Bill_Amount,Adjust_Amount,Outstanding_Amount,Balance_Amt from DT_RECEIPT_VOUCHER where mr_no='" + txtMrNo.Text.Trim().Replace("'", "''") + "'and  Dflag=0 and Org_Code='" + clsConnection.orgcode + "'");
             
-            // With no detail rows LV is not cleared, so it keeps whatever items it already showed.
+            LV.Items.Clear();
             if (ds.Tables[0].Rows.Count != 0)
             {
-                LV.Items.Clear();
                 for (int i = 0; i <= ds.Tables[0].Rows.Count - 1; i++)
                 {
                 // The first column holds the row index, and the subitems follow as date, invoice
@@ -56,6 +55,7 @@ namespace TorleLix.ACCOUNTS
                 cmbAdjustBill.Text = d["Bill_Show"].ToString();
             
             }
+            d.Close();
             lbllistdata.Text = obj.GetListRecord(LV, 2, "");
              string Pass_date =obj.ExecuteScalar("select convert(varchar(20),Pass_Date,103) from hd_receipt_voucher where  cheque_status='C' and Org_Code='" + clsConnection.OrgId + "'  and  mr_no='" + txtMrNo.Text.Replace("'", "''") + "'");
              // An empty result means no cleared ('C') cheque for this MR number, and the label and
@@ -94,6 +94,7 @@ namespace TorleLix.ACCOUNTS
 
             
             }
+            r.Close();
             txtPartyName.Text = obj.ExecuteScalar("select Ledger_name from mst_ledger_master where ledger_code='" + txtPartyCode.Text.Replace("'", "''") + "' and Org_Code='" + clsConnection.OrgId + "'  and dflag=0");
             // With no invoice rows the adjusted total is 0. Otherwise the whole amount counts as
             // adjusted and the balance is 0.

@@ -436,11 +436,13 @@ namespace TorleLix.ACCOUNTS
                         Amt = Convert.ToDecimal(dr[0]);
                         txtDrOb.Text = Convert.ToDecimal(Amt).ToString();
                     }
+                    dr.Close();
                     SqlDataReader dr1 = obj.ExecuteReader("select isnull(sum(D.Adjust_Amount),0) 'Adjust_Amount' From dt_RECEIPT_VOUCHER D,HD_RECEIPT_VOUCHER H where D.mr_no=H.mr_no  AND H.Party_Code='" + txtPartyCode.Text.Replace("'", "''") + "' and D.Invoice_No='OB' and H.Dflag=0 and H.Org_Code=D.Org_Code and H.Org_Code='" + clsConnection.orgcode + "'");
                     if (dr1.Read())
                     {
                         Amt1 = Convert.ToDecimal(dr1["Adjust_Amount"]);
                     }
+                    dr1.Close();
                     if (Amt > Amt1)
                     {
 
@@ -515,7 +517,7 @@ namespace TorleLix.ACCOUNTS
             }
             catch (Exception e1)
             {
-               
+                MessageBox.Show(e1.Message, "Receipt Voucher", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         

@@ -513,8 +513,11 @@ namespace TorleLix.TRANSACTION
             // btnDelete is the despatch form's delete button, so opening or closing the driver
             // panel also disables delete for a loaded despatch.
             btnDelete.Enabled = false;
-            // Clearing lblPath means the next upload starts with no path carried over.
+            // Clearing lblPath, the file name and bytes means the next driver starts with no
+            // upload carried over.
             lblPath.Text = "";
+            filename = "";
+            FileBytes = null;
             txtDriverName.Focus();
         }
         private void lblX_Click(object sender, EventArgs e)
@@ -586,8 +589,7 @@ namespace TorleLix.TRANSACTION
                 // and length (11 entries).
                 string[] Param = { "@action", "@DR_ID", "@D_NAME", "@D_ADDRESS", "@MOB_NO", "@DL_NO", "@DL_EXP_DATE", "@HELPER", "@DL_COPY", "@Fname", "@Int_OrgId" };
                 // The expiry date is sent as an MM/dd/yyyy string whatever the picker's display
-                // format is. FileBytes and filename hold the last successful upload, not
-                // necessarily one made for this driver.
+                // format is. FileBytes and filename hold this driver's upload, if any.
                 object[] Val = { "INS", 0, txtDriverName.Text, txtAddress.Text, txtPhoneNo.Text, txtDLno.Text,dtExpDate.Value.ToString("MM/dd/yyyy"), txthelper.Text, FileBytes,filename, DAL.clsConnection.OrgId };
                 string Proc = "USP_DRIVER_MST", Output = "@message";
                 string Status = obj.ExecuteProcedure(Proc, Param, Val, Output);
@@ -602,8 +604,9 @@ namespace TorleLix.TRANSACTION
                 pnlDriver.Visible = false;
                 txtRateTon.Focus();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Vehicle Master", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         private void btnX_Click(object sender, EventArgs e)

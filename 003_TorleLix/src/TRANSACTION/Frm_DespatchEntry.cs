@@ -49,6 +49,8 @@ namespace TorleLix.TRANSACTION
                     txtConPTon.Text = "0";
                 if (txtdeclareWt.Text == "")
                     txtdeclareWt.Text = "0";
+                if (txtAdvAmt.Text == "")
+                    txtAdvAmt.Text = "0";
 
 
                 // At least one item line is required before anything is sent.
@@ -220,9 +222,8 @@ namespace TorleLix.TRANSACTION
                     string OutPut = obj.ExecuteProcedure("USP_DESPATCH", Param, Val, "@MESSAGE");
 
                     MessageBox.Show(OutPut, "Despatch", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    // txtAdvAmt is not defaulted above, so an empty or non-numeric advance throws
-                    // here after the procedure has already run. The catch at the end only shows
-                    // the message.
+                    // A non-numeric advance throws here after the procedure has already run.
+                    // The catch at the end only shows the message.
                     if (Convert.ToDecimal(txtAdvAmt.Text) > 0)
                     {
                         // The new voucher number is the text after the first colon of the
