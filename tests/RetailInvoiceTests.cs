@@ -112,9 +112,13 @@ namespace TorleLix.Tests
                 Assert.False(s.btnDelete.Enabled || s.btnPrint.Enabled);
                 s.txtCustomerName.Text = "Someone";
                 AddLine(s, "1");
+                s.LV.Items[0].Selected = true;
+                App.Raise(s.LV, "DoubleClick", EventArgs.Empty);
                 F<Button>(s, "btnRefresh").PerformClick();
                 Assert.Equal("", s.txtCustomerName.Text);
                 Assert.Empty(s.LV.Items.Cast<ListViewItem>());
+                AddLine(s, "1");
+                Assert.Single(s.LV.Items.Cast<ListViewItem>());
                 Assert.Empty(Ui.Messages);
             });
         }
@@ -191,7 +195,7 @@ namespace TorleLix.Tests
         }
 
         [Fact]
-        public void Total_adds_the_line_or_replaces_the_double_clicked_one_and_works_out_the_bill_totals()
+        public void Total_adds_the_line_or_replaces_the_double_clicked_one_and_works_out_the_bill_totals_GST_or_IGST()
         {
             Ui.Run(() =>
             {
@@ -205,12 +209,16 @@ namespace TorleLix.Tests
                 s.LV.Items[0].Selected = true;
                 App.Raise(s.LV, "DoubleClick", EventArgs.Empty);
                 Assert.Equal(new[] { "2", "80.00" }, new[] { s.txtQty.Text, s.txtPurprice.Text });
+                s.LV.Items[0].Selected = false;
                 s.txtQty.Text = "3";
                 Enter(s.txtMRate);
                 Enter(F<TextBox>(s, "txtTotal"));
                 Assert.Equal(2, s.LV.Items.Count);
                 Assert.Equal(new[] { "3", "300.00", "68.40", "94.80" }, new[] { 5, 11, 13, 14 }.Select(i => s.LV.Items[0].SubItems[i].Text));
                 Assert.Equal("472.00", s.txtGrandTotal.Text);
+                s.cmbBillType.Text = "IGST";
+                AddLine(s, "1");
+                Assert.Equal(new[] { "90.00", "590.00", "158.00" }, new[] { s.txtIGSTAmount.Text, s.txtGrandTotal.Text, s.txtTotalProfit.Text });
             });
         }
 
@@ -299,6 +307,26 @@ namespace TorleLix.Tests
             string second = SaveBill("Meena Stores");
             Assert.Equal("0.00", Q("select Due_Amount from RETAIL where Sale_Bill_No='" + first + "'"));
             Assert.Equal(new[] { "64.00", "172.00" }, Row("select PreOB, Grand_Total from RETAIL where Sale_Bill_No='" + second + "'"));
+        }
+
+        [Fact]
+        public void A_bad_other_amount_is_reported_on_Enter_and_on_Save_and_the_failed_save_keeps_the_last_bill_s_credit()
+        {
+            string first = SaveBill("Bad Amount Buyer", "Credit", "300");
+            Frm_RetailInvoice s = null;
+            Ui.Run(() =>
+            {
+                s = Open();
+                Customer(s, "Bad Amount Buyer");
+                AddLine(s, "2");
+                s.txtOtherAmount.Text = "5.0.0";
+                AddLine(s, "1");
+                s.btnSave.PerformClick();
+            });
+            Assert.Equal(2, Ui.Messages.Count);
+            Assert.Equal("Input string was not in a correct format.", Ui.Messages[0]);
+            Assert.StartsWith("Error converting data type varchar to numeric.", Ui.Messages[1]);
+            Assert.Equal(new[] { "-64.00", "1" }, Row("select Due_Amount, (select count(*) from RETAIL where Vc_PartyCode=R.Vc_PartyCode) from RETAIL R where Sale_Bill_No='" + first + "'"));
         }
 
         [Fact]

@@ -156,13 +156,14 @@ namespace TorleLix.Tests
                 ListView lv = C<ListView>("LV");
                 lv.Items[1].Selected = true;
                 App.Raise(lv, "DoubleClick", EventArgs.Empty);
+                lv.Items[0].Selected = true;
                 Assert.Equal("2", Text("txtQty"));
                 Type("txtQty", "3");
                 Enter("txtMRate");
                 Enter("txtTotal");
                 Assert.Equal(2, lv.Items.Count);
                 Assert.Equal("300.00", lv.Items[1].SubItems[11].Text);
-                Assert.Equal("890.00", Text("txtTotalAmount"));
+                Assert.Equal(new[] { "590.00", "890.00" }, new[] { lv.Items[0].SubItems[11].Text, Text("txtTotalAmount") });
                 AddLine("M1", "1");
                 lv.Items[0].Selected = lv.Items[1].Selected = true;
                 Key(Keys.Control | Keys.D);
@@ -221,7 +222,7 @@ namespace TorleLix.Tests
         }
 
         [Fact]
-        public void A_taken_challan_number_is_refused_and_the_screen_keeps_the_challan()
+        public void A_taken_challan_number_is_refused_a_failed_save_is_reported_and_the_screen_keeps_the_challan()
         {
             Ui.Run(() =>
             {
@@ -231,6 +232,12 @@ namespace TorleLix.Tests
                 Assert.Equal("Challan No T-1 Already Exists", Ui.Messages.Last());
                 Assert.Equal("Phone Two", C<ListView>("LV").Items[0].SubItems[3].Text);
                 Assert.Equal("M1", Rows("select Item_Model_No from SaleDtlsChallan where Sale_Bill_No = 'T-1'").Rows.Cast<DataRow>().Single()[0]);
+                int shown = Ui.Messages.Count;
+                Type("txtEstimateNo", "T-2"); Type("txtOtherAmount", "5.0.0");
+                C<Button>("btnSave").PerformClick();
+                Assert.StartsWith("Error converting data type varchar to numeric.", Ui.Messages.Skip(shown).Single());
+                Assert.Equal("Phone Two", C<ListView>("LV").Items[0].SubItems[3].Text);
+                Assert.Empty(Rows("select * from SaleChallan where Sale_Bill_No = 'T-2'").Rows);
             }, DialogResult.OK, DialogResult.No);
         }
 
@@ -340,9 +347,13 @@ namespace TorleLix.Tests
                 OpenByF3();
                 Type("txtCustomerName", "Someone");
                 AddLine("M1", "1");
+                C<ListView>("LV").Items[0].Selected = true;
+                App.Raise(C<ListView>("LV"), "DoubleClick", EventArgs.Empty);
                 Key(Keys.Alt | Keys.R);
                 Assert.Equal("", Text("txtCustomerName"));
                 Assert.Empty(C<ListView>("LV").Items);
+                AddLine("M1", "1");
+                Assert.Single(C<ListView>("LV").Items);
                 Key(Keys.Alt | Keys.E);
                 Assert.True(C<Panel>("pnlEdit").Visible);
                 Key(Keys.Escape);

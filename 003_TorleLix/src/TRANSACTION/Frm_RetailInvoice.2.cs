@@ -552,6 +552,7 @@ namespace TorleLix.TRANSACTION
                         txtIGSTAmount.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtIGSTAmount.Text) + per1, 2));
                         txtTotalAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(LV.Items[i].SubItems[11].Text));
                         txtTotalQut.Text = Convert.ToString(Convert.ToDecimal(txtTotalQut.Text) + Convert.ToDecimal(LV.Items[i].SubItems[5].Text));
+                        txtTotalProfit.Text = Convert.ToString(Convert.ToDecimal(txtTotalProfit.Text) + Convert.ToDecimal(LV.Items[i].SubItems[14].Text));
 
                         if (cmbGstInc.Text == "Including GST")
                         {

@@ -126,7 +126,6 @@ namespace TorleLix.TRANSACTION
                     }
                     if (LVEdit == true)
                     {
-                        ctr = LV.SelectedIndices[0];
                         LV.Items[ctr].SubItems[1].Text = txtItemCode.Text;
                         LV.Items[ctr].SubItems[2].Text = txtItemModuleNo.Text;
 
@@ -165,7 +164,7 @@ namespace TorleLix.TRANSACTION
                 }
             }
             catch (Exception ex)
-            { }
+            { MessageBox.Show(ex.Message, "Sale", MessageBoxButtons.OK, MessageBoxIcon.Information); }
         }
 
         private void txtSearchEstNo_KeyPress(object sender, KeyPressEventArgs e)

@@ -93,12 +93,6 @@ namespace TorleLix.TRANSACTION
                         txtDueAmount.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtGrandTotal.Text) - Convert.ToDecimal(txtAdvance.Text), 2));
                     }
 
-                    //Due sUBTRACT
-                    if (txtPreInvNo.Text != "")
-                    {
-                        obj.ExecuteNonQuery("update  RETAIL set Due_Amount=(Due_Amount - '" + totalDueAmt + "') where Sale_Bill_No='" + txtPreInvNo.Text.Replace("'", "''") + "' and Vc_PartyCode='" + TxtCustCode.Text.Replace("'", "''") + "'");
-                    }
-
                     string[] paramnamePUR = { "@action", "@partyname", "@Vc_PartyCode", "@Sale_Bill_No", "@Sale_Date", "@Bill_Type", "@Total_Qty", "@Total_Amt", "@Tot_Dis_Amt", "@Tot_GST", "@IGST_Per", "@IGST_Amount", "@Grand_Total", "@Narration", "Other_Charges", "@Org_Code", "@Round_Off", "@Due_Amount", "@Challan_No", "@Bill_Mode", "@Challan_Date", "@PO_No", "@PO_Date", "@ConsinerName", "@ConsinerAddress", "@ConsinerPhone", "@TransfortName", "@PlaceOfSupply", "@ConsignmentNo", "@TranPhoneNo", "@Freight_Charge", "@Freight_HSNCode", "@Freight_GST", "@Packing_Charge", "Packing_GST", "@BILLTYPE", "@Advance", "@PreOB", "@Fyear", "@TotalActualProfitAmt",
         "@Sale_Id", "@Item_Code", "@Item_Model_No", "@Hsn_Code", "@Qty", "@Pur_Price", "@Sale_Price", "@DisPer", "@DisAmt", "@Pur_Tax_Per", "@Total", "@PurRate", "@ActualPurRate", "@ActualProfitAmt" };
 
@@ -119,6 +113,12 @@ namespace TorleLix.TRANSACTION
                     MessageBox.Show(strr, "Sale Transaction", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     test = strr.Split(':');
                     txtEstimateNo.Text = test[1];
+
+                    //Due sUBTRACT
+                    if (txtPreInvNo.Text != "")
+                    {
+                        obj.ExecuteNonQuery("update  RETAIL set Due_Amount=(Due_Amount - '" + totalDueAmt + "') where Sale_Bill_No='" + txtPreInvNo.Text.Replace("'", "''") + "' and Vc_PartyCode='" + TxtCustCode.Text.Replace("'", "''") + "'");
+                    }
                 }
                 else if (btnSave.Text == "&Update")
                 {
@@ -170,8 +170,9 @@ namespace TorleLix.TRANSACTION
                 Clear();
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Sale Transaction", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         private void Print()

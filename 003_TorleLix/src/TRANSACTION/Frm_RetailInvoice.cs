@@ -42,7 +42,7 @@ namespace TorleLix.TRANSACTION
             btnDelete.Enabled = false;
             EstimateDate.Text = DateTime.Today.ToString("dd/MM/yyyy");
             EstimateDate.Focus();
-            Act = false;
+            Act = false; LVEdit = false;
             LV.Items.Clear();
             listView.Items.Clear();
             btnSave.Text = "&Save";
@@ -318,6 +318,7 @@ namespace TorleLix.TRANSACTION
             for (int i = 0; i < fields.Length; i++) fields[i].Text = LV.SelectedItems[0].SubItems[i + 1].Text;
             PurchaseDiscounts();
             txtQty.Focus();
+            ctr = LV.SelectedIndices[0];
             LVEdit = true;
         }
 

@@ -74,10 +74,7 @@ namespace TorleLix.TRANSACTION
                 }
                 if (LVEdit == true)
                 {
-                    // Editing rewrites the selected row in place. It relies on the selection made
-                    // by LV_DoubleClick, and with no selection the index throws and the edit is
-                    // dropped.
-                    ctr = LV.SelectedIndices[0];
+                    // Editing rewrites in place the row whose index LV_DoubleClick kept in ctr.
                     LV.Items[ctr].SubItems[1].Text = txtItemCode.Text;
                     LV.Items[ctr].SubItems[2].Text = txtItemModuleNo.Text;
                     LV.Items[ctr].SubItems[3].Text = txtItemName.Text;
@@ -442,8 +439,10 @@ namespace TorleLix.TRANSACTION
                     string MRes = obj.ExecuteProcedure(proc, action, paramvalue, res);
                     MessageBox.Show(MRes, "Purchase Transaction", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     // The save reply also carries the new bill number after the colon. It is shown
-                    // in txtEstimateNo so that the print formula below finds this bill.
+                    // in txtEstimateNo so that the print formula below finds this bill. A refusal
+                    // carries none, and the screen keeps the challan.
                     test = MRes.Split(':');
+                    if (test.Length < 2) return;
                     txtEstimateNo.Text = test[1];
                 }
                 else if (btnSave.Text == "&Update")
@@ -558,7 +557,7 @@ namespace TorleLix.TRANSACTION
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Purchase Transaction", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
            
         }

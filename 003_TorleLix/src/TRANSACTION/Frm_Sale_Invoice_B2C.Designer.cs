@@ -149,6 +149,7 @@ public static int ctr=0;
             }
             catch (System.Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message, "Sale Challan Transaction", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
             }
         }
 

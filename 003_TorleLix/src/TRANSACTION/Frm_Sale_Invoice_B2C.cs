@@ -44,7 +44,7 @@ namespace TorleLix.TRANSACTION
             // The date is set after ClearAllControls, since that call also blanks EstimateDate.
             EstimateDate.Text = System.DateTime.Today.ToString("dd/MM/yyyy");
             EstimateDate.Focus();
-            Act = false;
+            Act = false; LVEdit = false;
             LV.Items.Clear();
             listView.Items.Clear();
             btnSave.Text = "&Save";
@@ -172,7 +172,7 @@ namespace TorleLix.TRANSACTION
                 {
                     if (listView.Items[f].Selected == true)
                     {
-                        listView.Items[f].Remove();
+                        listView.Items[f].Remove(); f--;
 
                     }
                 }
