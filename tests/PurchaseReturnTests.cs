@@ -21,7 +21,7 @@ namespace TorleLix.Tests
             seeded = true;
             App.Sql("insert into MST_ITEM_GROUP (Group_Name, Org_Code) values ('Mobiles', 1)");
             App.Sql("insert into MST_ITEM_MASTER (Item_ModelNo, Item_Name, Brand_Name, Category_Name, Article_No, Group_Id, Sale_Price, Pur_Price, Sale_Tax, Pur_Tax, Cur_Stock, Min_Stock, Org_Code)" +
-                    " values ('PX-1', 'Phone X', 'HSN8517', 'Phones', 'A1', 1, 150, 118, 18, 12, 5, 1, 1)");
+                    " values ('PX-1', 'Phone X', 'HSN8517', 'Phones', 'A1', 1, 150, 118, 12, 18, 5, 1, 1)");
             App.Sql("insert into Mst_Party (LedgCode, Vc_PartyName, Vc_MobNo, Party_Type, Int_OrgId, Int_Dflag) values ('S-1', 'Ravi Traders', '9830000001', 'Dealer', 1, 0)");
             App.Sql("insert into Mst_Party (LedgCode, Vc_PartyName, Party_Type, Int_OrgId, Int_Dflag) values ('C-1', 'Ravi Stores', 'Customer', 1, 0)");
         }
@@ -274,7 +274,7 @@ namespace TorleLix.Tests
         }
 
         [Fact]
-        public void Save_refuses_a_blank_supplier_and_a_bill_number_already_used()
+        public void Save_refuses_a_blank_supplier_a_bill_number_already_used_and_a_blank_total()
         {
             Ui.Run(() =>
             {
@@ -289,6 +289,12 @@ namespace TorleLix.Tests
                 Assert.Equal("Bill No PR-7 Already Exists", Ui.Messages.Last());
                 Assert.Equal(new[] { "PR-7", "1" }, new[] { Text("txtPurBillNo"), F<ListView>("LV").Items.Count.ToString() });
                 Assert.Equal("1", Count("PurchaseReturn", "PR-7"));
+                F<Button>("btnRefresh").PerformClick();
+                Supplier("Ravi");
+                F<TextBox>("txtPurBillNo").Text = "PR-8";
+                F<Button>("btnSave").PerformClick();
+                Assert.Equal("Input string was not in a correct format.", Ui.Messages.Last());
+                Assert.Equal("0", Count("PurchaseReturn", "PR-8"));
             });
         }
     }

@@ -49,11 +49,12 @@ namespace TorleLix.Tests
             Enter(p.LV);
         }
 
-        void Line(string code, string hsn, string qty, string rate, string tax)
+        /// <summary>Types one line and commits it with Enter in the total; a total given is typed, not worked out by Enter in the rate.</summary>
+        void Line(string code, string hsn, string qty, string rate, string tax, string total = null)
         {
             f.txtItemCode.Text = code; f.txtItemModuleNo.Text = "M" + code; f.txthsnno.Text = hsn;
             f.txtQty.Text = qty; f.txtMRate.Text = rate; f.txtStax.Text = tax;
-            Enter(f.txtMRate);
+            if (total == null) Enter(f.txtMRate); else X("txtTotal").Text = total;
             Enter(X("txtTotal"));
         }
 
@@ -140,7 +141,7 @@ namespace TorleLix.Tests
         }
 
         [Fact]
-        public void Enter_in_a_blank_challan_no_loads_a_challan_of_the_customer_or_says_there_is_none()
+        public void Enter_in_the_challan_no_of_a_challan_bill_loads_a_challan_of_the_customer_or_says_there_is_none()
         {
             Ui.Run(() =>
             {
@@ -155,7 +156,7 @@ namespace TorleLix.Tests
                 Pick(0);
                 Assert.Equal(new[] { "CH-1", "Asha Stores", "590.00", "500.00" }, new[] { f.txtChallanNo.Text, f.txtCustomerName.Text, f.txtGrandTotal.Text, f.LV.Items[0].SubItems[11].Text });
                 Enter(f.txtChallanNo);
-                Assert.Equal("0", f.txtChallanNo.Text);
+                Assert.Equal(new[] { "CH-1", "CH-1" }, new[] { f.txtChallanNo.Text, Popup().LV.Items[0].SubItems[1].Text });
             });
         }
 
@@ -186,7 +187,7 @@ namespace TorleLix.Tests
         {
             Ui.Run(() =>
             {
-                Line("1", "8517", "2", "500", "18");
+                Line("1", "8517", "2", "500", "18", "1000");
                 Line("2", "8504", "1", "100", "28");
                 Assert.Equal(new[] { 3m, 1100m, 208m, 104m, 104m, 1308m }, new[] { f.txtTotalQut, f.txtTotalAmount, f.txtTotGst, X("txtCGST"), X("txtSGST"), f.txtGrandTotal }.Select(t => decimal.Parse(t.Text)));
                 Line("2", "", "1", "100", "28");
@@ -263,6 +264,9 @@ namespace TorleLix.Tests
                 f.txtIGSTPer.Text = "18";
                 Enter(f.txtIGSTPer);
                 Assert.Equal(new[] { 180m, 0m, 1180m }, new[] { f.txtIGSTAmount, f.txtTotGst, f.txtGrandTotal }.Select(t => decimal.Parse(t.Text)));
+                f.txtPacking.Text = "10";
+                Enter(f.txtPacking);
+                Assert.Equal(1170m, decimal.Parse(f.txtGrandTotal.Text));
             });
         }
 

@@ -144,7 +144,7 @@ namespace TorleLix.Tests
         }
 
         [Fact]
-        public void Challan_lookup_tells_when_the_customer_has_none_and_other_text_becomes_0()
+        public void Challan_lookup_tells_when_the_customer_has_none_filters_on_the_typed_number_and_a_direct_bill_keeps_0()
         {
             OnScreen(s =>
             {
@@ -152,6 +152,13 @@ namespace TorleLix.Tests
                 s.cmbbillmode.SelectedItem = "Challan";
                 Enter(s.txtChallanNo);
                 Assert.Equal("No challan entry this supplier", Ui.Messages.Last());
+                PickCustomer(s, "ravi");
+                s.txtChallanNo.Text = "h7";
+                Enter(s.txtChallanNo);
+                Pick();
+                Enter(s.txtChallanNo);
+                Assert.Equal(("CH7", "CH7"), (s.txtChallanNo.Text, Application.OpenForms.OfType<EditSidedisplay>().Last().LV.Items[0].SubItems[1].Text));
+                s.cmbbillmode.SelectedItem = "Direct";
                 s.txtChallanNo.Text = "CH7";
                 Enter(s.txtChallanNo);
                 Assert.Equal("0", s.txtChallanNo.Text);
@@ -187,7 +194,7 @@ namespace TorleLix.Tests
                 F<ComboBox>(s, "cmbGstInc").SelectedItem = "Including GST";
                 s.txtQty.Text = "1"; s.txtMRate.Text = "118";
                 Enter(s.txtMRate);
-                Assert.Equal(100m, decimal.Parse(F<TextBox>(s, "txtTotal").Text));
+                Assert.Equal(("100", "100"), (F<TextBox>(s, "txtTotal").Text, s.txtSaleRate.Text));
             });
         }
 
@@ -282,6 +289,10 @@ namespace TorleLix.Tests
                 s.txtGrandTotal.Text = "10";
                 s.btnSave.PerformClick();
                 Assert.Equal("Add Items To Listview..", Ui.Messages.Last());
+                AddLine(s, "1", "100");
+                s.txtGrandTotal.Text = "1l8";
+                s.btnSave.PerformClick();
+                Assert.Equal("Input string was not in a correct format.", Ui.Messages.Last());
                 App.Sql("insert into USER_RIGHTS values ('1', 1, 'Transaction', 'Sale Return', 'R')");
                 try
                 {

@@ -25,8 +25,8 @@ namespace TorleLix.TRANSACTION
                     // leaves every field as it was.
                     this.cmbPackingGst.Text = Convert.ToDecimal(100 / Convert.ToDecimal(this.txtTotalAmount.Text) * Convert.ToDecimal(this.txtPacking.Text)).ToString("0.00");
                     // This grand total leaves out freight and other amounts, unlike the one in
-                    // subgrand.
-                    total2 = Convert.ToDecimal(Convert.ToDecimal(this.txtTotalAmount.Text) + Convert.ToDecimal(this.txtTotGst.Text) - Convert.ToDecimal(this.txtPacking.Text));
+                    // subgrand. Of GST and IGST, the one the bill type does not use is zero.
+                    total2 = Convert.ToDecimal(Convert.ToDecimal(this.txtTotalAmount.Text) + Convert.ToDecimal(this.txtTotGst.Text) + Convert.ToDecimal(this.txtIGSTAmount.Text) - Convert.ToDecimal(this.txtPacking.Text));
                     this.txtGrandTotal.Text = total2.ToString();
                 }
             }
@@ -113,10 +113,14 @@ namespace TorleLix.TRANSACTION
                     this.txtIGSTAmount.Enabled = true;
                 }
                 // Blanks become "0.00" on every keypress, because Convert.ToDecimal throws
-                // FormatException on an empty string when subgrand reads these fields.
+                // FormatException on an empty string when grand and subgrand read these fields.
                 if (this.txtDisPer.Text == "")
                 {
                     this.txtDisPer.Text = "0.00";
+                }
+                if (this.txtDisAmt.Text == "")
+                {
+                    this.txtDisAmt.Text = "0.00";
                 }
                 if (this.txtTotDisAmount.Text == "")
                 {

@@ -45,8 +45,8 @@ namespace TorleLix.TRANSACTION
                     return;
                 }
 
-                // A non-numeric total throws here. The empty catch at the end swallows it, and the
-                // save stops with no message.
+                // A non-numeric total throws here. The catch at the end shows the error, and the
+                // save stops.
                 if (Convert.ToDecimal(txtGrandTotal.Text) <= 0)
                 {
                     MessageBox.Show("Grand Total Can't Be a Zero or Negative Value", "Optical Management",
@@ -311,8 +311,8 @@ namespace TorleLix.TRANSACTION
                     test = m1.Split(':');
                     // The stored procedure's reply is split on ':' and the part after the first
                     // colon becomes the bill number. Print runs next and selects by txtEstimateNo,
-                    // so the bill must be set here. A reply with no colon throws, and the empty
-                    // catch then ends the save silently, before printing.
+                    // so the bill must be set here. A reply with no colon throws, and the catch
+                    // then shows the error and ends the save, before printing.
                     txtEstimateNo.Text = test[1];
                   
                 }
@@ -465,8 +465,9 @@ namespace TorleLix.TRANSACTION
             }
 
 
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Sale Transaction", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 

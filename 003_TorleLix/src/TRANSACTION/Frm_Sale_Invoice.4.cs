@@ -61,7 +61,7 @@ namespace TorleLix.TRANSACTION
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            // Any exception, including a parse failure, ends the handler with no message.
+            // Any exception, including a parse failure, ends the handler with its message.
             try
             {
                 // Users whose permission is R, RW or RWU are turned away, so only other permission
@@ -87,8 +87,9 @@ namespace TorleLix.TRANSACTION
                     Clear();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Estimate Transaction", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -201,8 +202,9 @@ namespace TorleLix.TRANSACTION
                 MessageBox.Show(msg, "Estimate Transaction", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Clear();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Estimate Transaction", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 

@@ -161,12 +161,12 @@ namespace TorleLix.TRANSACTION
             try
             {
 
-                // Enter on an empty challan box lists that customer's challans, filtered by
-                // TxtCustCode. Any non-empty text is replaced with "0", the value used for direct
-                // bills.
+                // Enter in Challan mode lists that customer's challans, filtered by TxtCustCode,
+                // whose number holds the typed text. On a Direct bill the text is replaced with
+                // "0", the value used for direct bills.
                 if (e.KeyChar == 13)
                 {
-                    if (txtChallanNo.Text == "")
+                    if (cmbbillmode.Text != "Direct")
                     {
                         SIDE_DISPLAY.EditSidedisplay frm = new TorleLix.SIDE_DISPLAY.EditSidedisplay();
                         frm.lblSideDisplay.Text = "Supplier Name";
@@ -442,8 +442,9 @@ namespace TorleLix.TRANSACTION
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Sale Transaction", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         /// <summary>
@@ -477,7 +478,7 @@ namespace TorleLix.TRANSACTION
                     {
                         // Columns read per row are 5 quantity, 6 rate, 8 first discount percent, 9
                         // second discount percent, 10 tax percent and 11 taxable amount. Every one
-                        // must parse as a decimal. A bad cell throws, the empty catch swallows it,
+                        // must parse as a decimal. A bad cell throws, the catch shows the error,
                         // and the totals stop at the rows already added.
                         decimal gstamt = Convert.ToDecimal(LV.Items[i].SubItems[11].Text);
                         // Tax is the taxable amount times the rate. For example 1000 at 18 gives
@@ -579,8 +580,9 @@ namespace TorleLix.TRANSACTION
                     txtTotGst.Text = "0";
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Sale Transaction", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
     }

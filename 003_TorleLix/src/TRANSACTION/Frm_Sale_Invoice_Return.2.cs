@@ -201,11 +201,12 @@ namespace TorleLix.TRANSACTION
                     {
                         decimal inc, salerate;
                         // For Including GST the entered rate already holds the tax, so the net
-                        // line total is rate × qty × 100 / (100 + tax%). For example, 118 × 1 at
-                        // 18 gives 100.00.
+                        // line total and the sale rate are rate × qty × 100 / (100 + tax%). For
+                        // example, 118 × 1 at 18 gives 100.00.
                         inc = decimal.Parse(txtMRate.Text) * Convert.ToDecimal(txtQty.Text);
                          salerate = Math.Round(((inc / (Convert.ToDecimal(txtStax.Text) + 100)) * 100),2);
                         txtTotal.Text = salerate.ToString();
+                        txtSaleRate.Text = salerate.ToString();
                     }
                     else
                     if (cmbGstInc.Text == "Excluding GST")
@@ -397,6 +398,9 @@ namespace TorleLix.TRANSACTION
                         txtDue2.Text = grandtot.ToString();
 
                     }
+                    // The due now matches this grand total, so pressing Update again moves it by
+                    // nothing more.
+                    txtgrand2.Text = txtGrandTotal.Text;
                    
                     paramname = new string[] { "@action", "@Cust_Code","@Sale_Bill_No", "@Sale_Date", "@Bill_Type", "@Total_Qty", "@Total_Amt", "@Tot_Dis_Amt", "@Tot_GST",
                         "@IGST_Per", "@IGST_Amount", "@Grand_Total", "@Narration", "Other_Charges", "@Org_Code","@Round_Off","@Due_Amount","@Challan_No","@Bill_Mode","@Challan_Date"
@@ -436,9 +440,9 @@ namespace TorleLix.TRANSACTION
                 Print();
                 Clear();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                MessageBox.Show(ex.Message, "Sale Return Transaction", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 

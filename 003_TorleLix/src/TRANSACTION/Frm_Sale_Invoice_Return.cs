@@ -137,12 +137,13 @@ namespace TorleLix.TRANSACTION
             {
                 if (e.KeyChar == 13)
                 {
-                    if (txtChallanNo.Text == "")
+                    if (cmbbillmode.Text != "Direct")
                     {
                         EditSidedisplay SD = new EditSidedisplay();
                         SD.lblSideDisplay.Text = "Supplier Name";
-                        // The lookup runs only when the challan box is empty. Any other text on
-                        // Enter is reset to "0".
+                        // In Challan mode the lookup lists the customer's challans whose number
+                        // holds the typed text. A Direct bill has no challan, so Enter there
+                        // resets the box to "0".
                         obj.RetrieveDataListView(
                             "select  C.Sale_Bill_No,P.Vc_PartyName, C.Vc_PartyCode from" +
                             " SaleChallan C, Mst_Party P where P.Int_OrgId='" + clsConnection.OrgId +
@@ -580,18 +581,20 @@ namespace TorleLix.TRANSACTION
                 // With no rows the grand total is not recomputed and keeps its earlier value.
                 if (LV.Items.Count > 0)
                 {
-                    // Packing as a percent of the total amount: packing 50 on an amount of 1000
-                    // gives (100 / 1000) × 50 = 5.00. A zero total amount throws, the exception is
-                    // swallowed, and the grand total is left as it was.
-                    cmbPackingGst.Text = Convert.ToDecimal((100 / Convert.ToDecimal(txtTotalAmount.Text)) * Convert.ToDecimal(txtPacking.Text)).ToString("0.00");
-                    // The packing amount is subtracted here, not added. Grand total = total amount
-                    // + GST − packing, so 1000 + 180 − 50 = 1130. IGST is not part of this sum.
-                    decimal grand4 = Convert.ToDecimal(Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtTotGst.Text) - Convert.ToDecimal(txtPacking.Text));
+                    // The trade discount as a percent of the total amount: 50 on an amount of 1000
+                    // gives (100 / 1000) × 50 = 5.00. A blank discount counts as zero, and so does
+                    // the percent of a zero total amount.
+                    if (txtPacking.Text == "") txtPacking.Text = "0";
+                    cmbPackingGst.Text = Convert.ToDecimal(txtTotalAmount.Text) == 0 ? "0.00" : Convert.ToDecimal((100 / Convert.ToDecimal(txtTotalAmount.Text)) * Convert.ToDecimal(txtPacking.Text)).ToString("0.00");
+                    // The trade discount is subtracted. Grand total = total amount + GST + IGST −
+                    // discount, so 1000 + 180 − 50 = 1130; one of the two taxes is zero.
+                    decimal grand4 = Convert.ToDecimal(Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtTotGst.Text) + Convert.ToDecimal(txtIGSTAmount.Text) - Convert.ToDecimal(txtPacking.Text));
                     txtGrandTotal.Text = grand4.ToString();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Sale Return Transaction", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 

@@ -202,6 +202,9 @@ namespace TorleLix.TRANSACTION
                     string procResult = obj.ExecuteProcedure("USP_PurchaseReturn", str, obj1, "@message");
                     MessageBox.Show(procResult, "Purchase Transaction", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     test = procResult.Split(':');
+                    // A reply without ':' is the procedure's refusal, already shown: the return
+                    // stays on the screen to be put right.
+                    if (test.Length < 2) return;
                     txtPurBillNo.Text = test[1];
                 }
                 else if (btnSave.Text == "&Update")
@@ -274,6 +277,7 @@ namespace TorleLix.TRANSACTION
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Purchase Transaction", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -379,7 +383,7 @@ namespace TorleLix.TRANSACTION
                     EditSidedisplay cc = new EditSidedisplay();
                     cc.lblSideDisplay.Text = "Item Model No  /   Item Name";
                     obj.RetrieveDataListView("select I.Item_Code,I.Item_ModelNo,I.Item_Name,I.Brand_Name,I.Sale_Price" +
-                        ",I.Pur_Price,I.Color,I.Sale_Tax,G.Group_Name,I.Cur_Stock,I.Min_Stock,I.Article_No from MST_ITEM_MASTER I,MST_ITEM_GROUP G where I.Group_Id=G.Group_Id  and I.Org_Code='" + clsConnection.OrgId + "'" +
+                        ",I.Pur_Price,I.Color,I.Pur_Tax,G.Group_Name,I.Cur_Stock,I.Min_Stock,I.Article_No from MST_ITEM_MASTER I,MST_ITEM_GROUP G where I.Group_Id=G.Group_Id  and I.Org_Code='" + clsConnection.OrgId + "'" +
                        "  AND  G.Group_Id='" + cmbGroup.SelectedValue.ToString() + "' and (I.Item_Name  like '%" + searchText + "%'" +
                        " or I.Item_ModelNo  like '%" + searchText + "%' " +
                        "or I.Brand_Name  like '%" + searchText + "%' or I.Category_Name  like '%" + searchText + "%') order by I.Item_Code desc ", cc.LV, 12);
