@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using TorleLix.DAL;
 using TorleLix.REGISTER;
@@ -118,7 +120,7 @@ namespace TorleLix.Tests
         }
 
         [Fact]
-        public void Slab_view_lists_single_rate_bills_of_the_chosen_type_with_that_slabs_totals()
+        public void Slab_view_lists_the_bills_with_that_rate_of_the_chosen_type_with_that_slabs_totals()
         {
             OnScreen("01/04/2026", "31/05/2026", s =>
             {
@@ -132,8 +134,8 @@ namespace TorleLix.Tests
                 Assert.Empty(Bills(s));
                 F<ComboBox>(s, "cmbGSTType").Text = "ALL"; F<ComboBox>(s, "cmbGSTWise").Text = "5";
                 Click(s, "btngstView");
-                Assert.Equal(new[] { "P-101" }, Bills(s));
-                Assert.Equal(("1000.00", "25.00", "0.00"), (Box(s, "tottaxble5per"), Box(s, "txtTotCGST"), Box(s, "txtTotIGST")));
+                Assert.Equal(new[] { "P-101", "P-104" }, Bills(s));
+                Assert.Equal(("1500.00", "149.50", "0.00"), (Box(s, "tottaxble5per"), Box(s, "txtTotCGST"), Box(s, "txtTotIGST")));
                 F<ComboBox>(s, "cmbGSTWise").Text = "0";
                 Click(s, "btngstView");
                 Assert.Equal(new[] { "P-103" }, Bills(s));
@@ -175,12 +177,32 @@ namespace TorleLix.Tests
                 Assert.Contains("rpt_purchase_tax_register\r\nSelection formula: {Report_PurchaseGST_Tax.Tot_SGST}=0 and {Report_PurchaseGST_Tax.Org_Code}=1", Report());
                 F<ComboBox>(s, "cmbGSTType").Text = "IGST"; F<ComboBox>(s, "cmbGSTWise").Text = "18";
                 Click(s, "btngstPrint");
-                Assert.Contains("rpt_purchase_GSTWISE18_register\r\nSelection formula: {Report_PurchaseGST_Tax.TaxableGST_5_Per}=0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}<>0", Report());
+                Assert.Contains("rpt_purchase_GSTWISE18_register\r\nSelection formula: {Report_PurchaseGST_Tax.TaxableIGST_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=1 and", Report());
                 Click(s, "btnMontwise");
                 string page = Report();
                 Assert.Contains("rpt_purchase_tax_register_MonthWise\r\nSelection formula: {Report_PurchaseGST_Tax.Org_Code}=1 and {Purchase.ReceiveDate} in #04/01/2026# to #04/30/2026#", page);
                 Assert.Contains("ToDate = 30/04/2026", page);
                 Assert.Equal(4, Application.OpenForms.OfType<frm_Report>().Count());
+            });
+        }
+
+        [Fact]
+        public void Prints_write_their_dates_month_first_with_slashes_whatever_the_culture()
+        {
+            OnScreen("01/04/2026", "30/04/2026", s =>
+            {
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-IN");
+                try
+                {
+                    F<ComboBox>(s, "cmbGSTType").Text = "ALL"; F<ComboBox>(s, "cmbGSTWise").Text = "5";
+                    foreach (string b in new[] { "btnPrint", "btngstPrint" })
+                    {
+                        Click(s, b);
+                        Assert.Contains(" in #04/01/2026# to #04/30/2026#", Report());
+                    }
+                }
+                finally { Thread.CurrentThread.CurrentCulture = culture; }
             });
         }
 
@@ -245,6 +267,23 @@ namespace TorleLix.Tests
                 });
             }
             finally { App.Sql("delete from USER_RIGHTS"); }
+        }
+
+        [Fact]
+        public void With_the_database_out_of_reach_each_list_and_print_shows_the_error()
+        {
+            string server = clsConnection.server;
+            OnScreen("01/04/2026", "30/04/2026", s =>
+            {
+                clsConnection.server = "127.0.0.1,1";
+                try
+                {
+                    foreach (string b in new[] { "btnView", "button1", "button2", "btngstView", "btngstPrint" })
+                        Click(s, b);
+                }
+                finally { clsConnection.server = server; }
+                Assert.Equal(5, Ui.Messages.Count(m => m.Length > 0));
+            });
         }
 
         [Fact]

@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using TorleLix.DAL;
 using TorleLix.REGISTER;
@@ -169,6 +171,10 @@ namespace TorleLix.Tests
                 Assert.Equal(new[] { bills[0] }, Column(2));
                 Assert.Equal(new[] { "100.00", "28.00", "104.00", "104.00", "1308.00" }, Totals("tottaxble28per", "txtTot28perTax", "txtTotCGST", "txtTotSGST", "txtGrandTotal"));
                 Assert.Equal(Color.Maroon, GV.Rows[0].DefaultCellStyle.BackColor);
+                Slab.Text = "18";
+                Click("btngstView");
+                Assert.Equal(new[] { bills[0] }, Column(2));
+                Assert.Equal(new[] { "1000.00", "180.00" }, Totals("tottaxble18per", "txtTot18perTax"));
             });
         }
 
@@ -179,7 +185,7 @@ namespace TorleLix.Tests
         [InlineData("btnPrint", "asha", "rpt_sale_tax_register", Org + "{Report_Sale_Gst_Tax.Vc_PartyCode}='C-0001' AND " + Dates)]
         [InlineData("btnGprint", "", "rpt_sale_tax_register", Org + "{Report_Sale_Gst_Tax.TaxTGST}=0 AND {Mst_Party.Vc_PanNo}<>''  AND " + Dates)]
         [InlineData("btnIPrint", "", "rpt_sale_tax_register", Org + "{Report_Sale_Gst_Tax.Tot_CGST}=0 AND " + Dates)]
-        [InlineData("btngstPrint", "", "rpt_Sale_GSTWISE12_register", Org + "{Report_Sale_Gst_Tax.TaxableGST_5_Per}=0 AND {Report_Sale_Gst_Tax.TaxableIGST_Per}=0 AND  {Report_Sale_Gst_Tax.TaxableGST_12_Per}<>0 AND  {Report_Sale_Gst_Tax.TaxableGST_18_Per}=0 AND  {Report_Sale_Gst_Tax.TaxableGST_28_Per}=0 and " + Dates)]
+        [InlineData("btngstPrint", "", "rpt_Sale_GSTWISE12_register", Org + "{Report_Sale_Gst_Tax.TaxableIGST_Per}=0 AND  {Report_Sale_Gst_Tax.TaxableGST_12_Per}<>0 and " + Dates)]
         [InlineData("btnMontwise", "", "rpt_sale_tax_register_Mont_Wise", Org + Dates)]
         public void Prints_open_the_viewer_with_the_report_its_selection_and_the_dates(string button, string party, string report, string formula)
         {
@@ -197,6 +203,44 @@ namespace TorleLix.Tests
                 viewer.Close();
             });
             Assert.Empty(Ui.Messages);
+        }
+
+        [Fact]
+        public void Prints_write_their_dates_month_first_with_slashes_whatever_the_culture()
+        {
+            Ui.Run(() =>
+            {
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-IN");
+                try
+                {
+                    Slab.Text = "18"; Type.Text = "ALL";
+                    foreach (var b in new[] { "btnPrint", "btngstPrint" })
+                    {
+                        Click(b);
+                        var viewer = Application.OpenForms.OfType<frm_Report>().Last();
+                        Assert.Contains(" in #12/10/2026# to #12/12/2026#", viewer.rptview.Text);
+                        viewer.Close();
+                    }
+                }
+                finally { Thread.CurrentThread.CurrentCulture = culture; }
+            });
+        }
+
+        [Fact]
+        public void With_the_database_out_of_reach_each_list_and_print_shows_the_error()
+        {
+            string server = clsConnection.server;
+            Ui.Run(() =>
+            {
+                clsConnection.server = "127.0.0.1,1";
+                try
+                {
+                    foreach (var b in new[] { "button1", "btngstView", "btngstPrint", "btnPrint" }) Click(b);
+                }
+                finally { clsConnection.server = server; }
+            });
+            Assert.Equal(4, Ui.Messages.Count(m => m.Length > 0));
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Globalization;
 using TorleLix.DAL;
 using TorleLix.REPORT;
 using DevComponents.DotNetBar.Controls;
@@ -228,7 +229,7 @@ namespace TorleLix.REGISTER
                     // Crystal date literals inside # # are read as month/day/year, hence
                     // MM/dd/yyyy here, while the parameters below are passed as dd/MM/yyyy text
                     // for display on the report.
-                    filter += " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                    filter += " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                     // The connection is set before the report is attached and filtered, so the
                     // viewer reads from the application's current database rather than the one
@@ -253,7 +254,7 @@ namespace TorleLix.REGISTER
                     // Single quotes in the supplier code are doubled so that the code stays inside
                     // the quoted string of the selection formula.
                     filter = "{Report_PurchaseGST_Tax.Party_Code}='" + txtSupplierCode.Text.Replace("'", "''") + "'" + " and {Report_PurchaseGST_Tax.Org_Code}=" +  clsConnection.OrgId;                     
-                    filter += " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                    filter += " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                     myRpt.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
                     HI.rptview.ReportSource = myRpt;
@@ -264,9 +265,9 @@ namespace TorleLix.REGISTER
                     HI.Show();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -413,9 +414,9 @@ namespace TorleLix.REGISTER
              
 
                 
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
         }

@@ -10,6 +10,7 @@ using CrystalDecisions.Shared;
 using System.Net.Mail;
 
 using System.Drawing.Imaging;
+using System.Globalization;
 
 using DataTable = System.Data.DataTable;
 
@@ -112,7 +113,7 @@ namespace TorleLix.REGISTER
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -156,12 +157,12 @@ namespace TorleLix.REGISTER
                     // Unlike the grid, the report filters on Pur_Date (invoice date). Crystal's
                     // "in #a# to #b#" range includes both ends, and its date literals are written
                     // month first here.
-                    selform = selform + " and {Report_PurchaseGST_Tax.Pur_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                    selform = selform + " and {Report_PurchaseGST_Tax.Pur_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
                 }
                 else
                 {
                     selform = "{Report_PurchaseGST_Tax.TaxTGST}=" + 0 + " and {Report_PurchaseGST_Tax.Org_Code}=" + clsConnection.OrgId;
-                    selform = selform + " and {Report_PurchaseGST_Tax.Pur_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                    selform = selform + " and {Report_PurchaseGST_Tax.Pur_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
                 }
                 // The connection is set on the report before it is bound to the viewer and shown,
                 // so the report does not run against its design-time server.
@@ -176,7 +177,7 @@ namespace TorleLix.REGISTER
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -202,7 +203,7 @@ namespace TorleLix.REGISTER
                 // interstate register. It never applies the tax-number restriction that chkZero
                 // adds to the state-tax print.
                 selform = "{Report_PurchaseGST_Tax.Tot_SGST}=" + 0 + " and {Report_PurchaseGST_Tax.Org_Code}=" + clsConnection.OrgId + " ";
-                selform = selform + " and {Report_PurchaseGST_Tax.Pur_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                selform = selform + " and {Report_PurchaseGST_Tax.Pur_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
                 // Same report class and connection as the state-tax print; only the selection
                 // formula differs between the two buttons.
                 r.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
@@ -214,7 +215,7 @@ namespace TorleLix.REGISTER
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 

@@ -16,7 +16,7 @@ namespace TorleLix.REGISTER
         private void btngstView_Click(System.Object sender, System.EventArgs e)
         {
             // Any exception thrown while building the query, loading the grid or adding totals
-            // ends up in the catch below. No message is shown there.
+            // ends up in the catch below, which shows its message.
             try
             {
                 // A permission of "R" means read-only access to this form. Those users get a
@@ -75,9 +75,9 @@ namespace TorleLix.REGISTER
                     GridData(sSql);
                     TotalAmt_0();
                 }
-                // An invoice is listed under slab 5 only when its 5% taxable is not '0.00' and the
-                // 12%, 18% and 28% taxable values are all '0.00'. An invoice with amounts in two
-                // slabs therefore appears under none of them.
+                // An invoice is listed under slab 5 when its 5% taxable is not '0.00', whatever it
+                // holds in the other slabs, so an invoice with amounts in two slabs appears under
+                // both.
                 if (cmbGSTWise.Text == "5")
                 {
 
@@ -89,20 +89,20 @@ namespace TorleLix.REGISTER
                         // These comparisons are string literals against '0.00'. A row is treated
                         // as zero only when its value compares equal to that literal.
                         sSql = "select ROW_NUMBER() OVER (ORDER BY I.ReceiveDate asc) AS SLNo, convert(varchar(20),p.Pur_Date,103)'Invoice Date',convert(varchar(20),I.ReceiveDate,103)'Receive Date',p.PurBill_No'Invoice No',s.Vc_PartyName'Party Name',s.Vc_Address'Address',s.Vc_MobNo'Mob No',s.Vc_PanNo'GSTIN',p.TaxableGST_5_Per'Taxable 5%',p.TaxGST_5'5% GST',p.Tot_CGST'Total CGST',p.Tot_SGST'Total SGST',p.TaxableIGST_Per'IGST Taxable',p.TaxTGST'IGST Tax',p.Freight_GST'TCS%',p.Freight_Ch'TCS Amt',p.TaxFree'GST FREE',p.Packing_Charge'Trade Dis%',p.Packing_GST'Trade Dis Amt', p.Other_Discount'Other Charge', p.Grand_Total'Grand Total' from Report_PurchaseGST_Tax p,Mst_Party s,Purchase I where s.LedgCode=p.Party_Code and i.Purbill_No=p.PurBill_No" +
-                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='"+ DAL.clsConnection.OrgId + "' and p.TaxableGST_5_Per!='0.00' AND p.TaxableGST_12_Per='0.00' and p.TaxableGST_18_Per='0.00'  and p.TaxableGST_28_Per='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
+                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='"+ DAL.clsConnection.OrgId + "' and p.TaxableGST_5_Per!='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
                     }
                     // Same slab-5 filter as "ALL", plus TaxTGST = '0.00' to keep local invoices.
                     if (cmbGSTType.Text == "GST")
                     {
                         sSql = "select ROW_NUMBER() OVER (ORDER BY I.ReceiveDate asc) AS SLNo, convert(varchar(20),p.Pur_Date,103)'Invoice Date',convert(varchar(20),I.ReceiveDate,103)'Receive Date',p.PurBill_No'Invoice No',s.Vc_PartyName'Party Name',s.Vc_Address'Address',s.Vc_MobNo'Mob No',s.Vc_PanNo'GSTIN',p.TaxableGST_5_Per'Taxable 5%',p.TaxGST_5'5% GST',p.Tot_CGST'Total CGST',p.Tot_SGST'Total SGST',p.TaxableIGST_Per'IGST Taxable',p.TaxTGST'IGST Tax',p.Freight_GST'TCS%',p.Freight_Ch'TCS Amt',p.TaxFree'GST FREE',p.Packing_Charge'Trade Dis%',p.Packing_GST'Trade Dis Amt', p.Other_Discount'Other Charge', p.Grand_Total'Grand Total' from Report_PurchaseGST_Tax p,Mst_Party s,Purchase I where s.LedgCode=p.Party_Code and i.Purbill_No=p.PurBill_No" +
-                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='" + DAL.clsConnection.OrgId + "' and p.TaxableGST_5_Per!='0.00' AND p.TaxableGST_12_Per='0.00' and p.TaxableGST_18_Per='0.00'  and p.TaxableGST_28_Per='0.00' and p.TaxTGST ='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
+                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='" + DAL.clsConnection.OrgId + "' and p.TaxableGST_5_Per!='0.00' and p.TaxTGST ='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
                     }
                     // Same slab-5 filter as "ALL", plus TaxTGST != '0.00' to keep inter-state
                     // invoices.
                     if (cmbGSTType.Text == "IGST")
                     {
                         sSql = "select ROW_NUMBER() OVER (ORDER BY I.ReceiveDate asc) AS SLNo, convert(varchar(20),p.Pur_Date,103)'Invoice Date',convert(varchar(20),I.ReceiveDate,103)'Receive Date',p.PurBill_No'Invoice No',s.Vc_PartyName'Party Name',s.Vc_Address'Address',s.Vc_MobNo'Mob No',s.Vc_PanNo'GSTIN',p.TaxableGST_5_Per'Taxable 5%',p.TaxGST_5'5% GST',p.Tot_CGST'Total CGST',p.Tot_SGST'Total SGST',p.TaxableIGST_Per'IGST Taxable',p.TaxTGST'IGST Tax',p.Freight_GST'TCS%',p.Freight_Ch'TCS Amt',p.TaxFree'GST FREE',p.Packing_Charge'Trade Dis%',p.Packing_GST'Trade Dis Amt', p.Other_Discount'Other Charge', p.Grand_Total'Grand Total' from Report_PurchaseGST_Tax p,Mst_Party s,Purchase I where s.LedgCode=p.Party_Code and i.Purbill_No=p.PurBill_No" +
-                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='" + DAL.clsConnection.OrgId + "' and p.TaxableGST_5_Per!='0.00' AND p.TaxableGST_12_Per='0.00' and p.TaxableGST_18_Per='0.00'  and p.TaxableGST_28_Per='0.00' and p.TaxTGST !='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
+                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='" + DAL.clsConnection.OrgId + "' and p.TaxableGST_5_Per!='0.00' and p.TaxTGST !='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
                     }
                     
                     // GridData loads the rows first. gv2 and the totals then run on the grid it
@@ -115,7 +115,7 @@ namespace TorleLix.REGISTER
                     TotalAmt_5();
 
                 }
-                // Slab 12 needs a non-zero 12% taxable and zero 5%, 18% and 28% taxable values.
+                // Slab 12 needs a non-zero 12% taxable value.
                 if (cmbGSTWise.Text == "12")
                 {
 
@@ -124,19 +124,19 @@ namespace TorleLix.REGISTER
                      if (cmbGSTType.Text == "ALL")
                     {
                         sSql = "select ROW_NUMBER() OVER (ORDER BY I.ReceiveDate asc) AS SLNo, convert(varchar(20),p.Pur_Date,103)'Invoice Date',convert(varchar(20),I.ReceiveDate,103)'Receive Date',p.PurBill_No'Invoice No',s.Vc_PartyName'Party Name',s.Vc_Address'Address',s.Vc_MobNo'Mob No',s.Vc_PanNo'GSTIN',p.TaxableGST_12_Per'Taxable 12%',p.TaxGST_12'12% GST',p.Tot_CGST'Total CGST',p.Tot_SGST'Total SGST',p.TaxableIGST_Per'IGST Taxable',p.TaxTGST'IGST Tax',p.Freight_GST'TCS%',p.Freight_Ch'TCS Amt',p.TaxFree'GST FREE',p.Packing_Charge'Trade Dis%',p.Packing_GST'Trade Dis Amt', p.Other_Discount'Other Charge', p.Grand_Total'Grand Total' from Report_PurchaseGST_Tax p,Mst_Party s,Purchase I where s.LedgCode=p.Party_Code and i.Purbill_No=p.PurBill_No" +
-                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='"+ DAL.clsConnection.OrgId + "' and p.TaxableGST_5_Per='0.00' AND p.TaxableGST_12_Per!='0.00' and p.TaxableGST_18_Per='0.00'  and p.TaxableGST_28_Per='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
+                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='"+ DAL.clsConnection.OrgId + "' and p.TaxableGST_12_Per!='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
                     }
                      // Local invoices only: TaxTGST = '0.00'.
                      if (cmbGSTType.Text == "GST")
                      {
                          sSql = "select ROW_NUMBER() OVER (ORDER BY I.ReceiveDate asc) AS SLNo, convert(varchar(20),p.Pur_Date,103)'Invoice Date',convert(varchar(20),I.ReceiveDate,103)'Receive Date',p.PurBill_No'Invoice No',s.Vc_PartyName'Party Name',s.Vc_Address'Address',s.Vc_MobNo'Mob No',s.Vc_PanNo'GSTIN',p.TaxableGST_12_Per'Taxable 12%',p.TaxGST_12'12% GST',p.Tot_CGST'Total CGST',p.Tot_SGST'Total SGST',p.TaxableIGST_Per'IGST Taxable',p.TaxTGST'IGST Tax',p.Freight_GST'TCS%',p.Freight_Ch'TCS Amt',p.TaxFree'GST FREE',p.Packing_Charge'Trade Dis%',p.Packing_GST'Trade Dis Amt', p.Other_Discount'Other Charge', p.Grand_Total'Grand Total' from Report_PurchaseGST_Tax p,Mst_Party s,Purchase I where s.LedgCode=p.Party_Code and i.Purbill_No=p.PurBill_No" +
-                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='" + DAL.clsConnection.OrgId + "' and p.TaxableGST_5_Per='0.00' AND p.TaxableGST_12_Per!='0.00' and p.TaxableGST_18_Per='0.00'  and p.TaxableGST_28_Per='0.00' and p.TaxTGST ='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
+                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='" + DAL.clsConnection.OrgId + "' and p.TaxableGST_12_Per!='0.00' and p.TaxTGST ='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
                      }
                      // Inter-state invoices only: TaxTGST != '0.00'.
                      if (cmbGSTType.Text == "IGST")
                      {
                          sSql = "select ROW_NUMBER() OVER (ORDER BY I.ReceiveDate asc) AS SLNo, convert(varchar(20),p.Pur_Date,103)'Invoice Date',convert(varchar(20),I.ReceiveDate,103)'Receive Date',p.PurBill_No'Invoice No',s.Vc_PartyName'Party Name',s.Vc_Address'Address',s.Vc_MobNo'Mob No',s.Vc_PanNo'GSTIN',p.TaxableGST_12_Per'Taxable 12%',p.TaxGST_12'12% GST',p.Tot_CGST'Total CGST',p.Tot_SGST'Total SGST',p.TaxableIGST_Per'IGST Taxable',p.TaxTGST'IGST Tax',p.Freight_GST'TCS%',p.Freight_Ch'TCS Amt',p.TaxFree'GST FREE',p.Packing_Charge'Trade Dis%',p.Packing_GST'Trade Dis Amt', p.Other_Discount'Other Charge', p.Grand_Total'Grand Total' from Report_PurchaseGST_Tax p,Mst_Party s,Purchase I where s.LedgCode=p.Party_Code and i.Purbill_No=p.PurBill_No" +
-                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='" + DAL.clsConnection.OrgId + "' and p.TaxableGST_5_Per='0.00' AND p.TaxableGST_12_Per!='0.00' and p.TaxableGST_18_Per='0.00'  and p.TaxableGST_28_Per='0.00' and p.TaxTGST !='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
+                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='" + DAL.clsConnection.OrgId + "' and p.TaxableGST_12_Per!='0.00' and p.TaxTGST !='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
                      }
                     
                     // Grid load, then gv2, then slab-12 totals, in the same order as the other
@@ -146,7 +146,7 @@ namespace TorleLix.REGISTER
                     TotalAmt_12();
 
                 }
-                // Slab 18 needs a non-zero 18% taxable and zero 5%, 12% and 28% taxable values.
+                // Slab 18 needs a non-zero 18% taxable value.
                 if (cmbGSTWise.Text == "18")
                 {
                    
@@ -155,19 +155,19 @@ namespace TorleLix.REGISTER
                      if (cmbGSTType.Text == "ALL")
                     {
                         sSql = "select ROW_NUMBER() OVER (ORDER BY I.ReceiveDate asc) AS SLNo, convert(varchar(20),p.Pur_Date,103)'Invoice Date',convert(varchar(20),I.ReceiveDate,103)'Receive Date',p.PurBill_No'Invoice No',s.Vc_PartyName'Party Name',s.Vc_Address'Address',s.Vc_MobNo'Mob No',s.Vc_PanNo'GSTIN',p.TaxableGST_18_Per'Taxable 18%',p.TaxGST_18'18% GST',p.Tot_CGST'Total CGST',p.Tot_SGST'Total SGST',p.TaxableIGST_Per'IGST Taxable',p.TaxTGST'IGST Tax',p.Freight_GST'TCS%',p.Freight_Ch'TCS Amt',p.TaxFree'GST FREE',p.Packing_Charge'Trade Dis%',p.Packing_GST'Trade Dis Amt', p.Other_Discount'Other Charge', p.Grand_Total'Grand Total' from Report_PurchaseGST_Tax p,Mst_Party s,Purchase I where s.LedgCode=p.Party_Code and i.Purbill_No=p.PurBill_No" +
-                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='"+ DAL.clsConnection.OrgId + "' and p.TaxableGST_5_Per='0.00' AND p.TaxableGST_12_Per='0.00' and p.TaxableGST_18_Per!='0.00'  and p.TaxableGST_28_Per='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
+                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='"+ DAL.clsConnection.OrgId + "' and p.TaxableGST_18_Per!='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
                     }
                      // Local invoices only: TaxTGST = '0.00'.
                      if (cmbGSTType.Text == "GST")
                      {
                          sSql = "select ROW_NUMBER() OVER (ORDER BY I.ReceiveDate asc) AS SLNo, convert(varchar(20),p.Pur_Date,103)'Invoice Date',convert(varchar(20),I.ReceiveDate,103)'Receive Date',p.PurBill_No'Invoice No',s.Vc_PartyName'Party Name',s.Vc_Address'Address',s.Vc_MobNo'Mob No',s.Vc_PanNo'GSTIN',p.TaxableGST_18_Per'Taxable 18%',p.TaxGST_18'18% GST',p.Tot_CGST'Total CGST',p.Tot_SGST'Total SGST',p.TaxableIGST_Per'IGST Taxable',p.TaxTGST'IGST Tax',p.Freight_GST'TCS%',p.Freight_Ch'TCS Amt',p.TaxFree'GST FREE',p.Packing_Charge'Trade Dis%',p.Packing_GST'Trade Dis Amt', p.Other_Discount'Other Charge', p.Grand_Total'Grand Total' from Report_PurchaseGST_Tax p,Mst_Party s,Purchase I where s.LedgCode=p.Party_Code and i.Purbill_No=p.PurBill_No" +
-                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='" + DAL.clsConnection.OrgId + "' and p.TaxableGST_5_Per='0.00' AND p.TaxableGST_12_Per='0.00' and p.TaxableGST_18_Per!='0.00'  and p.TaxableGST_28_Per='0.00' and p.TaxTGST ='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
+                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='" + DAL.clsConnection.OrgId + "' and p.TaxableGST_18_Per!='0.00' and p.TaxTGST ='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
                      }
                      // Inter-state invoices only: TaxTGST != '0.00'.
                      if (cmbGSTType.Text == "IGST")
                      {
                          sSql = "select ROW_NUMBER() OVER (ORDER BY I.ReceiveDate asc) AS SLNo, convert(varchar(20),p.Pur_Date,103)'Invoice Date',convert(varchar(20),I.ReceiveDate,103)'Receive Date',p.PurBill_No'Invoice No',s.Vc_PartyName'Party Name',s.Vc_Address'Address',s.Vc_MobNo'Mob No',s.Vc_PanNo'GSTIN',p.TaxableGST_18_Per'Taxable 18%',p.TaxGST_18'18% GST',p.Tot_CGST'Total CGST',p.Tot_SGST'Total SGST',p.TaxableIGST_Per'IGST Taxable',p.TaxTGST'IGST Tax',p.Freight_GST'TCS%',p.Freight_Ch'TCS Amt',p.TaxFree'GST FREE',p.Packing_Charge'Trade Dis%',p.Packing_GST'Trade Dis Amt', p.Other_Discount'Other Charge', p.Grand_Total'Grand Total' from Report_PurchaseGST_Tax p,Mst_Party s,Purchase I where s.LedgCode=p.Party_Code and i.Purbill_No=p.PurBill_No" +
-                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='" + DAL.clsConnection.OrgId + "' and p.TaxableGST_5_Per='0.00' AND p.TaxableGST_12_Per='0.00' and p.TaxableGST_18_Per!='0.00'  and p.TaxableGST_28_Per='0.00' and p.TaxTGST !='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
+                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='" + DAL.clsConnection.OrgId + "' and p.TaxableGST_18_Per!='0.00' and p.TaxTGST !='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
                      }
                     
                     // Grid load, then gv2, then slab-18 totals.
@@ -175,7 +175,7 @@ namespace TorleLix.REGISTER
                     gv2();
                     TotalAmt_18();
                 }
-                // Slab 28 needs a non-zero 28% taxable and zero 5%, 12% and 18% taxable values.
+                // Slab 28 needs a non-zero 28% taxable value.
                 if (cmbGSTWise.Text == "28")
                 {
                     // This has the same column layout as slab 5, using the 28% taxable and tax
@@ -183,19 +183,19 @@ namespace TorleLix.REGISTER
                     if (cmbGSTType.Text == "ALL")
                     {
                         sSql = "select ROW_NUMBER() OVER (ORDER BY I.ReceiveDate asc) AS SLNo, convert(varchar(20),p.Pur_Date,103)'Invoice Date',convert(varchar(20),I.ReceiveDate,103)'Receive Date',p.PurBill_No'Invoice No',s.Vc_PartyName'Party Name',s.Vc_Address'Address',s.Vc_MobNo'Mob No',s.Vc_PanNo'GSTIN',p.TaxableGST_28_Per'Taxable 28%',p.TaxGST_28'28% GST',p.Tot_CGST'Total CGST',p.Tot_SGST'Total SGST',p.TaxableIGST_Per'IGST Taxable',p.TaxTGST'IGST Tax',p.Freight_GST'TCS%',p.Freight_Ch'TCS Amt',p.TaxFree'GST FREE',p.Packing_Charge'Trade Dis%',p.Packing_GST'Trade Dis Amt', p.Other_Discount'Other Charge', p.Grand_Total'Grand Total' from Report_PurchaseGST_Tax p,Mst_Party s,Purchase I where s.LedgCode=p.Party_Code and i.Purbill_No=p.PurBill_No" +
-                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='"+ DAL.clsConnection.OrgId + "' and p.TaxableGST_5_Per='0.00' AND p.TaxableGST_12_Per='0.00' and p.TaxableGST_18_Per='0.00'  and p.TaxableGST_28_Per!='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
+                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='"+ DAL.clsConnection.OrgId + "' and p.TaxableGST_28_Per!='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
                     }
                     // Local invoices only: TaxTGST = '0.00'.
                     if (cmbGSTType.Text == "GST")
                     {
                         sSql = "select ROW_NUMBER() OVER (ORDER BY I.ReceiveDate asc) AS SLNo, convert(varchar(20),p.Pur_Date,103)'Invoice Date',convert(varchar(20),I.ReceiveDate,103)'Receive Date',p.PurBill_No'Invoice No',s.Vc_PartyName'Party Name',s.Vc_Address'Address',s.Vc_MobNo'Mob No',s.Vc_PanNo'GSTIN',p.TaxableGST_28_Per'Taxable 28%',p.TaxGST_28'28% GST',p.Tot_CGST'Total CGST',p.Tot_SGST'Total SGST',p.TaxableIGST_Per'IGST Taxable',p.TaxTGST'IGST Tax',p.Freight_GST'TCS%',p.Freight_Ch'TCS Amt',p.TaxFree'GST FREE',p.Packing_Charge'Trade Dis%',p.Packing_GST'Trade Dis Amt', p.Other_Discount'Other Charge', p.Grand_Total'Grand Total' from Report_PurchaseGST_Tax p,Mst_Party s,Purchase I where s.LedgCode=p.Party_Code and i.Purbill_No=p.PurBill_No" +
-                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='" + DAL.clsConnection.OrgId + "' and p.TaxableGST_5_Per='0.00' AND p.TaxableGST_12_Per='0.00' and p.TaxableGST_18_Per='0.00'  and p.TaxableGST_28_Per!='0.00' and p.TaxTGST ='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
+                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='" + DAL.clsConnection.OrgId + "' and p.TaxableGST_28_Per!='0.00' and p.TaxTGST ='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
                     }
                     // Inter-state invoices only: TaxTGST != '0.00'.
                     if (cmbGSTType.Text == "IGST")
                     {
                         sSql = "select ROW_NUMBER() OVER (ORDER BY I.ReceiveDate asc) AS SLNo, convert(varchar(20),p.Pur_Date,103)'Invoice Date',convert(varchar(20),I.ReceiveDate,103)'Receive Date',p.PurBill_No'Invoice No',s.Vc_PartyName'Party Name',s.Vc_Address'Address',s.Vc_MobNo'Mob No',s.Vc_PanNo'GSTIN',p.TaxableGST_28_Per'Taxable 28%',p.TaxGST_28'28% GST',p.Tot_CGST'Total CGST',p.Tot_SGST'Total SGST',p.TaxableIGST_Per'IGST Taxable',p.TaxTGST'IGST Tax',p.Freight_GST'TCS%',p.Freight_Ch'TCS Amt',p.TaxFree'GST FREE',p.Packing_Charge'Trade Dis%',p.Packing_GST'Trade Dis Amt', p.Other_Discount'Other Charge', p.Grand_Total'Grand Total' from Report_PurchaseGST_Tax p,Mst_Party s,Purchase I where s.LedgCode=p.Party_Code and i.Purbill_No=p.PurBill_No" +
-                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='" + DAL.clsConnection.OrgId + "' and p.TaxableGST_5_Per='0.00' AND p.TaxableGST_12_Per='0.00' and p.TaxableGST_18_Per='0.00'  and p.TaxableGST_28_Per!='0.00' and p.TaxTGST !='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
+                            " and s.LedgCode=I.Vc_PartyCode and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=I.Org_Code and p.Org_Code='" + DAL.clsConnection.OrgId + "' and p.TaxableGST_28_Per!='0.00' and p.TaxTGST !='0.00' and I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
                     }
                     
                     // Grid load, then gv2, then slab-28 totals.
@@ -204,8 +204,9 @@ namespace TorleLix.REGISTER
                     TotalAmt_28();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
         }

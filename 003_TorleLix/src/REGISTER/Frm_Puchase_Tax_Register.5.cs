@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using System.Globalization;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using TorleLix.REPORT;
@@ -15,8 +16,8 @@ namespace TorleLix.REGISTER
         private void btngstPrint_Click(object sender, EventArgs e)
         {
             // Any exception raised while loading the report, connecting or setting parameters is
-            // caught below with no message. The click then ends without a viewer, or with a viewer
-            // already shown in part.
+            // caught below and its message shown. The click then ends without a viewer, or with a
+            // viewer already shown in part.
             try
             {
 
@@ -57,7 +58,7 @@ namespace TorleLix.REGISTER
                             // inter-state rows both pass. Every formula also limits rows to the
                             // current organisation and to ReceiveDate within the picked range,
                             // with both ends included.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}=0 AND  {Report_PurchaseGST_Tax.TaxableGST_12_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}=0 AND  {Report_PurchaseGST_Tax.TaxableGST_12_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             // Only the first data source connection is pointed at the configured
                             // server, database and login. The report must keep its tables on that
@@ -85,7 +86,7 @@ namespace TorleLix.REGISTER
                             string recordSelectionFormula = "";
                             // "GST" adds TaxableIGST_Per = 0, so only purchases with no
                             // inter-state taxable amount are listed.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}=0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}=0 AND  {Report_PurchaseGST_Tax.TaxableGST_12_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}=0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}=0 AND  {Report_PurchaseGST_Tax.TaxableGST_12_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
@@ -101,7 +102,7 @@ namespace TorleLix.REGISTER
                             string recordSelectionFormula = "";
                             // "IGST" adds TaxableIGST_Per <> 0, so only purchases with an
                             // inter-state taxable amount are listed.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}=0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}<>0 AND  {Report_PurchaseGST_Tax.TaxableGST_12_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}=0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}<>0 AND  {Report_PurchaseGST_Tax.TaxableGST_12_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
@@ -121,10 +122,9 @@ namespace TorleLix.REGISTER
 
                             rpt_purchase_GSTWISE5_register rpt = new rpt_purchase_GSTWISE5_register();
                             string recordSelectionFormula = "";
-                            // The 5 slab needs a nonzero 5% taxable amount while the 12, 18 and 28
-                            // columns are zero. A purchase that spans two slabs therefore appears
-                            // in no slab register.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableGST_12_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                            // The 5 slab needs a nonzero 5% taxable amount, whatever the other slabs
+                            // hold, so a purchase that spans two slabs appears in both registers.
+                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
@@ -140,7 +140,7 @@ namespace TorleLix.REGISTER
                             string recordSelectionFormula = "";
                             // Local-only variant of the 5 slab: the IGST taxable amount must also
                             // be zero.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_12_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
@@ -156,7 +156,7 @@ namespace TorleLix.REGISTER
                             string recordSelectionFormula = "";
                             // Inter-state variant of the 5 slab: both the 5% and the IGST taxable
                             // amounts must be nonzero.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableGST_12_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
@@ -173,9 +173,8 @@ namespace TorleLix.REGISTER
 
                             rpt_purchase_GSTWISE12_register rpt = new rpt_purchase_GSTWISE12_register();
                             string recordSelectionFormula = "";
-                            // The 12 slab needs a nonzero 12% taxable amount while the 5, 18 and
-                            // 28 columns are zero.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_12_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                            // The 12 slab needs a nonzero 12% taxable amount.
+                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_12_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
@@ -191,7 +190,7 @@ namespace TorleLix.REGISTER
                             string recordSelectionFormula = "";
                             // Local-only variant of the 12 slab: the IGST taxable amount must be
                             // zero.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}=0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_12_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableIGST_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_12_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
@@ -207,7 +206,7 @@ namespace TorleLix.REGISTER
                             string recordSelectionFormula = "";
                             // Inter-state variant of the 12 slab: both the 12% and the IGST
                             // taxable amounts must be nonzero.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}=0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableGST_12_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableIGST_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableGST_12_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
@@ -224,9 +223,8 @@ namespace TorleLix.REGISTER
 
                             rpt_purchase_GSTWISE18_register rpt = new rpt_purchase_GSTWISE18_register();
                             string recordSelectionFormula = "";
-                            // The 18 slab needs a nonzero 18% taxable amount while the 5, 12 and
-                            // 28 columns are zero.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}=0  AND {Report_PurchaseGST_Tax.TaxableGST_12_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                            // The 18 slab needs a nonzero 18% taxable amount.
+                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_18_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                                rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
@@ -242,7 +240,7 @@ namespace TorleLix.REGISTER
                             string recordSelectionFormula = "";
                             // Local-only variant of the 18 slab: the IGST taxable amount must be
                             // zero.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}=0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_12_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableIGST_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             // The report object is created after the formula string is built. The
                             // result is the same as in the other branches, because the formula is
@@ -262,7 +260,7 @@ namespace TorleLix.REGISTER
                             string recordSelectionFormula = "";
                             // Inter-state variant of the 18 slab: both the 18% and the IGST
                             // taxable amounts must be nonzero.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}=0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableGST_12_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableIGST_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt = new rpt_purchase_GSTWISE18_register();
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
@@ -280,9 +278,8 @@ namespace TorleLix.REGISTER
 
                             rpt_purchase_GSTWISE28_register rpt = new rpt_purchase_GSTWISE28_register();
                             string recordSelectionFormula = "";
-                            // The 28 slab needs a nonzero 28% taxable amount while the 5, 12 and
-                            // 18 columns are zero.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_12_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                            // The 28 slab needs a nonzero 28% taxable amount.
+                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_28_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
@@ -298,7 +295,7 @@ namespace TorleLix.REGISTER
                             string recordSelectionFormula = "";
                             // Local-only variant of the 28 slab: the IGST taxable amount must be
                             // zero.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}=0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_12_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableIGST_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
@@ -314,7 +311,7 @@ namespace TorleLix.REGISTER
                             string recordSelectionFormula = "";
                             // Inter-state variant of the 28 slab: both the 28% and the IGST
                             // taxable amounts must be nonzero.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}=0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableGST_12_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableIGST_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
@@ -332,7 +329,7 @@ namespace TorleLix.REGISTER
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 

@@ -7,6 +7,7 @@ using TorleLix.REPORT;
 using CrystalDecisions.Windows.Forms;
 using TorleLix.SIDE_DISPLAY;
 using System.Data;
+using System.Globalization;
 
 namespace TorleLix.REGISTER
 {
@@ -84,6 +85,7 @@ namespace TorleLix.REGISTER
                 }
                 catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             
 
@@ -113,6 +115,7 @@ namespace TorleLix.REGISTER
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -153,7 +156,7 @@ namespace TorleLix.REGISTER
 
                     // The date literal between # signs is built in MM/dd/yyyy, independent of the
                     // display format, e.g. 5 March 2024 becomes #03/05/2024#.
-                    str = str + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                    str = str + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                     // The connection must be set on the report before the viewer loads it, or the
                     // report would use the connection saved in its own file.
@@ -174,6 +177,7 @@ namespace TorleLix.REGISTER
             }
                 catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
         private void Frm_Puchase_Tax_Register_FormClosed(object sender, FormClosedEventArgs e)

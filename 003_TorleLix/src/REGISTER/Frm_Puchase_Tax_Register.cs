@@ -202,9 +202,9 @@ namespace TorleLix.REGISTER
 
 
 
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using System.Globalization;
 using VALIDATION;
 using TorleLix.DAL;
 using TorleLix.REPORT;
@@ -80,9 +81,9 @@ namespace TorleLix.REGISTER
                 TotalAmt();
                 gv();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         
         }
@@ -245,9 +246,9 @@ namespace TorleLix.REGISTER
                 TotalAmt();
                 gv();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
         }
@@ -276,13 +277,13 @@ namespace TorleLix.REGISTER
                 if (chkZero.Checked == true)
                 {
                     recd_date = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.TaxTGST}=" + 0 + " AND {Mst_Party.Vc_PanNo}<>'' "; 
-                    recd_date = recd_date + " AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                    recd_date = recd_date + " AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                 }
                 else
                 {
                         recd_date = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.TaxTGST}=" + 0;
-                        recd_date = recd_date + " AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                        recd_date = recd_date + " AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
                     
                 }
                 
@@ -296,9 +297,9 @@ namespace TorleLix.REGISTER
                 frm.Show();
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         #endregion
@@ -325,7 +326,7 @@ namespace TorleLix.REGISTER
 
                 string recd_date = "";
                 recd_date = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.Tot_CGST}=" + 0 + "";
-                recd_date = recd_date + " AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                recd_date = recd_date + " AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                 cr.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
                 frm.rptview.ReportSource = cr;
@@ -337,9 +338,9 @@ namespace TorleLix.REGISTER
                 frm.Show();
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         #endregion

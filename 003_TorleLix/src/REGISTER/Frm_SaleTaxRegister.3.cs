@@ -89,7 +89,9 @@ namespace TorleLix.REGISTER
                 gv();
             }
             catch (Exception ex)
-            { }
+            {
+                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
         }
 
         private void btnExporttoexcel_Click(object sender, EventArgs e)
@@ -118,7 +120,9 @@ namespace TorleLix.REGISTER
                 }
             } 
             catch (Exception ex)
-            { }
+            {
+                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
         }
     }
 }

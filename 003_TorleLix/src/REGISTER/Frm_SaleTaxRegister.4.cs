@@ -33,8 +33,8 @@ namespace TorleLix.REGISTER
         /// </summary>
         private void btngstView_Click(object sender, EventArgs e)
         {
-            // Any exception thrown while checking, querying or totalling is caught below and
-            // nothing is shown to the user. After such an exception the grid may stay empty, since
+            // Any exception thrown while checking, querying or totalling is caught below and its
+            // message shown to the user. After such an exception the grid may stay empty, since
             // its data source was cleared first.
             try
             {
@@ -129,21 +129,21 @@ namespace TorleLix.REGISTER
                 }
 
 
-                // Slab 18 also requires TaxableGST_28_Per = '0.00'. Invoices that carry both an
-                // 18% and a 28% taxable amount are listed only under slab 28.
+                // Slab 18 selects invoices whose 18% taxable amount is not '0.00', like the other
+                // slabs.
                 if (cmbGSTWise.Text == "18")
                 {
                     if (cmbGSTType.Text == "ALL")
                     {
-                        wQry = ("select ROW_NUMBER() OVER (ORDER BY p.Sale_Date asc) AS SLNo,convert(varchar(20),p.Sale_Date,103) 'Sale Date',p.Sale_Bill_No'Invoice No',s.Vc_PartyName'Party Name',s.Vc_Address'Address',s.Vc_MobNo'Mobile No',s.Vc_PanNo'GSTIN',p.TaxableGST_18_Per'Taxable 18%',p.TaxGST_18'18% Tax',p.Tot_CGST'Total CGST',p.Tot_SGST'Total SGST',p.TaxTGST'IGST Tax',p.TCS_PER'TCS%',p.TCS_AMT'TCS Amt',p.TaxFree'GST FREE',p.Packing_Charge'Trade Dis%',p.Packing_GST'Trade Dis Amt',p.Other_Charges'Other Charge', p.Grand_Total from Report_Sale_Gst_Tax p,dbo.Mst_Party s where p.Vc_PartyCode=s.LedgCode and s.Int_OrgId=p.Org_Code and p.Org_Code='" + SqlValue(clsConnection.OrgId) + "' and p.TaxableGST_18_Per!='0.00'  and p.TaxableGST_28_Per='0.00' and p.Sale_Date between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by p.Sale_Date,p.Sale_Bill_No asc");
+                        wQry = ("select ROW_NUMBER() OVER (ORDER BY p.Sale_Date asc) AS SLNo,convert(varchar(20),p.Sale_Date,103) 'Sale Date',p.Sale_Bill_No'Invoice No',s.Vc_PartyName'Party Name',s.Vc_Address'Address',s.Vc_MobNo'Mobile No',s.Vc_PanNo'GSTIN',p.TaxableGST_18_Per'Taxable 18%',p.TaxGST_18'18% Tax',p.Tot_CGST'Total CGST',p.Tot_SGST'Total SGST',p.TaxTGST'IGST Tax',p.TCS_PER'TCS%',p.TCS_AMT'TCS Amt',p.TaxFree'GST FREE',p.Packing_Charge'Trade Dis%',p.Packing_GST'Trade Dis Amt',p.Other_Charges'Other Charge', p.Grand_Total from Report_Sale_Gst_Tax p,dbo.Mst_Party s where p.Vc_PartyCode=s.LedgCode and s.Int_OrgId=p.Org_Code and p.Org_Code='" + SqlValue(clsConnection.OrgId) + "' and p.TaxableGST_18_Per!='0.00' and p.Sale_Date between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by p.Sale_Date,p.Sale_Bill_No asc");
                     }
                     if (cmbGSTType.Text == "GST")
                     {
-                        wQry = ("select ROW_NUMBER() OVER (ORDER BY p.Sale_Date asc) AS SLNo,convert(varchar(20),p.Sale_Date,103) 'Sale Date',p.Sale_Bill_No'Invoice No',s.Vc_PartyName'Party Name',s.Vc_Address'Address',s.Vc_MobNo'Mobile No',s.Vc_PanNo'GSTIN',p.TaxableGST_18_Per'Taxable 18%',p.TaxGST_18'18% Tax',p.Tot_CGST'Total CGST',p.Tot_SGST'Total SGST',p.TaxTGST'IGST Tax',p.TCS_PER'TCS%',p.TCS_AMT'TCS Amt',p.TaxFree'GST FREE',p.Packing_Charge'Trade Dis%',p.Packing_GST'Trade Dis Amt',p.Other_Charges'Other Charge', p.Grand_Total from Report_Sale_Gst_Tax p,dbo.Mst_Party s where p.Vc_PartyCode=s.LedgCode and s.Int_OrgId=p.Org_Code and p.Org_Code='" + SqlValue(clsConnection.OrgId) + "' and p.TaxableGST_18_Per!='0.00'  and p.TaxableGST_28_Per='0.00' and p.TaxTGST ='0.00' and p.Sale_Date between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by p.Sale_Date,p.Sale_Bill_No asc");
+                        wQry = ("select ROW_NUMBER() OVER (ORDER BY p.Sale_Date asc) AS SLNo,convert(varchar(20),p.Sale_Date,103) 'Sale Date',p.Sale_Bill_No'Invoice No',s.Vc_PartyName'Party Name',s.Vc_Address'Address',s.Vc_MobNo'Mobile No',s.Vc_PanNo'GSTIN',p.TaxableGST_18_Per'Taxable 18%',p.TaxGST_18'18% Tax',p.Tot_CGST'Total CGST',p.Tot_SGST'Total SGST',p.TaxTGST'IGST Tax',p.TCS_PER'TCS%',p.TCS_AMT'TCS Amt',p.TaxFree'GST FREE',p.Packing_Charge'Trade Dis%',p.Packing_GST'Trade Dis Amt',p.Other_Charges'Other Charge', p.Grand_Total from Report_Sale_Gst_Tax p,dbo.Mst_Party s where p.Vc_PartyCode=s.LedgCode and s.Int_OrgId=p.Org_Code and p.Org_Code='" + SqlValue(clsConnection.OrgId) + "' and p.TaxableGST_18_Per!='0.00' and p.TaxTGST ='0.00' and p.Sale_Date between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by p.Sale_Date,p.Sale_Bill_No asc");
                     }
                     if (cmbGSTType.Text == "IGST")
                     {
-                        wQry = ("select ROW_NUMBER() OVER (ORDER BY p.Sale_Date asc) AS SLNo,convert(varchar(20),p.Sale_Date,103) 'Sale Date',p.Sale_Bill_No'Invoice No',s.Vc_PartyName'Party Name',s.Vc_Address'Address',s.Vc_MobNo'Mobile No',s.Vc_PanNo'GSTIN',p.TaxableGST_18_Per'Taxable 18%',p.TaxGST_18'18% Tax',p.Tot_CGST'Total CGST',p.Tot_SGST'Total SGST',p.TaxTGST'IGST Tax',p.TCS_PER'TCS%',p.TCS_AMT'TCS Amt',p.TaxFree'GST FREE',p.Packing_Charge'Trade Dis%',p.Packing_GST'Trade Dis Amt',p.Other_Charges'Other Charge', p.Grand_Total from Report_Sale_Gst_Tax p,dbo.Mst_Party s where p.Vc_PartyCode=s.LedgCode and s.Int_OrgId=p.Org_Code and p.Org_Code='" + SqlValue(clsConnection.OrgId) + "' and p.TaxableGST_18_Per!='0.00'  and p.TaxableGST_28_Per='0.00' and p.TaxTGST !='0.00' and p.Sale_Date between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by p.Sale_Date,p.Sale_Bill_No asc");
+                        wQry = ("select ROW_NUMBER() OVER (ORDER BY p.Sale_Date asc) AS SLNo,convert(varchar(20),p.Sale_Date,103) 'Sale Date',p.Sale_Bill_No'Invoice No',s.Vc_PartyName'Party Name',s.Vc_Address'Address',s.Vc_MobNo'Mobile No',s.Vc_PanNo'GSTIN',p.TaxableGST_18_Per'Taxable 18%',p.TaxGST_18'18% Tax',p.Tot_CGST'Total CGST',p.Tot_SGST'Total SGST',p.TaxTGST'IGST Tax',p.TCS_PER'TCS%',p.TCS_AMT'TCS Amt',p.TaxFree'GST FREE',p.Packing_Charge'Trade Dis%',p.Packing_GST'Trade Dis Amt',p.Other_Charges'Other Charge', p.Grand_Total from Report_Sale_Gst_Tax p,dbo.Mst_Party s where p.Vc_PartyCode=s.LedgCode and s.Int_OrgId=p.Org_Code and p.Org_Code='" + SqlValue(clsConnection.OrgId) + "' and p.TaxableGST_18_Per!='0.00' and p.TaxTGST !='0.00' and p.Sale_Date between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by p.Sale_Date,p.Sale_Bill_No asc");
                     }
                     GridData(wQry);
                     gv2();
@@ -172,8 +172,9 @@ namespace TorleLix.REGISTER
                 }
 
             }            
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
     }

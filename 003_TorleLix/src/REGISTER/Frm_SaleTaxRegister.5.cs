@@ -2,6 +2,7 @@
 
 using System;
 using System.Windows.Forms;
+using System.Globalization;
 using CrystalDecisions.CrystalReports.Engine;
 using VALIDATION;
 using TorleLix.REPORT;
@@ -67,12 +68,12 @@ namespace TorleLix.REGISTER
                         // Each date inside a #...# literal is written month first. Day 5 of month
                         // 4 becomes 04/05 here but 05/04 in the FromDate parameter below. The two
                         // formats serve different readers, so neither one should be changed to
-                        // match the other. In a .NET custom format, "/" is replaced by the current
-                        // culture's date separator. "in # to #" includes both end dates. The time
+                        // match the other. The invariant culture keeps the "/" of the format whatever the
+                        // machine's date separator. "in # to #" includes both end dates. The time
                         // part of the picker value is dropped by the format.
                         str = str + " and {Report_Sale_Gst_Tax.Sale_Date} in #" +
-                              FromDate.Value.ToString("MM/dd/yyyy") + "# to #" +
-                              ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                              FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" +
+                              ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
                         // The connection is set on the first data source, index 0, before the
                         // viewer receives the report. This makes the records come from the
                         // configured server and database, not from whatever the report was saved
@@ -111,8 +112,8 @@ namespace TorleLix.REGISTER
                                   " {Report_Sale_Gst_Tax.TaxableGST_12_Per}=0 AND {Report_Sale_Gst_Tax.TaxableGST_18_Per}=0 AND " +
                                   " {Report_Sale_Gst_Tax.TaxableGST_28_Per}=0 ";
                         str = str + " and {Report_Sale_Gst_Tax.Sale_Date} in #" +
-                              FromDate.Value.ToString("MM/dd/yyyy") + "# to #" +
-                              ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                              FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" +
+                              ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                         rpt_Sale_GSTWISE5_Register.DataSourceConnections[0].SetConnection(
                             DAL.clsConnection.server,
@@ -138,8 +139,8 @@ namespace TorleLix.REGISTER
                                   " {Report_Sale_Gst_Tax.TaxableGST_12_Per}=0 AND {Report_Sale_Gst_Tax.TaxableGST_18_Per}=0 AND " +
                                   " {Report_Sale_Gst_Tax.TaxableGST_28_Per}=0 ";
                         str = str + " and {Report_Sale_Gst_Tax.Sale_Date} in #" +
-                              FromDate.Value.ToString("MM/dd/yyyy") + "# to #" +
-                              ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                              FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" +
+                              ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
                         rpt_Sale_GSTWISE5_Register.DataSourceConnections[0].SetConnection(
                             DAL.clsConnection.server,
                             DAL.clsConnection.ConnectDB,
@@ -155,9 +156,8 @@ namespace TorleLix.REGISTER
                     }
                 }
 
-                // A rate of 5 requires TaxableGST_5_Per to be nonzero and the 12, 18 and 28
-                // columns to be zero. A sale with amounts at two rates therefore appears under
-                // neither rate.
+                // A rate of 5 requires TaxableGST_5_Per to be nonzero, whatever the other rates
+                // hold, so a sale with amounts at two rates appears under both.
                 if (cmbGSTWise.Text == "5")
                 {
                     // This selection has no IGST condition, so it covers both local and interstate
@@ -168,12 +168,10 @@ namespace TorleLix.REGISTER
                         var rpt_Sale_GSTWISE5_Register = new REPORT.rpt_Sale_GSTWISE5_register();
                         var str = "{Report_Sale_Gst_Tax.Org_Code}=" +
                                   DAL.clsConnection.OrgId + " AND " +
-                                  "{Report_Sale_Gst_Tax.TaxableGST_5_Per}<>0 AND " +
-                                  " {Report_Sale_Gst_Tax.TaxableGST_12_Per}=0 AND {Report_Sale_Gst_Tax.TaxableGST_18_Per}=0 AND " +
-                                  " {Report_Sale_Gst_Tax.TaxableGST_28_Per}=0 ";
+                                  "{Report_Sale_Gst_Tax.TaxableGST_5_Per}<>0 ";
                         str = str + " and {Report_Sale_Gst_Tax.Sale_Date} in #" +
-                              FromDate.Value.ToString("MM/dd/yyyy") + "# to #" +
-                              ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                              FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" +
+                              ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
                         rpt_Sale_GSTWISE5_Register.DataSourceConnections[0].SetConnection(
                             DAL.clsConnection.server,
                             DAL.clsConnection.ConnectDB,
@@ -194,12 +192,10 @@ namespace TorleLix.REGISTER
                         var str = "{Report_Sale_Gst_Tax.Org_Code}=" +
                                   DAL.clsConnection.OrgId + " AND " +
                                   "{Report_Sale_Gst_Tax.TaxableGST_5_Per}<>0 AND " +
-                                  "{Report_Sale_Gst_Tax.TaxableIGST_Per}=0 AND " +
-                                  " {Report_Sale_Gst_Tax.TaxableGST_12_Per}=0 AND {Report_Sale_Gst_Tax.TaxableGST_18_Per}=0 AND " +
-                                  " {Report_Sale_Gst_Tax.TaxableGST_28_Per}=0 ";
+                                  "{Report_Sale_Gst_Tax.TaxableIGST_Per}=0 ";
                         str = str + " and {Report_Sale_Gst_Tax.Sale_Date} in #" +
-                              FromDate.Value.ToString("MM/dd/yyyy") + "# to #" +
-                              ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                              FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" +
+                              ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                         rpt_Sale_GSTWISE5_Register.DataSourceConnections[0].SetConnection(
                             DAL.clsConnection.server,
@@ -221,12 +217,10 @@ namespace TorleLix.REGISTER
                         var str = "{Report_Sale_Gst_Tax.Org_Code}=" +
                                   DAL.clsConnection.OrgId + " AND " +
                                   "{Report_Sale_Gst_Tax.TaxableGST_5_Per}<>0 AND " +
-                                  "{Report_Sale_Gst_Tax.TaxableIGST_Per}<>0 AND " +
-                                  " {Report_Sale_Gst_Tax.TaxableGST_12_Per}=0 AND {Report_Sale_Gst_Tax.TaxableGST_18_Per}=0 AND " +
-                                  " {Report_Sale_Gst_Tax.TaxableGST_28_Per}=0 ";
+                                  "{Report_Sale_Gst_Tax.TaxableIGST_Per}<>0 ";
                         str = str + " and {Report_Sale_Gst_Tax.Sale_Date} in #" +
-                              FromDate.Value.ToString("MM/dd/yyyy") + "# to #" +
-                              ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                              FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" +
+                              ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                         rpt_Sale_GSTWISE5_Register.DataSourceConnections[0].SetConnection(
                             DAL.clsConnection.server,
@@ -244,8 +238,7 @@ namespace TorleLix.REGISTER
                 
                 
 
-                // A rate of 12 requires the 12 column to be nonzero and the 5, 18 and 28 columns
-                // to be zero.
+                // A rate of 12 requires the 12 column to be nonzero.
                 if (cmbGSTWise.Text == "12")
                 {
                     // ALL leaves TaxableIGST_Per unfiltered.
@@ -257,12 +250,10 @@ namespace TorleLix.REGISTER
                         // space, so the joined text stays valid.
                         var str = "{Report_Sale_Gst_Tax.Org_Code}=" +
                                   DAL.clsConnection.OrgId + " AND " +
-                                  "{Report_Sale_Gst_Tax.TaxableGST_5_Per}=0 AND " +
-                                  " {Report_Sale_Gst_Tax.TaxableGST_12_Per}<>0 AND " +
-                                  " {Report_Sale_Gst_Tax.TaxableGST_18_Per}=0 AND {Report_Sale_Gst_Tax.TaxableGST_28_Per}=0";
+                                  " {Report_Sale_Gst_Tax.TaxableGST_12_Per}<>0";
                         str = str + " and {Report_Sale_Gst_Tax.Sale_Date} in #" +
-                              FromDate.Value.ToString("MM/dd/yyyy") + "# to #" +
-                              ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                              FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" +
+                              ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
                         rpt_Sale_GSTWISE12_Register.DataSourceConnections[0].SetConnection(
                             DAL.clsConnection.server,
                             DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User,DAL.clsConnection.ConnectDB_Pass);
@@ -280,14 +271,11 @@ namespace TorleLix.REGISTER
                         var rpt_Sale_GSTWISE12_Register = new REPORT.rpt_Sale_GSTWISE12_register();
                         var str = "{Report_Sale_Gst_Tax.Org_Code}=" + DAL.clsConnection.OrgId +
                                   " AND " +
-                                  "{Report_Sale_Gst_Tax.TaxableGST_5_Per}=0 AND " +
                                   "{Report_Sale_Gst_Tax.TaxableIGST_Per}=0 AND " +
-                                  " {Report_Sale_Gst_Tax.TaxableGST_12_Per}<>0 AND " +
-                                  " {Report_Sale_Gst_Tax.TaxableGST_18_Per}=0 AND " +
-                                  " {Report_Sale_Gst_Tax.TaxableGST_28_Per}=0";
+                                  " {Report_Sale_Gst_Tax.TaxableGST_12_Per}<>0";
                         str = str + " and {Report_Sale_Gst_Tax.Sale_Date} in #" +
-                              FromDate.Value.ToString("MM/dd/yyyy") + "# to #" +
-                              ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                              FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" +
+                              ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                         rpt_Sale_GSTWISE12_Register.DataSourceConnections[0].SetConnection(
                             DAL.clsConnection.server,
@@ -307,14 +295,11 @@ namespace TorleLix.REGISTER
                         var rpt_Sale_GSTWISE12_Register = new REPORT.rpt_Sale_GSTWISE12_register();
                         var str = "{Report_Sale_Gst_Tax.Org_Code}=" + DAL.clsConnection.OrgId +
                                   " AND " +
-                                  "{Report_Sale_Gst_Tax.TaxableGST_5_Per}=0 AND " +
                                   "{Report_Sale_Gst_Tax.TaxableIGST_Per}<>0 AND " +
-                                  " {Report_Sale_Gst_Tax.TaxableGST_12_Per}<>0 AND " +
-                                  " {Report_Sale_Gst_Tax.TaxableGST_18_Per}=0 AND " +
-                                  " {Report_Sale_Gst_Tax.TaxableGST_28_Per}=0";
+                                  " {Report_Sale_Gst_Tax.TaxableGST_12_Per}<>0";
                         str = str + " and {Report_Sale_Gst_Tax.Sale_Date} in #" +
-                              FromDate.Value.ToString("MM/dd/yyyy") + "# to #" +
-                              ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                              FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" +
+                              ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                         rpt_Sale_GSTWISE12_Register.DataSourceConnections[0].SetConnection(
                             DAL.clsConnection.server,
@@ -330,8 +315,7 @@ namespace TorleLix.REGISTER
                     }
                 }
                 
-                // A rate of 18 requires the 18 column to be nonzero and the 5, 12 and 28 columns
-                // to be zero.
+                // A rate of 18 requires the 18 column to be nonzero.
                 if (cmbGSTWise.Text == "18")
                 {
                     if (cmbGSTType.Text == "ALL")
@@ -342,13 +326,10 @@ namespace TorleLix.REGISTER
                         // then Show.
                         var str = "{Report_Sale_Gst_Tax.Org_Code}=" +
                                   DAL.clsConnection.OrgId + " AND " +
-                                  "{Report_Sale_Gst_Tax.TaxableGST_5_Per}=0  AND " +
-                                  " {Report_Sale_Gst_Tax.TaxableGST_12_Per}=0 AND " +
-                                  "{Report_Sale_Gst_Tax.TaxableGST_18_Per}<>0 AND " +
-                                  " {Report_Sale_Gst_Tax.TaxableGST_28_Per}=0 ";
+                                  "{Report_Sale_Gst_Tax.TaxableGST_18_Per}<>0 ";
                         str = str + " and {Report_Sale_Gst_Tax.Sale_Date} in #" +
-                              FromDate.Value.ToString("MM/dd/yyyy") + "# to #" +
-                              ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                              FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" +
+                              ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
                         // The rate-18 layout is used for all three tax types.
                         var rpt_Sale_GSTWISE18_Register = new REPORT.rpt_Sale_GSTWISE18_register();
                         rpt_Sale_GSTWISE18_Register.DataSourceConnections[0].SetConnection(
@@ -367,14 +348,11 @@ namespace TorleLix.REGISTER
                     {
                         var str = "{Report_Sale_Gst_Tax.Org_Code}=" +
                                   DAL.clsConnection.OrgId + " AND " +
-                                  "{Report_Sale_Gst_Tax.TaxableGST_5_Per}=0 AND " +
                                   "{Report_Sale_Gst_Tax.TaxableIGST_Per}=0 AND " +
-                                  " {Report_Sale_Gst_Tax.TaxableGST_12_Per}=0 AND " +
-                                  "{Report_Sale_Gst_Tax.TaxableGST_18_Per}<>0 AND " +
-                                  " {Report_Sale_Gst_Tax.TaxableGST_28_Per}=0 ";
+                                  "{Report_Sale_Gst_Tax.TaxableGST_18_Per}<>0 ";
                         str = str + " and {Report_Sale_Gst_Tax.Sale_Date} in #" +
-                              FromDate.Value.ToString("MM/dd/yyyy") + "# to #" +
-                              ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                              FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" +
+                              ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
                         var rpt_Sale_GSTWISE18_Register = new REPORT.rpt_Sale_GSTWISE18_register();
                         rpt_Sale_GSTWISE18_Register.DataSourceConnections[0].SetConnection(
                             DAL.clsConnection.server,
@@ -393,14 +371,11 @@ namespace TorleLix.REGISTER
                     {
                         var str = "{Report_Sale_Gst_Tax.Org_Code}=" + DAL.clsConnection.OrgId +
                                   " AND " +
-                                  "{Report_Sale_Gst_Tax.TaxableGST_5_Per}=0 AND " +
                                   "{Report_Sale_Gst_Tax.TaxableIGST_Per}<>0 AND " +
-                                  " {Report_Sale_Gst_Tax.TaxableGST_12_Per}=0 AND " +
-                                  "{Report_Sale_Gst_Tax.TaxableGST_18_Per}<>0 AND " +
-                                  " {Report_Sale_Gst_Tax.TaxableGST_28_Per}=0 ";
+                                  "{Report_Sale_Gst_Tax.TaxableGST_18_Per}<>0 ";
                         str = str + " and {Report_Sale_Gst_Tax.Sale_Date} in #" +
-                              FromDate.Value.ToString("MM/dd/yyyy") + "# to #" +
-                              ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                              FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" +
+                              ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
                         var rpt_Sale_GSTWISE18_Register = new REPORT.rpt_Sale_GSTWISE18_register();
                         rpt_Sale_GSTWISE18_Register.DataSourceConnections[0].SetConnection(
                             DAL.clsConnection.server,
@@ -416,8 +391,7 @@ namespace TorleLix.REGISTER
                 }
                 
                 
-                // A rate of 28 requires the 28 column to be nonzero and the 5, 12 and 18 columns
-                // to be zero.
+                // A rate of 28 requires the 28 column to be nonzero.
                 if (cmbGSTWise.Text == "28")
                 {
                     // ALL leaves TaxableIGST_Per unfiltered.
@@ -427,13 +401,10 @@ namespace TorleLix.REGISTER
                         var rpt_Sale_GSTWISE28_Register = new REPORT.rpt_Sale_GSTWISE28_register();
                         var str = "{Report_Sale_Gst_Tax.Org_Code}=" +
                                   DAL.clsConnection.OrgId + " AND " +
-                                  "{Report_Sale_Gst_Tax.TaxableGST_5_Per}=0 AND " +
-                                  " {Report_Sale_Gst_Tax.TaxableGST_12_Per}=0 AND " +
-                                  "{Report_Sale_Gst_Tax.TaxableGST_18_Per}=0 AND " +
                                   " {Report_Sale_Gst_Tax.TaxableGST_28_Per}<>0 ";
                         str = str + " and {Report_Sale_Gst_Tax.Sale_Date} in #" +
-                              FromDate.Value.ToString("MM/dd/yyyy") + "# to #" +
-                              ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                              FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" +
+                              ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
                         rpt_Sale_GSTWISE28_Register.DataSourceConnections[0].SetConnection(
                             DAL.clsConnection.server,
                             DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User,DAL.clsConnection.ConnectDB_Pass
@@ -452,14 +423,11 @@ namespace TorleLix.REGISTER
                         var rpt_Sale_GSTWISE28_Register = new REPORT.rpt_Sale_GSTWISE28_register();
                         var str = "{Report_Sale_Gst_Tax.Org_Code}=" + DAL.clsConnection.OrgId +
                                   " AND " +
-                                  "{Report_Sale_Gst_Tax.TaxableGST_5_Per}=0 AND " +
                                   "{Report_Sale_Gst_Tax.TaxableIGST_Per}=0 AND " +
-                                  " {Report_Sale_Gst_Tax.TaxableGST_12_Per}=0 AND " +
-                                  "{Report_Sale_Gst_Tax.TaxableGST_18_Per}=0 AND " +
                                   " {Report_Sale_Gst_Tax.TaxableGST_28_Per}<>0 ";
                         str = str + " and {Report_Sale_Gst_Tax.Sale_Date} in #" +
-                              FromDate.Value.ToString("MM/dd/yyyy") + "# to #" +
-                              ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                              FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" +
+                              ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
                         rpt_Sale_GSTWISE28_Register.DataSourceConnections[0].SetConnection(
                             DAL.clsConnection.server,
                             DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User,DAL.clsConnection.ConnectDB_Pass);
@@ -478,14 +446,11 @@ namespace TorleLix.REGISTER
                         var rpt_Sale_GSTWISE28_Register = new REPORT.rpt_Sale_GSTWISE28_register();
                         var str = "{Report_Sale_Gst_Tax.Org_Code}=" + DAL.clsConnection.OrgId +
                                   " AND " +
-                                  "{Report_Sale_Gst_Tax.TaxableGST_5_Per}=0 AND " +
                                   "{Report_Sale_Gst_Tax.TaxableIGST_Per}<>0 AND " +
-                                  " {Report_Sale_Gst_Tax.TaxableGST_12_Per}=0 AND " +
-                                  "{Report_Sale_Gst_Tax.TaxableGST_18_Per}=0 AND " +
                                   " {Report_Sale_Gst_Tax.TaxableGST_28_Per}<>0 ";
                         str = str + " and {Report_Sale_Gst_Tax.Sale_Date} in #" +
-                              FromDate.Value.ToString("MM/dd/yyyy") + "# to #" +
-                              ToDate.Value.ToString("MM/dd/yyyy") + "#";
+                              FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" +
+                              ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
                         rpt_Sale_GSTWISE28_Register.DataSourceConnections[0].SetConnection(
                             DAL.clsConnection.server,
                             DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User,DAL.clsConnection.ConnectDB_Pass
@@ -500,8 +465,9 @@ namespace TorleLix.REGISTER
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
     }

@@ -8,6 +8,7 @@ namespace TorleLix.REGISTER
     using System;
     using System.Data;
     using System.Windows.Forms;
+    using System.Globalization;
     using VALIDATION;
 
     public partial class Frm_SaleTaxRegister : Form
@@ -34,8 +35,9 @@ namespace TorleLix.REGISTER
                     MessageBox.Show("Invalid Selection", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -77,7 +79,7 @@ namespace TorleLix.REGISTER
                     {
                         report = new frm_Report();
                         wise = new rpt_sale_tax_register_Mont_Wise();
-                        string[] textArray1 = new string[] { "{Report_Sale_Gst_Tax.Org_Code}=", TorleLix.DAL.clsConnection.OrgId, " AND {Report_Sale_Gst_Tax.Sale_Date} in #", this.FromDate.Value.ToString("MM/dd/yyyy"), "# to #", this.ToDate.Value.ToString("MM/dd/yyyy"), "#" };
+                        string[] textArray1 = new string[] { "{Report_Sale_Gst_Tax.Org_Code}=", TorleLix.DAL.clsConnection.OrgId, " AND {Report_Sale_Gst_Tax.Sale_Date} in #", this.FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), "# to #", this.ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), "#" };
                         str3 = string.Concat(textArray1);
                         wise.DataSourceConnections[0].SetConnection(TorleLix.DAL.clsConnection.server, TorleLix.DAL.clsConnection.ConnectDB, TorleLix.DAL.clsConnection.ConnectDB_User, TorleLix.DAL.clsConnection.ConnectDB_Pass);
                         report.rptview.ReportSource = wise;
@@ -92,8 +94,9 @@ namespace TorleLix.REGISTER
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 

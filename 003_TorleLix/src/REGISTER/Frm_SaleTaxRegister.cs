@@ -5,6 +5,7 @@ using System;
 using System.ComponentModel;
 using VALIDATION;
 using System.Data.SqlClient;
+using System.Globalization;
 using DevComponents.DotNetBar;
 using TorleLix.DAL;
 using TorleLix.REPORT;
@@ -73,7 +74,7 @@ namespace TorleLix.REGISTER
 					// Crystal date literals inside # are written MM/dd/yyyy here, whatever the
 					// display format. The "in ... to ..." range includes both end dates. For
 					// example, 1 April to 30 April 2018 gives #04/01/2018# to #04/30/2018#.
-					strSrchFormula = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+					strSrchFormula = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 					// The report's stored connection is pointed at the current server and database
 					// before the report source is set, so the rows come from the logged-in
 					// database.
@@ -94,7 +95,7 @@ namespace TorleLix.REGISTER
 					String strSrchFormula = "";
 					// Single quotes in the party code are doubled so the code stays inside the
 					// quoted Crystal string literal. For example, O'Neil becomes 'O''Neil'.
-					strSrchFormula = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.Vc_PartyCode}='" + txtSupplierCode.Text.Replace("'", "''") + "' AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy") + "# to #" + ToDate.Value.ToString("MM/dd/yyyy") + "#";
+					strSrchFormula = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.Vc_PartyCode}='" + txtSupplierCode.Text.Replace("'", "''") + "' AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 					doc.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
 					Srview.rptview.ReportSource = doc;
 					doc.RecordSelectionFormula = strSrchFormula;
@@ -103,8 +104,9 @@ namespace TorleLix.REGISTER
 					Srview.Show();
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 		}
 
