@@ -222,6 +222,9 @@ namespace TorleLix.Tests
             App.Sql("insert into MST_ITEM_MASTER (Item_ModelNo, Item_Name, Brand_Name, Category_Name, Sale_Price, Pur_Price, Sale_Tax, Article_No, Cur_Stock, Min_Stock, Group_Id, Org_Code) select 'CX-200', 'Challan Set', '8517', 'Mobile', 100, 80, 18, '120', 5, 1, Group_Id, 1 from MST_ITEM_GROUP");
             App.Sql("insert into PurchaseDtls (Purbill_No, Item_Code, DisPer, DisAmt, Org_Code) select 'P1', Item_Code, 10, 5, 1 from MST_ITEM_MASTER where Item_ModelNo='CX-200'");
             App.Sql("insert into SaleDtlsChallan (Sale_Bill_No, Item_Code, Item_Model_No, Hsn_Code, Qty, Pur_Price, Sale_Price, DisPer, DisAmt, Pur_Tax_Per, Total, Org_Code) select 'CH-9', Item_Code, 'CX-200', '8517', 2, 100, 200, 10, 5, 18, 171, 1 from MST_ITEM_MASTER where Item_ModelNo='CX-200'");
+            // Another organisation's challan of the same number.
+            App.Sql("insert into SaleChallan (Sale_Bill_No, Vc_PartyCode, Grand_Total, Org_Code, Dflag) values ('CH-9', 'C-3', 999, 2, 0)");
+            App.Sql("insert into SaleDtlsChallan (Sale_Bill_No, Item_Code, Qty, Sale_Price, Total, Org_Code) select 'CH-9', Item_Code, 5, 100, 500, 2 from MST_ITEM_MASTER where Item_ModelNo='CX-200'");
             Frm_RetailInvoice s = null;
             Ui.Run(() =>
             {
@@ -230,6 +233,7 @@ namespace TorleLix.Tests
                 s.txtChallanNo.Text = "";
                 Enter(s.txtChallanNo);
                 Pick();
+                Assert.Single(s.LV.Items);
                 Assert.Equal(new[] { "CH-9", "Challan Buyer", "202.00", "171.00", "80.00", "68.40", "34.20", "34.20" },
                     new[] { s.txtChallanNo.Text, s.txtCustomerName.Text, s.txtGrandTotal.Text, s.LV.Items[0].SubItems[11].Text, s.LV.Items[0].SubItems[12].Text, s.LV.Items[0].SubItems[13].Text, s.LV.Items[0].SubItems[14].Text, s.txtTotalProfit.Text });
             });

@@ -128,6 +128,9 @@ namespace TorleLix.Tests
         [Fact]
         public void Challan_mode_looks_up_the_customers_challans_and_copies_one_into_the_return()
         {
+            // Another organisation's challan of the same number.
+            App.Sql("insert into SaleChallan (Sale_Bill_No, Vc_PartyCode, Grand_Total, Org_Code, Dflag) values ('CH7', 'C-1', 999, 2, 0)");
+            App.Sql("insert into SaleDtlsChallan (Sale_Bill_No, Item_Code, Qty, Total, Org_Code) values ('CH7', 1, 5, 500, 2)");
             OnScreen(s =>
             {
                 PickCustomer(s, "ravi");
@@ -137,6 +140,7 @@ namespace TorleLix.Tests
                 Pick();
                 Assert.Equal(("CH7", "236.00", "36.00", "2.00", "Depot", "555"),
                     (s.txtChallanNo.Text, s.txtGrandTotal.Text, s.txtTotGst.Text, s.txtTotalQut.Text, s.txtConsinerName.Text, s.txtConsinerPh.Text));
+                Assert.Single(s.LV.Items);
                 Assert.Equal(new[] { "1", "1", "X100", "Phone X", "8517", "2.00", "100.00", "100.00", "0.00", "0.00", "18.00", "200.00" },
                     s.LV.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(i => i.Text));
                 Assert.Equal(new DateTime(2026, 4, 10), s.EstimateDate.Value.Date);
@@ -161,6 +165,8 @@ namespace TorleLix.Tests
         [Fact]
         public void Item_lookup_fills_the_item_its_last_discount_and_the_quantities_sold_to_the_customer()
         {
+            App.Sql("insert into Mst_Party (LedgCode, Vc_PartyName, Party_Type, Int_OrgId, Int_Dflag) values ('D''S-1', 'D''Souza Stores', 'Customer', 1, 0)");
+            App.Sql("insert into SaleDtls (Sale_Bill_No, Vc_PartyCode, Item_Code, Qty, DisPer, DisAmt, Org_Code) values ('7', 'D''S-1', 1, 4, 7, 0, 1)");
             OnScreen(s =>
             {
                 PickCustomer(s, "ravi");
@@ -170,6 +176,12 @@ namespace TorleLix.Tests
                 Assert.Equal(("1", "Phone X", "8517", "118.00", "18.00", "1", "10.00"),
                     (s.txtItemCode.Text, s.txtItemName.Text, s.txthsnno.Text, s.txtMRate.Text, s.txtStax.Text, s.txtQty.Text, s.txtDisPer.Text));
                 Assert.Equal((3m, 2m, "5.00"), (decimal.Parse(s.txtb2bqty.Text), decimal.Parse(s.txtb2cqty.Text), s.txtb2bctotqty.Text));
+                // A party code holding a quote.
+                PickCustomer(s, "souza");
+                Enter(s.txtItemModuleNo);
+                Pick();
+                Assert.Equal(("D'S-1", "7.00", "4.00"), (s.TxtCustCode.Text, s.txtDisPer.Text, s.txtb2bctotqty.Text));
+                Assert.Empty(Ui.Messages);
             });
         }
 

@@ -134,23 +134,27 @@ namespace TorleLix.DAL
         }
 
         /// <summary>The first column of the first row as text; "" when no row or a null comes back.</summary>
-        public string ExecuteScalar(string query)
+        public string ExecuteScalar(string query, params SqlParameter[] args)
         {
             using (SqlConnection con = new SqlConnection(ConnectionString))
             {
+                SqlCommand cmd = new SqlCommand(query, con);
+                cmd.Parameters.AddRange(args);
                 con.Open();
-                return Convert.ToString(new SqlCommand(query, con).ExecuteScalar());
+                return Convert.ToString(cmd.ExecuteScalar());
             }
         }
 
         /// <summary>The reader owns its connection: closing the reader closes it.</summary>
-        public SqlDataReader ExecuteReader(string query)
+        public SqlDataReader ExecuteReader(string query, params SqlParameter[] args)
         {
             SqlConnection con = new SqlConnection(ConnectionString);
             try
             {
+                SqlCommand cmd = new SqlCommand(query, con);
+                cmd.Parameters.AddRange(args);
                 con.Open();
-                return new SqlCommand(query, con).ExecuteReader(CommandBehavior.CloseConnection);
+                return cmd.ExecuteReader(CommandBehavior.CloseConnection);
             }
             catch
             {
@@ -209,9 +213,9 @@ namespace TorleLix.DAL
         }
 
         /// <summary>Fills a screen's line list, whose columns the screen laid out, numbering the rows from 1.</summary>
-        public void RetrieveDataListView1(string query, ListView lv, int columns)
+        public void RetrieveDataListView1(string query, ListView lv, int columns, params SqlParameter[] args)
         {
-            DataTable dt = FillDataSet(query).Tables[0];
+            DataTable dt = FillDataSet(query, args).Tables[0];
             lv.Items.Clear();
             AddRows(dt, lv, columns);
         }

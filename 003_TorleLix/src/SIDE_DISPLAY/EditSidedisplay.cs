@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using TorleLix.DAL;
@@ -15,7 +16,7 @@ namespace TorleLix.SIDE_DISPLAY
         {
             try
             {
-                if (e.KeyChar == Convert.ToChar(Keys.Enter))
+                if (e.KeyChar == Convert.ToChar(Keys.Enter) && LV.SelectedItems.Count > 0)
                 {   //for Itemmaster module
                     if (clsConnection.status == 2)
                     {
@@ -35,16 +36,16 @@ namespace TorleLix.SIDE_DISPLAY
                         {
                             if (clsConnection.purchase.txtSupplierCode.Text == "")
                             {
-                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from PurchaseDtls  where  Item_Code='" + clsConnection.purchase.txtItemCode.Text +
-                                "' order by Purbill_No desc");
+                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from PurchaseDtls  where  Item_Code=@Item" +
+                                " order by Purbill_No desc", new SqlParameter("@Item", clsConnection.purchase.txtItemCode.Text));
 
                                 clsConnection.purchase.txtDisPer.Text = ds.Tables[0].Rows[0][0].ToString();
                                 clsConnection.purchase.txtDisAmt.Text = ds.Tables[0].Rows[0][1].ToString();
                             }
                             else
                             {
-                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from PurchaseDtls  where  Item_Code='" + clsConnection.purchase.txtItemCode.Text +
-                               "' and Vc_PartyCode='" + clsConnection.purchase.txtSupplierCode.Text + "' order by Purbill_No desc");
+                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from PurchaseDtls  where  Item_Code=@Item" +
+                               " and Vc_PartyCode=@Party order by Purbill_No desc", new SqlParameter("@Item", clsConnection.purchase.txtItemCode.Text), new SqlParameter("@Party", clsConnection.purchase.txtSupplierCode.Text));
 
                                 clsConnection.purchase.txtDisPer.Text = ds.Tables[0].Rows[0][0].ToString();
                                 clsConnection.purchase.txtDisAmt.Text = ds.Tables[0].Rows[0][1].ToString();
@@ -57,7 +58,7 @@ namespace TorleLix.SIDE_DISPLAY
                     //for purchaseEntry module
                     if (clsConnection.status == 3)
                     {
-                        ds = obj.FillDataSet("select distinct Pu.Purbill_No,pu.Pur_Date,pu.Bill_Type,pu.Total_Qty,pu.Total_Amt,pu.Tot_Dis_Amt,pu.Tot_GST,pu.IGST_Per,pu.IGST_Amount,pu.Grand_Total,pu.Narration,pu.Other_Deduction,pu.Org_Code,s.LedgCode,pu.Vc_PartyCode,pu.Round_Off,pu.Pur_Id,pu.Due_Amount,pu.Challan_No,pu.Bill_Mode,pu.Freight_Charge,pu.Freight_HSNCode,pu.Freight_GST,pu.Packing_Charge,pu.Packing_GST,pu.ReceiveDate,pu.Trade_Dis,pu.Trade_DisAmt from Purchase pu ,Mst_Party s where pu.Org_Code='" + clsConnection.OrgId + "' and s.Int_OrgId=pu.Org_Code and  pu.Vc_PartyCode=s.LedgCode and Pu.Purbill_No='" + LV.SelectedItems[0].SubItems[1].Text + "' order by Pu.Purbill_No ASC");
+                        ds = obj.FillDataSet("select distinct Pu.Purbill_No,pu.Pur_Date,pu.Bill_Type,pu.Total_Qty,pu.Total_Amt,pu.Tot_Dis_Amt,pu.Tot_GST,pu.IGST_Per,pu.IGST_Amount,pu.Grand_Total,pu.Narration,pu.Other_Deduction,pu.Org_Code,s.LedgCode,pu.Vc_PartyCode,pu.Round_Off,pu.Pur_Id,pu.Due_Amount,pu.Challan_No,pu.Bill_Mode,pu.Freight_Charge,pu.Freight_HSNCode,pu.Freight_GST,pu.Packing_Charge,pu.Packing_GST,pu.ReceiveDate,pu.Trade_Dis,pu.Trade_DisAmt from Purchase pu ,Mst_Party s where pu.Org_Code='" + clsConnection.OrgId + "' and s.Int_OrgId=pu.Org_Code and  pu.Vc_PartyCode=s.LedgCode and Pu.Purbill_No=@No order by Pu.Purbill_No ASC", new SqlParameter("@No", LV.SelectedItems[0].SubItems[1].Text));
                         clsConnection.purchase.txtPurBillNo.Text = ds.Tables[0].Rows[0]["Purbill_No"].ToString();
                         clsConnection.purchase.PurchaseDate.Text = ds.Tables[0].Rows[0]["Pur_Date"].ToString();
                         clsConnection.purchase.cmbBillType.Text = ds.Tables[0].Rows[0]["Bill_Type"].ToString();
@@ -86,7 +87,7 @@ namespace TorleLix.SIDE_DISPLAY
                         clsConnection.purchase.txtTradeDisPer.Text = ds.Tables[0].Rows[0]["Trade_Dis"].ToString();
                         clsConnection.purchase.txtTradDis.Text = ds.Tables[0].Rows[0]["Trade_DisAmt"].ToString();
                         // for line item
-                        obj.RetrieveDataListView1("select  p.Item_Code,i.Item_ModelNo,i.Item_Name,p.Item_Sub_Model,p.Qty,p.Pur_Price,p.Sale_Price,p.DisPer,p.DisAmt,p.Pur_Tax_Per,p.Total from dbo.PurchaseDtls p join dbo.MST_ITEM_MASTER i on p.Item_Code=i.Item_Code  where p.Org_Code=i.Org_Code and p.Org_Code='" + clsConnection.OrgId + "' and p.Purbill_No='" + clsConnection.purchase.txtPurBillNo.Text + "' ", clsConnection.purchase.LV, 11);
+                        obj.RetrieveDataListView1("select  p.Item_Code,i.Item_ModelNo,i.Item_Name,p.Item_Sub_Model,p.Qty,p.Pur_Price,p.Sale_Price,p.DisPer,p.DisAmt,p.Pur_Tax_Per,p.Total from dbo.PurchaseDtls p join dbo.MST_ITEM_MASTER i on p.Item_Code=i.Item_Code  where p.Org_Code=i.Org_Code and p.Org_Code='" + clsConnection.OrgId + "' and p.Purbill_No=@No ", clsConnection.purchase.LV, 11, new SqlParameter("@No", clsConnection.purchase.txtPurBillNo.Text));
                         clsConnection.purchase.btnSave.Text = "&Update";
                         clsConnection.purchase.btnDelete.Enabled = true;
                         clsConnection.purchase.btnPrint.Enabled = true;
@@ -280,7 +281,7 @@ namespace TorleLix.SIDE_DISPLAY
                         clsConnection.DE.txtPanNo.Text = LV.SelectedItems[0].SubItems[8].Text;
                         clsConnection.DE.txtVOLedgerCode.Text = LV.SelectedItems[0].SubItems[9].Text;
                         clsConnection.DE.txtPassingWeight.Text = LV.SelectedItems[0].SubItems[10].Text;
-                        clsConnection.DE.txtNoofTruck.Text = obj.ExecuteScalar("select COUNT(*) from HD_DESPATCH where Truck_No='" + clsConnection.DE.txtTruckNo.Text + "'");
+                        clsConnection.DE.txtNoofTruck.Text = obj.ExecuteScalar("select COUNT(*) from HD_DESPATCH where Truck_No=@Truck", new SqlParameter("@Truck", clsConnection.DE.txtTruckNo.Text));
                         clsConnection.DE.txtdriver1.Focus();
                         this.Dispose();
                     }
@@ -299,7 +300,7 @@ namespace TorleLix.SIDE_DISPLAY
                     //for purchasechallan
                     if (clsConnection.status == 28)
                     {
-                        ds = obj.FillDataSet("select distinct Pu.Challan_No,pu.Ch_Date,pu.Total_Qty,pu.Total_Amt,pu.Narration,pu.Org_Code,s.Vc_PartyCode,pu.Vc_PartyCode,pu.Ch_Id,s.Vc_PartyName,s.LedgCode,pu.Other_Charge,pu.Round_Off,pu.Grand_Total from PurchaseChallan pu ,Mst_Party s where  pu.Vc_PartyCode=s.LedgCode and pu.Org_Code=s.Int_OrgId and pu.Org_Code='" + clsConnection.OrgId + "' AND  Pu.Challan_No='" + LV.SelectedItems[0].SubItems[1].Text + "' order by Pu.Challan_No ASC");
+                        ds = obj.FillDataSet("select distinct Pu.Challan_No,pu.Ch_Date,pu.Total_Qty,pu.Total_Amt,pu.Narration,pu.Org_Code,s.Vc_PartyCode,pu.Vc_PartyCode,pu.Ch_Id,s.Vc_PartyName,s.LedgCode,pu.Other_Charge,pu.Round_Off,pu.Grand_Total from PurchaseChallan pu ,Mst_Party s where  pu.Vc_PartyCode=s.LedgCode and pu.Org_Code=s.Int_OrgId and pu.Org_Code='" + clsConnection.OrgId + "' AND  Pu.Challan_No=@No order by Pu.Challan_No ASC", new SqlParameter("@No", LV.SelectedItems[0].SubItems[1].Text));
                         clsConnection.purchasechallan.txtChallanNo.Text = ds.Tables[0].Rows[0]["Challan_No"].ToString();
                         clsConnection.purchasechallan.PurchaseDate.Text = ds.Tables[0].Rows[0]["Ch_Date"].ToString();
                         clsConnection.purchasechallan.txtTotalQut.Text = ds.Tables[0].Rows[0]["Total_Qty"].ToString();
@@ -313,7 +314,7 @@ namespace TorleLix.SIDE_DISPLAY
                         clsConnection.purchasechallan.txtRoundOff.Text = ds.Tables[0].Rows[0]["Round_Off"].ToString();
                         clsConnection.purchasechallan.txtGrandTotal.Text = ds.Tables[0].Rows[0]["Grand_Total"].ToString();
                         // for line item
-                        obj.RetrieveDataListView1("select  p.Item_Code,i.Item_ModelNo,i.Item_Name,i.Brand_Name,p.Qty,p.Pur_Price,p.Sale_Price,p.DisPer,p.DisAmt,p.Pur_Tax_Per,p.Total from dbo.PurchaseChallanDtls p join dbo.MST_ITEM_MASTER i on p.Item_Code=i.Item_Code and p.Org_Code=i.Org_Code where p.Org_Code='" + clsConnection.OrgId + "' AND p.Challan_No='" + clsConnection.purchasechallan.txtChallanNo.Text + "' ", clsConnection.purchasechallan.LV, 11);
+                        obj.RetrieveDataListView1("select  p.Item_Code,i.Item_ModelNo,i.Item_Name,i.Brand_Name,p.Qty,p.Pur_Price,p.Sale_Price,p.DisPer,p.DisAmt,p.Pur_Tax_Per,p.Total from dbo.PurchaseChallanDtls p join dbo.MST_ITEM_MASTER i on p.Item_Code=i.Item_Code and p.Org_Code=i.Org_Code where p.Org_Code='" + clsConnection.OrgId + "' AND p.Challan_No=@No ", clsConnection.purchasechallan.LV, 11, new SqlParameter("@No", clsConnection.purchasechallan.txtChallanNo.Text));
                         clsConnection.purchasechallan.btnSave.Text = "&Update";
                         clsConnection.purchasechallan.btnDelete.Enabled = true;
                         clsConnection.purchasechallan.btnPrint.Enabled = true;
@@ -333,15 +334,15 @@ namespace TorleLix.SIDE_DISPLAY
                         clsConnection.DE.txtOriginPlace.Text = LV.SelectedItems[0].SubItems[o].Text;
                         clsConnection.DE.dtpDeliveryDate.Text =
                             obj.ExecuteScalar("select CONVERT(varchar(20),DATEADD(dd,DeliveryDays,'" + clsConnection.DE.dtpDate.Value.ToString("MM/dd/yyyy") + "'),103)" +
-                            " from FREIGHT_SETUP where Dflag=0 AND OriginFrom='" + clsConnection.DE.txtOriginPlace.Text + "' " +
-                            "AND Destination='" + clsConnection.DE.txtDestPlace.Text + "'");
+                            " from FREIGHT_SETUP where Dflag=0 AND OriginFrom=@Origin " +
+                            "AND Destination=@Dest", new SqlParameter("@Origin", clsConnection.DE.txtOriginPlace.Text), new SqlParameter("@Dest", clsConnection.DE.txtDestPlace.Text));
                         clsConnection.DE.txtDestConNo.Focus();
                         this.Dispose();
                     }
                     //forpurchaseEntry
                     if (clsConnection.status == 30)
                     {
-                        ds = obj.FillDataSet("select distinct Pu.Challan_No,pu.Total_Qty,pu.Total_Amt,pu.Narration,s.LedgCode from PurchaseChallan pu ,Mst_Party s where  pu.Vc_PartyCode=s.LedgCode and pu.Org_Code=s.Int_OrgId and pu.Org_Code='" + clsConnection.OrgId + "'  and Pu.Challan_No='" + LV.SelectedItems[0].SubItems[1].Text + "' order by Pu.Challan_No ASC");
+                        ds = obj.FillDataSet("select distinct Pu.Challan_No,pu.Total_Qty,pu.Total_Amt,pu.Narration,s.LedgCode from PurchaseChallan pu ,Mst_Party s where  pu.Vc_PartyCode=s.LedgCode and pu.Org_Code=s.Int_OrgId and pu.Org_Code='" + clsConnection.OrgId + "'  and Pu.Challan_No=@No order by Pu.Challan_No ASC", new SqlParameter("@No", LV.SelectedItems[0].SubItems[1].Text));
                         clsConnection.purchase.txtChallanNo.Text = ds.Tables[0].Rows[0]["Challan_No"].ToString();
                         clsConnection.purchase.txtTotalQut.Text = ds.Tables[0].Rows[0]["Total_Qty"].ToString();
                         clsConnection.purchase.txtTotalAmount.Text = ds.Tables[0].Rows[0]["Total_Amt"].ToString();
@@ -357,7 +358,7 @@ namespace TorleLix.SIDE_DISPLAY
                         if (clsConnection.purchase.txtTradeDisPer.Text == "") clsConnection.purchase.txtTradeDisPer.Text = "0.00";
                         if (clsConnection.purchase.txtTradDis.Text == "") clsConnection.purchase.txtTradDis.Text = "0.00";
                         // for line item
-                        obj.RetrieveDataListView1("select  p.Item_Code,i.Item_ModelNo,i.Item_Name,i.Brand_Name,p.Qty,p.Pur_Price,p.Sale_Price,0,0,p.Pur_Tax_Per,p.Total from dbo.PurchaseChallanDtls p join dbo.MST_ITEM_MASTER i on p.Item_Code=i.Item_Code  where p.Org_Code=i.Org_Code and p.Org_Code='" + clsConnection.OrgId + "' and p.Challan_No='" + clsConnection.purchase.txtChallanNo.Text + "' ", clsConnection.purchase.LV, 11);
+                        obj.RetrieveDataListView1("select  p.Item_Code,i.Item_ModelNo,i.Item_Name,i.Brand_Name,p.Qty,p.Pur_Price,p.Sale_Price,0,0,p.Pur_Tax_Per,p.Total from dbo.PurchaseChallanDtls p join dbo.MST_ITEM_MASTER i on p.Item_Code=i.Item_Code  where p.Org_Code=i.Org_Code and p.Org_Code='" + clsConnection.OrgId + "' and p.Challan_No=@No ", clsConnection.purchase.LV, 11, new SqlParameter("@No", clsConnection.purchase.txtChallanNo.Text));
                         clsConnection.purchase.btnSave.Focus();
                         clsConnection.purchase.pnlEdit.Visible = false;
                         clsConnection.purchase.grand();
@@ -545,7 +546,7 @@ namespace TorleLix.SIDE_DISPLAY
                         {
                             clsConnection.PaymentVoucher.txtAccLedger.Focus();
                         }
-                        string OwnerLedgerCode = obj.ExecuteScalar("select ledger_code from mst_ledger_master where ledger_type='A' and ledgergroup_id='33' and dflag=0 and ledger_code='" + clsConnection.PaymentVoucher.txtPartyCode.Text + "'");
+                        string OwnerLedgerCode = obj.ExecuteScalar("select ledger_code from mst_ledger_master where ledger_type='A' and ledgergroup_id='33' and dflag=0 and ledger_code=@Party", new SqlParameter("@Party", clsConnection.PaymentVoucher.txtPartyCode.Text));
                         if (OwnerLedgerCode != "")
                         {
                             if ((clsConnection.PaymentVoucher.txtPartyCode.Text).Contains(OwnerLedgerCode))
@@ -641,16 +642,16 @@ namespace TorleLix.SIDE_DISPLAY
                         {
                             if (clsConnection.Saleinv.TxtCustCode.Text == "")
                             {
-                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from SaleDtls  where  Item_Code='" + clsConnection.Saleinv.txtItemCode.Text +
-                                "' order by Sale_Bill_No desc");
+                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from SaleDtls  where  Item_Code=@Item" +
+                                " order by Sale_Bill_No desc", new SqlParameter("@Item", clsConnection.Saleinv.txtItemCode.Text));
 
                                 clsConnection.Saleinv.txtDisPer.Text = ds.Tables[0].Rows[0][0].ToString();
                                 clsConnection.Saleinv.txtDisAmt.Text = ds.Tables[0].Rows[0][1].ToString();
                             }
                             else
                             {
-                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from SaleDtls  where  Item_Code='" + clsConnection.Saleinv.txtItemCode.Text +
-                               "' and Vc_PartyCode='" + clsConnection.Saleinv.TxtCustCode.Text + "' order by Sale_Bill_No desc");
+                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from SaleDtls  where  Item_Code=@Item" +
+                               " and Vc_PartyCode=@Party order by Sale_Bill_No desc", new SqlParameter("@Item", clsConnection.Saleinv.txtItemCode.Text), new SqlParameter("@Party", clsConnection.Saleinv.TxtCustCode.Text));
 
                                 clsConnection.Saleinv.txtDisPer.Text = ds.Tables[0].Rows[0][0].ToString();
                                 clsConnection.Saleinv.txtDisAmt.Text = ds.Tables[0].Rows[0][1].ToString();
@@ -672,7 +673,7 @@ namespace TorleLix.SIDE_DISPLAY
                     // for edit saleinv
                     if (clsConnection.status == 66)
                     {
-                        ds = obj.FillDataSet(@" select S.Sale_Id, S.Sale_Bill_No,S.Sale_Date,S.Total_Qty,S.Total_Amt,S.Tot_Dis_Amt,S.Tot_GST,S.IGST_Per,S.IGST_Amount,S.Grand_Total,S.Narration,S.Other_Charges,S.Round_Off,S.Due_Amount,S.Challan_No,S.Bill_Mode,S.Bill_Type,S.Vc_PartyCode, C.Vc_PartyName,C.Vc_Address,C.Vc_MobNo,C.Vc_Email,C.Vc_PanNo,S.ChallnDate,S.PoNo,S.PoDate,S.ConsinerName,S.ConsinerAddress,S.ConsinerPhone,S.TransfortName,S.PlaceOfSupply,S.ConsignmentNo,S.TranPhoneNo,S.TCS_PER,S.Freight_HSNCode,S.TCS_AMT,S.Packing_Charge,S.Packing_GST,S.ACType from Sale S join Mst_Party c on S.Vc_PartyCode=c.LedgCode AND S.Org_Code='" + clsConnection.OrgId + "' and S.Org_Code=c.Int_OrgId AND S.Sale_Bill_No='" + LV.SelectedItems[0].SubItems[1].Text + "' order by S.Sale_Bill_No DESC");
+                        ds = obj.FillDataSet(@" select S.Sale_Id, S.Sale_Bill_No,S.Sale_Date,S.Total_Qty,S.Total_Amt,S.Tot_Dis_Amt,S.Tot_GST,S.IGST_Per,S.IGST_Amount,S.Grand_Total,S.Narration,S.Other_Charges,S.Round_Off,S.Due_Amount,S.Challan_No,S.Bill_Mode,S.Bill_Type,S.Vc_PartyCode, C.Vc_PartyName,C.Vc_Address,C.Vc_MobNo,C.Vc_Email,C.Vc_PanNo,S.ChallnDate,S.PoNo,S.PoDate,S.ConsinerName,S.ConsinerAddress,S.ConsinerPhone,S.TransfortName,S.PlaceOfSupply,S.ConsignmentNo,S.TranPhoneNo,S.TCS_PER,S.Freight_HSNCode,S.TCS_AMT,S.Packing_Charge,S.Packing_GST,S.ACType from Sale S join Mst_Party c on S.Vc_PartyCode=c.LedgCode AND S.Org_Code='" + clsConnection.OrgId + "' and S.Org_Code=c.Int_OrgId AND S.Sale_Bill_No=@No order by S.Sale_Bill_No DESC", new SqlParameter("@No", LV.SelectedItems[0].SubItems[1].Text));
                         if (ds.Tables[0].Rows.Count > 0)
                         {
                             clsConnection.Saleinv.txtSaleid.Text = ds.Tables[0].Rows[0]["Sale_Id"].ToString();
@@ -717,7 +718,7 @@ namespace TorleLix.SIDE_DISPLAY
                             clsConnection.Saleinv.cmbACtype.Text = ds.Tables[0].Rows[0]["ACType"].ToString();
 
                             // for line itum                        
-                            obj.RetrieveDataListView1("select D.Item_Code,D.Item_Model_No,I.Item_Name,D.Hsn_Code,D.Qty,D.Pur_Price,D.Sale_Price,D.DisPer,D.DisAmt,D.Pur_Tax_Per,D.Total from SaleDtls D ,MST_ITEM_MASTER I where D.Item_Code=I.Item_Code and D.Org_Code='" + clsConnection.OrgId + "' and D.Org_Code=I.Org_Code AND D.Sale_Bill_No='" + clsConnection.Saleinv.txtEstimateNo.Text + "' ORDER BY Sale_Id", clsConnection.Saleinv.LV, 11);
+                            obj.RetrieveDataListView1("select D.Item_Code,D.Item_Model_No,I.Item_Name,D.Hsn_Code,D.Qty,D.Pur_Price,D.Sale_Price,D.DisPer,D.DisAmt,D.Pur_Tax_Per,D.Total from SaleDtls D ,MST_ITEM_MASTER I where D.Item_Code=I.Item_Code and D.Org_Code='" + clsConnection.OrgId + "' and D.Org_Code=I.Org_Code AND D.Sale_Bill_No=@No ORDER BY Sale_Id", clsConnection.Saleinv.LV, 11, new SqlParameter("@No", clsConnection.Saleinv.txtEstimateNo.Text));
 
                             clsConnection.Saleinv.btnSave.Text = "&Update";
                             clsConnection.Saleinv.btnDelete.Enabled = true;
@@ -774,16 +775,16 @@ namespace TorleLix.SIDE_DISPLAY
                         {
                             if (clsConnection.SaleinvB2C.TxtCustCode.Text == "")
                             {
-                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from SaleDtlsChallan  where  Item_Code='" + clsConnection.SaleinvB2C.txtItemCode.Text +
-                                "' order by Sale_Bill_No desc");
+                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from SaleDtlsChallan  where  Item_Code=@Item" +
+                                " order by Sale_Bill_No desc", new SqlParameter("@Item", clsConnection.SaleinvB2C.txtItemCode.Text));
 
                                 clsConnection.SaleinvB2C.txtDisPer.Text = ds.Tables[0].Rows[0][0].ToString();
                                 clsConnection.SaleinvB2C.txtDisAmt.Text = ds.Tables[0].Rows[0][1].ToString();
                             }
                             else
                             {
-                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from SaleDtlsChallan  where  Item_Code='" + clsConnection.SaleinvB2C.txtItemCode.Text +
-                               "' and Vc_PartyCode='" + clsConnection.SaleinvB2C.TxtCustCode.Text + "' order by Sale_Bill_No desc");
+                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from SaleDtlsChallan  where  Item_Code=@Item" +
+                               " and Vc_PartyCode=@Party order by Sale_Bill_No desc", new SqlParameter("@Item", clsConnection.SaleinvB2C.txtItemCode.Text), new SqlParameter("@Party", clsConnection.SaleinvB2C.TxtCustCode.Text));
 
                                 clsConnection.SaleinvB2C.txtDisPer.Text = ds.Tables[0].Rows[0][0].ToString();
                                 clsConnection.SaleinvB2C.txtDisAmt.Text = ds.Tables[0].Rows[0][1].ToString();
@@ -796,7 +797,7 @@ namespace TorleLix.SIDE_DISPLAY
                     // for edit saleinv
                     if (clsConnection.status == 71)
                     {
-                        ds = obj.FillDataSet(@" select S.Sale_Id, S.Sale_Bill_No,S.Sale_Date,S.Total_Qty,S.Total_Amt,S.Tot_Dis_Amt,S.Tot_GST,S.IGST_Per,S.IGST_Amount,S.Grand_Total,S.Narration,S.Other_Charges,S.Round_Off,S.Due_Amount,S.Bill_Type,S.Vc_PartyCode, C.Vc_PartyName,C.Vc_Address,C.Vc_MobNo,C.Vc_Email,C.Vc_PanNo,S.ConsinerName,S.ConsinerAddress,S.ConsinerPhone from SaleChallan S join Mst_Party c on S.Vc_PartyCode=c.LedgCode AND S.Org_Code=c.Int_OrgId AND S.Org_Code='" + clsConnection.OrgId + "' and S.Sale_Bill_No='" + LV.SelectedItems[0].SubItems[1].Text + "' order by S.Sale_Bill_No ASC");
+                        ds = obj.FillDataSet(@" select S.Sale_Id, S.Sale_Bill_No,S.Sale_Date,S.Total_Qty,S.Total_Amt,S.Tot_Dis_Amt,S.Tot_GST,S.IGST_Per,S.IGST_Amount,S.Grand_Total,S.Narration,S.Other_Charges,S.Round_Off,S.Due_Amount,S.Bill_Type,S.Vc_PartyCode, C.Vc_PartyName,C.Vc_Address,C.Vc_MobNo,C.Vc_Email,C.Vc_PanNo,S.ConsinerName,S.ConsinerAddress,S.ConsinerPhone from SaleChallan S join Mst_Party c on S.Vc_PartyCode=c.LedgCode AND S.Org_Code=c.Int_OrgId AND S.Org_Code='" + clsConnection.OrgId + "' and S.Sale_Bill_No=@No order by S.Sale_Bill_No ASC", new SqlParameter("@No", LV.SelectedItems[0].SubItems[1].Text));
 
                         if (ds.Tables[0].Rows.Count > 0)
                         {
@@ -826,7 +827,7 @@ namespace TorleLix.SIDE_DISPLAY
                             clsConnection.SaleinvB2C.txtConsinerAddress.Text = ds.Tables[0].Rows[0]["ConsinerAddress"].ToString();
                             clsConnection.SaleinvB2C.txtConsinerPh.Text = ds.Tables[0].Rows[0]["ConsinerPhone"].ToString();
                             // for line itum                        
-                            obj.RetrieveDataListView1("select D.Item_Code,D.Item_Model_No,I.Item_Name,D.Hsn_Code,D.Qty,D.Pur_Price,D.Sale_Price,D.DisPer,D.DisAmt,D.Pur_Tax_Per,D.Total from SaleDtlsChallan D ,MST_ITEM_MASTER I where D.Item_Code=I.Item_Code and D.Org_Code=I.Org_Code AND D.Org_Code='" + clsConnection.OrgId + "' and D.Sale_Bill_No='" + clsConnection.SaleinvB2C.txtEstimateNo.Text + "' ", clsConnection.SaleinvB2C.LV, 11);
+                            obj.RetrieveDataListView1("select D.Item_Code,D.Item_Model_No,I.Item_Name,D.Hsn_Code,D.Qty,D.Pur_Price,D.Sale_Price,D.DisPer,D.DisAmt,D.Pur_Tax_Per,D.Total from SaleDtlsChallan D ,MST_ITEM_MASTER I where D.Item_Code=I.Item_Code and D.Org_Code=I.Org_Code AND D.Org_Code='" + clsConnection.OrgId + "' and D.Sale_Bill_No=@No ", clsConnection.SaleinvB2C.LV, 11, new SqlParameter("@No", clsConnection.SaleinvB2C.txtEstimateNo.Text));
 
                             clsConnection.SaleinvB2C.btnSave.Text = "&Update";
                             clsConnection.SaleinvB2C.btnDelete.Enabled = true;
@@ -862,7 +863,7 @@ namespace TorleLix.SIDE_DISPLAY
                     if (clsConnection.status == 75)
                     {
                         clsConnection.Saleinv.txtChallanNo.Text = LV.SelectedItems[0].SubItems[1].Text;
-                        ds = obj.FillDataSet(@" select S.Sale_Id, S.Sale_Bill_No,S.Sale_Date,S.Total_Qty,S.Total_Amt,S.Tot_Dis_Amt,S.Tot_GST,S.IGST_Per,S.IGST_Amount,S.Grand_Total,S.Narration,S.Other_Charges,S.Round_Off,S.Due_Amount,S.Bill_Type,S.Vc_PartyCode, C.Vc_PartyName,C.Vc_Address,C.Vc_MobNo,C.Vc_Email,C.Vc_PanNo,S.ConsinerName,S.ConsinerAddress,S.ConsinerPhone from SaleChallan S join Mst_Party c on S.Vc_PartyCode=c.LedgCode  AND s.Org_Code=c.Int_OrgId and s.Org_Code=" + clsConnection.OrgId + " and   S.Sale_Bill_No='" + clsConnection.Saleinv.txtChallanNo.Text + "' order by S.Sale_Bill_No ASC");
+                        ds = obj.FillDataSet(@" select S.Sale_Id, S.Sale_Bill_No,S.Sale_Date,S.Total_Qty,S.Total_Amt,S.Tot_Dis_Amt,S.Tot_GST,S.IGST_Per,S.IGST_Amount,S.Grand_Total,S.Narration,S.Other_Charges,S.Round_Off,S.Due_Amount,S.Bill_Type,S.Vc_PartyCode, C.Vc_PartyName,C.Vc_Address,C.Vc_MobNo,C.Vc_Email,C.Vc_PanNo,S.ConsinerName,S.ConsinerAddress,S.ConsinerPhone from SaleChallan S join Mst_Party c on S.Vc_PartyCode=c.LedgCode  AND s.Org_Code=c.Int_OrgId and s.Org_Code=" + clsConnection.OrgId + " and   S.Sale_Bill_No=@No order by S.Sale_Bill_No ASC", new SqlParameter("@No", clsConnection.Saleinv.txtChallanNo.Text));
 
                         if (ds.Tables[0].Rows.Count > 0)
                         {
@@ -894,7 +895,7 @@ namespace TorleLix.SIDE_DISPLAY
                             clsConnection.Saleinv.txtFreighst.Text = "0";
                             clsConnection.Saleinv.txtPacking.Text = "0";
                             // for line itum                        
-                            obj.RetrieveDataListView1("select D.Item_Code,D.Item_Model_No,I.Item_Name,D.Hsn_Code,D.Qty,D.Pur_Price,D.Sale_Price,D.DisPer,D.DisAmt,D.Pur_Tax_Per,D.Total from SaleDtlsChallan D ,MST_ITEM_MASTER I where D.Org_Code=I.Org_Code and D.Org_Code=" + clsConnection.OrgId + " and D.Item_Code=I.Item_Code and D.Sale_Bill_No='" + clsConnection.Saleinv.txtChallanNo.Text + "' ", clsConnection.Saleinv.LV, 11);
+                            obj.RetrieveDataListView1("select D.Item_Code,D.Item_Model_No,I.Item_Name,D.Hsn_Code,D.Qty,D.Pur_Price,D.Sale_Price,D.DisPer,D.DisAmt,D.Pur_Tax_Per,D.Total from SaleDtlsChallan D ,MST_ITEM_MASTER I where D.Org_Code=I.Org_Code and D.Org_Code=" + clsConnection.OrgId + " and D.Item_Code=I.Item_Code and D.Sale_Bill_No=@No ", clsConnection.Saleinv.LV, 11, new SqlParameter("@No", clsConnection.Saleinv.txtChallanNo.Text));
                             clsConnection.Saleinv.cmbFreigst.Focus();
                             this.Dispose();
                         }
@@ -924,7 +925,7 @@ namespace TorleLix.SIDE_DISPLAY
                     ///for edit
                     if (clsConnection.status == 78)
                     {
-                        ds = obj.FillDataSet("select distinct Pu.PR_No,pu.PR_Date,pu.Total_Qty,s.LedgCode,Pu.PR_Id from PurchaseOrder pu ,Mst_Party s where  pu.Vc_PartyCode=s.LedgCode  and pu.Org_Code=" + clsConnection.OrgId + "  and Pu.PR_No='" + LV.SelectedItems[0].SubItems[1].Text + "' order by Pu.PR_No ASC");
+                        ds = obj.FillDataSet("select distinct Pu.PR_No,pu.PR_Date,pu.Total_Qty,s.LedgCode,Pu.PR_Id from PurchaseOrder pu ,Mst_Party s where  pu.Vc_PartyCode=s.LedgCode  and pu.Org_Code=" + clsConnection.OrgId + "  and Pu.PR_No=@No order by Pu.PR_No ASC", new SqlParameter("@No", LV.SelectedItems[0].SubItems[1].Text));
                         clsConnection.purorder.txtPurBillNo.Text = ds.Tables[0].Rows[0]["PR_No"].ToString();
                         clsConnection.purorder.PurchaseDate.Text = ds.Tables[0].Rows[0]["PR_Date"].ToString();
                         clsConnection.purorder.txtTotalQut.Text = ds.Tables[0].Rows[0]["Total_Qty"].ToString();
@@ -932,7 +933,7 @@ namespace TorleLix.SIDE_DISPLAY
                         clsConnection.purorder.txtSupId.Text = ds.Tables[0].Rows[0]["LedgCode"].ToString();
                         clsConnection.purorder.txtPuid.Text = ds.Tables[0].Rows[0]["PR_Id"].ToString();
                         // for line item
-                        obj.RetrieveDataListView1("select  p.Item_Code,i.Item_ModelNo,i.Item_Name,p.HSN_Code,p.Qty from dbo.PurchaseOrderDtls p join dbo.MST_ITEM_MASTER i on p.Item_Code=i.Item_Code and p.Org_Code=i.Org_Code   where p.Org_Code=" + clsConnection.OrgId + " and p.PR_No='" + clsConnection.purorder.txtPurBillNo.Text + "' ", clsConnection.purorder.LV, 5);
+                        obj.RetrieveDataListView1("select  p.Item_Code,i.Item_ModelNo,i.Item_Name,p.HSN_Code,p.Qty from dbo.PurchaseOrderDtls p join dbo.MST_ITEM_MASTER i on p.Item_Code=i.Item_Code and p.Org_Code=i.Org_Code   where p.Org_Code=" + clsConnection.OrgId + " and p.PR_No=@No ", clsConnection.purorder.LV, 5, new SqlParameter("@No", clsConnection.purorder.txtPurBillNo.Text));
                         clsConnection.purorder.btnSave.Text = "&Update";
                         clsConnection.purorder.btnDelete.Enabled = true;
                         clsConnection.purorder.btnPrint.Enabled = true;
@@ -968,16 +969,16 @@ namespace TorleLix.SIDE_DISPLAY
                         {
                             if (clsConnection.purchaseReturn.txtSupplierCode.Text == "")
                             {
-                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from PurchaseDtls  where  Item_Code='" + clsConnection.purchaseReturn.txtItemCode.Text +
-                                "' order by Purbill_No desc");
+                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from PurchaseDtls  where  Item_Code=@Item" +
+                                " order by Purbill_No desc", new SqlParameter("@Item", clsConnection.purchaseReturn.txtItemCode.Text));
 
                                 clsConnection.purchaseReturn.txtDisPer.Text = ds.Tables[0].Rows[0][0].ToString();
                                 clsConnection.purchaseReturn.txtDisAmt.Text = ds.Tables[0].Rows[0][1].ToString();
                             }
                             else
                             {
-                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from PurchaseDtls  where  Item_Code='" + clsConnection.purchaseReturn.txtItemCode.Text +
-                               "' and Vc_PartyCode='" + clsConnection.purchaseReturn.txtSupplierCode.Text + "' order by Purbill_No desc");
+                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from PurchaseDtls  where  Item_Code=@Item" +
+                               " and Vc_PartyCode=@Party order by Purbill_No desc", new SqlParameter("@Item", clsConnection.purchaseReturn.txtItemCode.Text), new SqlParameter("@Party", clsConnection.purchaseReturn.txtSupplierCode.Text));
 
                                 clsConnection.purchaseReturn.txtDisPer.Text = ds.Tables[0].Rows[0][0].ToString();
                                 clsConnection.purchaseReturn.txtDisAmt.Text = ds.Tables[0].Rows[0][1].ToString();
@@ -988,14 +989,14 @@ namespace TorleLix.SIDE_DISPLAY
                         clsConnection.purchaseReturn.txtb2bqty.Text = "0";
                         clsConnection.purchaseReturn.txtb2cqty.Text = "0";
                         //for challan
-                        dr = obj.ExecuteReader("select isnull(sum(Qty),0)from PurchaseChallanDtls Where Item_Code='" + clsConnection.purchaseReturn.txtItemCode.Text + "'    and  Org_Code=" + clsConnection.orgcode + " and Vc_PartyCode='" + clsConnection.purchaseReturn.txtSupplierCode.Text + "'");
+                        dr = obj.ExecuteReader("select isnull(sum(Qty),0)from PurchaseChallanDtls Where Item_Code=@Item    and  Org_Code=" + clsConnection.orgcode + " and Vc_PartyCode=@Party", new SqlParameter("@Item", clsConnection.purchaseReturn.txtItemCode.Text), new SqlParameter("@Party", clsConnection.purchaseReturn.txtSupplierCode.Text));
                         if (dr.Read())
                         {
                             clsConnection.purchaseReturn.txtb2cqty.Text = dr[0].ToString();
                         }
                         dr.Close();
                         //for invoice
-                        dr = obj.ExecuteReader("select isnull(sum(Qty),0)from PurchaseDtls Where Item_Code='" + clsConnection.purchaseReturn.txtItemCode.Text + "'    and  Org_Code=" + clsConnection.orgcode + " and Vc_PartyCode='" + clsConnection.purchaseReturn.txtSupplierCode.Text + "'");
+                        dr = obj.ExecuteReader("select isnull(sum(Qty),0)from PurchaseDtls Where Item_Code=@Item    and  Org_Code=" + clsConnection.orgcode + " and Vc_PartyCode=@Party", new SqlParameter("@Item", clsConnection.purchaseReturn.txtItemCode.Text), new SqlParameter("@Party", clsConnection.purchaseReturn.txtSupplierCode.Text));
                         if (dr.Read())
                         {
                             clsConnection.purchaseReturn.txtb2bqty.Text = dr[0].ToString();
@@ -1008,7 +1009,7 @@ namespace TorleLix.SIDE_DISPLAY
                     if (clsConnection.status == 81)
                     {
                         // for Head Item
-                        ds = obj.FillDataSet("select distinct Pu.Purbill_No,pu.Pur_Date,pu.Bill_Type,pu.Total_Qty,pu.Total_Amt,pu.Tot_Dis_Amt,pu.Tot_GST,pu.IGST_Per,pu.IGST_Amount,pu.Grand_Total,pu.Narration,pu.Other_Deduction,pu.Org_Code,s.LedgCode,pu.Vc_PartyCode,pu.Round_Off,pu.Pur_Id,pu.Due_Amount,pu.Freight_Charge,pu.Freight_HSNCode,pu.Freight_GST,pu.Packing_Charge,pu.Packing_GST,pu.ReceiveDate,pu.Trade_Dis,pu.Trade_DisAmt from PurchaseReturn pu ,Mst_Party s where  pu.Vc_PartyCode=s.LedgCode and pu.Org_Code=s.Int_OrgId  and  Org_Code='" + clsConnection.OrgId + "' and Pu.Purbill_No='" + LV.SelectedItems[0].SubItems[1].Text + "' order by Pu.Purbill_No ASC");
+                        ds = obj.FillDataSet("select distinct Pu.Purbill_No,pu.Pur_Date,pu.Bill_Type,pu.Total_Qty,pu.Total_Amt,pu.Tot_Dis_Amt,pu.Tot_GST,pu.IGST_Per,pu.IGST_Amount,pu.Grand_Total,pu.Narration,pu.Other_Deduction,pu.Org_Code,s.LedgCode,pu.Vc_PartyCode,pu.Round_Off,pu.Pur_Id,pu.Due_Amount,pu.Freight_Charge,pu.Freight_HSNCode,pu.Freight_GST,pu.Packing_Charge,pu.Packing_GST,pu.ReceiveDate,pu.Trade_Dis,pu.Trade_DisAmt from PurchaseReturn pu ,Mst_Party s where  pu.Vc_PartyCode=s.LedgCode and pu.Org_Code=s.Int_OrgId  and  Org_Code='" + clsConnection.OrgId + "' and Pu.Purbill_No=@No order by Pu.Purbill_No ASC", new SqlParameter("@No", LV.SelectedItems[0].SubItems[1].Text));
                         clsConnection.purchaseReturn.txtPurBillNo.Text = ds.Tables[0].Rows[0]["Purbill_No"].ToString();
                         clsConnection.purchaseReturn.PurchaseDate.Text = ds.Tables[0].Rows[0]["Pur_Date"].ToString();
                         clsConnection.purchaseReturn.cmbBillType.Text = ds.Tables[0].Rows[0]["Bill_Type"].ToString();
@@ -1023,7 +1024,7 @@ namespace TorleLix.SIDE_DISPLAY
                         clsConnection.purchaseReturn.txtOtherDeduction.Text = ds.Tables[0].Rows[0]["Other_Deduction"].ToString();
                         clsConnection.purchaseReturn.txtSupplierCode.Text = ds.Tables[0].Rows[0]["LedgCode"].ToString();
                         clsConnection.purchaseReturn.txtSupId.Text = ds.Tables[0].Rows[0]["Vc_PartyCode"].ToString();
-                        clsConnection.purchaseReturn.txtSupplierName.Text = obj.ExecuteScalar("select Vc_PartyName from Mst_Party where Int_OrgId='" + clsConnection.OrgId + "' and LedgCode='" + clsConnection.purchaseReturn.txtSupId.Text + "'");
+                        clsConnection.purchaseReturn.txtSupplierName.Text = obj.ExecuteScalar("select Vc_PartyName from Mst_Party where Int_OrgId='" + clsConnection.OrgId + "' and LedgCode=@Party", new SqlParameter("@Party", clsConnection.purchaseReturn.txtSupId.Text));
                         clsConnection.purchaseReturn.txtRoundOff.Text = ds.Tables[0].Rows[0]["Round_Off"].ToString();
                         clsConnection.purchaseReturn.txtPuid.Text = ds.Tables[0].Rows[0]["Pur_Id"].ToString();
                         clsConnection.purchaseReturn.txtDueamt.Text = ds.Tables[0].Rows[0]["Due_Amount"].ToString();
@@ -1036,7 +1037,7 @@ namespace TorleLix.SIDE_DISPLAY
                         clsConnection.purchaseReturn.txtTradeDisPer.Text = ds.Tables[0].Rows[0]["Trade_Dis"].ToString();
                         clsConnection.purchaseReturn.txtTradDis.Text = ds.Tables[0].Rows[0]["Trade_DisAmt"].ToString();
                         // for line item
-                        obj.RetrieveDataListView1("select  p.Item_Code,i.Item_ModelNo,i.Item_Name,p.Item_Sub_Model,p.Qty,p.Pur_Price,p.Sale_Price,p.DisPer,p.DisAmt,p.Pur_Tax_Per,p.Total from dbo.PurchaseReturnDtls p join dbo.MST_ITEM_MASTER i on p.Item_Code=i.Item_Code  where   p.Org_Code=i.Org_Code  and p.Org_Code='" + clsConnection.OrgId + "' and p.Purbill_No='" + clsConnection.purchaseReturn.txtPurBillNo.Text + "' ", clsConnection.purchaseReturn.LV, 11);
+                        obj.RetrieveDataListView1("select  p.Item_Code,i.Item_ModelNo,i.Item_Name,p.Item_Sub_Model,p.Qty,p.Pur_Price,p.Sale_Price,p.DisPer,p.DisAmt,p.Pur_Tax_Per,p.Total from dbo.PurchaseReturnDtls p join dbo.MST_ITEM_MASTER i on p.Item_Code=i.Item_Code  where   p.Org_Code=i.Org_Code  and p.Org_Code='" + clsConnection.OrgId + "' and p.Purbill_No=@No ", clsConnection.purchaseReturn.LV, 11, new SqlParameter("@No", clsConnection.purchaseReturn.txtPurBillNo.Text));
                         clsConnection.purchaseReturn.btnSave.Text = "&Update";
                         clsConnection.purchaseReturn.btnDelete.Enabled = true;
                         clsConnection.purchaseReturn.btnPrint.Enabled = true;
@@ -1073,16 +1074,16 @@ namespace TorleLix.SIDE_DISPLAY
                         {
                             if (clsConnection.purchasechallan.txtSupplierCode.Text == "")
                             {
-                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from PurchaseChallanDtls  where  Item_Code='" + clsConnection.purchasechallan.txtItemCode.Text +
-                                "' order by Challan_No desc");
+                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from PurchaseChallanDtls  where  Item_Code=@Item" +
+                                " order by Challan_No desc", new SqlParameter("@Item", clsConnection.purchasechallan.txtItemCode.Text));
 
                                 clsConnection.purchasechallan.txtDisPer.Text = ds.Tables[0].Rows[0][0].ToString();
                                 clsConnection.purchasechallan.txtDisAmt.Text = ds.Tables[0].Rows[0][1].ToString();
                             }
                             else
                             {
-                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from PurchaseChallanDtls  where  Item_Code='" + clsConnection.purchasechallan.txtItemCode.Text +
-                               "' and Vc_PartyCode='" + clsConnection.purchasechallan.txtSupId.Text + "' order by Challan_No desc");
+                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from PurchaseChallanDtls  where  Item_Code=@Item" +
+                               " and Vc_PartyCode=@Party order by Challan_No desc", new SqlParameter("@Item", clsConnection.purchasechallan.txtItemCode.Text), new SqlParameter("@Party", clsConnection.purchasechallan.txtSupId.Text));
 
                                 clsConnection.purchasechallan.txtDisPer.Text = ds.Tables[0].Rows[0][0].ToString();
                                 clsConnection.purchasechallan.txtDisAmt.Text = ds.Tables[0].Rows[0][1].ToString();
@@ -1093,16 +1094,16 @@ namespace TorleLix.SIDE_DISPLAY
                         {
                             if (clsConnection.purchasechallan.txtSupplierCode.Text == "")
                             {
-                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from PurchaseDtls  where  Item_Code='" + clsConnection.purchasechallan.txtItemCode.Text +
-                                "' order by Purbill_No desc");
+                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from PurchaseDtls  where  Item_Code=@Item" +
+                                " order by Purbill_No desc", new SqlParameter("@Item", clsConnection.purchasechallan.txtItemCode.Text));
 
                                 clsConnection.purchasechallan.txtDisPer.Text = ds.Tables[0].Rows[0][0].ToString();
                                 clsConnection.purchasechallan.txtDisAmt.Text = ds.Tables[0].Rows[0][1].ToString();
                             }
                             else
                             {
-                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from PurchaseDtls  where  Item_Code='" + clsConnection.purchasechallan.txtItemCode.Text +
-                               "' and Vc_PartyCode='" + clsConnection.purchasechallan.txtSupId.Text + "' order by Purbill_No desc");
+                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from PurchaseDtls  where  Item_Code=@Item" +
+                               " and Vc_PartyCode=@Party order by Purbill_No desc", new SqlParameter("@Item", clsConnection.purchasechallan.txtItemCode.Text), new SqlParameter("@Party", clsConnection.purchasechallan.txtSupId.Text));
 
                                 clsConnection.purchasechallan.txtDisPer.Text = ds.Tables[0].Rows[0][0].ToString();
                                 clsConnection.purchasechallan.txtDisAmt.Text = ds.Tables[0].Rows[0][1].ToString();
@@ -1142,16 +1143,16 @@ namespace TorleLix.SIDE_DISPLAY
                         {
                             if (clsConnection.SaleReturninv.TxtCustCode.Text == "")
                             {
-                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from SaleDtls  where  Item_Code='" + clsConnection.SaleReturninv.txtItemCode.Text +
-                                "' order by Sale_Bill_No desc");
+                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from SaleDtls  where  Item_Code=@Item" +
+                                " order by Sale_Bill_No desc", new SqlParameter("@Item", clsConnection.SaleReturninv.txtItemCode.Text));
 
                                 clsConnection.SaleReturninv.txtDisPer.Text = ds.Tables[0].Rows[0][0].ToString();
                                 clsConnection.SaleReturninv.txtDisAmt.Text = ds.Tables[0].Rows[0][1].ToString();
                             }
                             else
                             {
-                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from SaleDtls  where  Item_Code='" + clsConnection.SaleReturninv.txtItemCode.Text +
-                               "' and Vc_PartyCode='" + clsConnection.SaleReturninv.TxtCustCode.Text + "' order by Sale_Bill_No desc");
+                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from SaleDtls  where  Item_Code=@Item" +
+                               " and Vc_PartyCode=@Party order by Sale_Bill_No desc", new SqlParameter("@Item", clsConnection.SaleReturninv.txtItemCode.Text), new SqlParameter("@Party", clsConnection.SaleReturninv.TxtCustCode.Text));
 
                                 clsConnection.SaleReturninv.txtDisPer.Text = ds.Tables[0].Rows[0][0].ToString();
                                 clsConnection.SaleReturninv.txtDisAmt.Text = ds.Tables[0].Rows[0][1].ToString();
@@ -1162,14 +1163,14 @@ namespace TorleLix.SIDE_DISPLAY
                         clsConnection.SaleReturninv.txtb2bqty.Text = "0";
                         clsConnection.SaleReturninv.txtb2cqty.Text = "0";
                         //for b2b
-                        dr = obj.ExecuteReader("select isnull(sum(Qty),0)from SaleDtls Where Item_Code='" + clsConnection.SaleReturninv.txtItemCode.Text + "'    and  Org_Code=" + clsConnection.orgcode + " and Vc_PartyCode='" + clsConnection.SaleReturninv.TxtCustCode.Text + "'");
+                        dr = obj.ExecuteReader("select isnull(sum(Qty),0)from SaleDtls Where Item_Code=@Item    and  Org_Code=" + clsConnection.orgcode + " and Vc_PartyCode=@Party", new SqlParameter("@Item", clsConnection.SaleReturninv.txtItemCode.Text), new SqlParameter("@Party", clsConnection.SaleReturninv.TxtCustCode.Text));
                         if (dr.Read())
                         {
                             clsConnection.SaleReturninv.txtb2bqty.Text = dr[0].ToString();
                         }
                         dr.Close();
                         //for b2c
-                        dr = obj.ExecuteReader("select isnull(sum(Qty),0)from RETAILDtls Where Item_Code='" + clsConnection.SaleReturninv.txtItemCode.Text + "'    and  Org_Code=" + clsConnection.orgcode + " and Vc_PartyCode='" + clsConnection.SaleReturninv.TxtCustCode.Text + "'");
+                        dr = obj.ExecuteReader("select isnull(sum(Qty),0)from RETAILDtls Where Item_Code=@Item    and  Org_Code=" + clsConnection.orgcode + " and Vc_PartyCode=@Party", new SqlParameter("@Item", clsConnection.SaleReturninv.txtItemCode.Text), new SqlParameter("@Party", clsConnection.SaleReturninv.TxtCustCode.Text));
                         if (dr.Read())
                         {
                             clsConnection.SaleReturninv.txtb2cqty.Text = dr[0].ToString();
@@ -1182,7 +1183,7 @@ namespace TorleLix.SIDE_DISPLAY
                     // for edit saleinv
                     if (clsConnection.status == 86)
                     {
-                        ds = obj.FillDataSet(@" select S.Sale_Id, S.Sale_Bill_No,S.Sale_Date,S.Total_Qty,S.Total_Amt,S.Tot_Dis_Amt,S.Tot_GST,S.IGST_Per,S.IGST_Amount,S.Grand_Total,S.Narration,S.Other_Charges,S.Round_Off,S.Due_Amount,S.Challan_No,S.Bill_Mode,S.Bill_Type,S.Cust_Code, C.Vc_PartyName,C.Vc_Address,C.Vc_MobNo,C.Vc_Email,C.Vc_PanNo,S.PoNo,S.PoDate,S.ConsinerName,S.ConsinerAddress,S.ConsinerPhone,S.TradeDisPer,S.TradeDisAmt,S.TCS_PER,S.TCS_AMT from SaleReturn S join Mst_Party c on S.Cust_Code=c.LedgCode AND S.Org_Code='" + clsConnection.OrgId + "' and S.Org_Code=c.Int_OrgId AND S.Sale_Bill_No='" + LV.SelectedItems[0].SubItems[1].Text + "' order by S.Sale_Bill_No ASC");
+                        ds = obj.FillDataSet(@" select S.Sale_Id, S.Sale_Bill_No,S.Sale_Date,S.Total_Qty,S.Total_Amt,S.Tot_Dis_Amt,S.Tot_GST,S.IGST_Per,S.IGST_Amount,S.Grand_Total,S.Narration,S.Other_Charges,S.Round_Off,S.Due_Amount,S.Challan_No,S.Bill_Mode,S.Bill_Type,S.Cust_Code, C.Vc_PartyName,C.Vc_Address,C.Vc_MobNo,C.Vc_Email,C.Vc_PanNo,S.PoNo,S.PoDate,S.ConsinerName,S.ConsinerAddress,S.ConsinerPhone,S.TradeDisPer,S.TradeDisAmt,S.TCS_PER,S.TCS_AMT from SaleReturn S join Mst_Party c on S.Cust_Code=c.LedgCode AND S.Org_Code='" + clsConnection.OrgId + "' and S.Org_Code=c.Int_OrgId AND S.Sale_Bill_No=@No order by S.Sale_Bill_No ASC", new SqlParameter("@No", LV.SelectedItems[0].SubItems[1].Text));
                         if (ds.Tables[0].Rows.Count > 0)
                         {
                             clsConnection.SaleReturninv.txtSaleid.Text = ds.Tables[0].Rows[0]["Sale_Id"].ToString();
@@ -1218,7 +1219,7 @@ namespace TorleLix.SIDE_DISPLAY
                             clsConnection.SaleReturninv.cmbFreigst.Text = ds.Tables[0].Rows[0]["TCS_PER"].ToString();
                             clsConnection.SaleReturninv.txtFreighst.Text = ds.Tables[0].Rows[0]["TCS_AMT"].ToString();
                             // for line itum                        
-                            obj.RetrieveDataListView1("select D.Item_Code,D.Item_Model_No,I.Item_Name,D.Hsn_Code,D.Qty,D.Pur_Price,D.Sale_Price,D.DisPer,D.DisAmt,D.Pur_Tax_Per,D.Total from SaleDtlsReturn D ,MST_ITEM_MASTER I where D.Item_Code=I.Item_Code and D.Org_Code='" + clsConnection.OrgId + "' and D.Org_Code=I.Org_Code AND D.Sale_Bill_No='" + clsConnection.SaleReturninv.txtEstimateNo.Text + "' ", clsConnection.SaleReturninv.LV, 11);
+                            obj.RetrieveDataListView1("select D.Item_Code,D.Item_Model_No,I.Item_Name,D.Hsn_Code,D.Qty,D.Pur_Price,D.Sale_Price,D.DisPer,D.DisAmt,D.Pur_Tax_Per,D.Total from SaleDtlsReturn D ,MST_ITEM_MASTER I where D.Item_Code=I.Item_Code and D.Org_Code='" + clsConnection.OrgId + "' and D.Org_Code=I.Org_Code AND D.Sale_Bill_No=@No ", clsConnection.SaleReturninv.LV, 11, new SqlParameter("@No", clsConnection.SaleReturninv.txtEstimateNo.Text));
                             clsConnection.SaleReturninv.btnSave.Text = "&Update";
                             clsConnection.SaleReturninv.btnDelete.Enabled = true;
                             clsConnection.SaleReturninv.btnPrint.Enabled = true;
@@ -1259,7 +1260,7 @@ namespace TorleLix.SIDE_DISPLAY
                     // for edit quotation
                     if (clsConnection.status == 89)
                     {
-                        ds = obj.FillDataSet(@" select S.Quotation_Id, S.Quotation_No,S.Quotation_Date,S.Total_Qty,S.Total_Amt,S.Tot_Dis_Amt,S.Tot_GST,S.IGST_Per,S.IGST_Amount,S.Grand_Total,S.Narration,S.Other_Charges,S.Round_Off,S.Bill_Type,S.Vc_PartyCode, C.Vc_PartyName,C.Vc_Address,C.Vc_MobNo,C.Vc_Email,C.Vc_PanNo from Quotation S join Mst_Party c on S.Vc_PartyCode=c.LedgCode AND S.Quotation_No='" + LV.SelectedItems[0].SubItems[1].Text + "' order by S.Quotation_Date ASC");
+                        ds = obj.FillDataSet(@" select S.Quotation_Id, S.Quotation_No,S.Quotation_Date,S.Total_Qty,S.Total_Amt,S.Tot_Dis_Amt,S.Tot_GST,S.IGST_Per,S.IGST_Amount,S.Grand_Total,S.Narration,S.Other_Charges,S.Round_Off,S.Due_Amount,S.Bill_Type,S.Vc_PartyCode, C.Vc_PartyName,C.Vc_Address,C.Vc_MobNo,C.Vc_Email,C.Vc_PanNo from Quotation S join Mst_Party c on S.Vc_PartyCode=c.LedgCode AND S.Org_Code=c.Int_OrgId AND S.Org_Code='" + clsConnection.OrgId + "' and S.Quotation_No=@No order by S.Quotation_Date ASC", new SqlParameter("@No", LV.SelectedItems[0].SubItems[1].Text));
 
                         if (ds.Tables[0].Rows.Count > 0)
                         {
@@ -1287,7 +1288,7 @@ namespace TorleLix.SIDE_DISPLAY
                             clsConnection.Queation.cmbBillType.Text = ds.Tables[0].Rows[0]["Bill_Type"].ToString();
 
                             // for line itum                        
-                            obj.RetrieveDataListView1("select D.Item_Code,D.Item_Model_No,I.Item_Name,D.Hsn_Code,D.Qty,D.Pur_Price,D.Sale_Price,D.DisPer,D.DisAmt,D.Pur_Tax_Per,D.Total from QuotationDtls D ,MST_ITEM_MASTER I where D.Item_Code=I.Item_Code and D.Org_Code=I.Org_Code and D.Org_Code=" + clsConnection.OrgId + "  and D.Quotation_No='" + clsConnection.Queation.txtEstimateNo.Text + "' ", clsConnection.Queation.LV, 11);
+                            obj.RetrieveDataListView1("select D.Item_Code,D.Item_Model_No,I.Item_Name,D.Hsn_Code,D.Qty,D.Pur_Price,D.Sale_Price,D.DisPer,D.DisAmt,D.Pur_Tax_Per,D.Total from QuotationDtls D ,MST_ITEM_MASTER I where D.Item_Code=I.Item_Code and D.Org_Code=I.Org_Code and D.Org_Code=" + clsConnection.OrgId + "  and D.Quotation_No=@No ", clsConnection.Queation.LV, 11, new SqlParameter("@No", clsConnection.Queation.txtEstimateNo.Text));
 
                             clsConnection.Queation.btnSave.Text = "&Update";
                             clsConnection.Queation.btnDelete.Enabled = true;
@@ -1295,11 +1296,12 @@ namespace TorleLix.SIDE_DISPLAY
                             clsConnection.Queation.pnlEdit.Visible = false;
                             clsConnection.Queation.btnSave.Focus();
                         }
+                        this.Dispose();
                     }
                     // for edit quotation
                     if (clsConnection.status == 90)
                     {
-                        ds = obj.FillDataSet(@" select S.Quotation_Id, S.Quotation_No,S.Quotation_Date,S.Total_Qty,S.Total_Amt,S.Tot_Dis_Amt,S.Tot_GST,S.IGST_Per,S.IGST_Amount,S.Grand_Total,S.Narration,S.Other_Charges,S.Round_Off,S.Bill_Type, S.PartyName,S.Address,S.Ph_No,S.Email,S.GSTN from Quotation S where S.Org_Code=" + clsConnection.OrgId + "  and S.Quotation_No='" + LV.SelectedItems[0].SubItems[1].Text + "' order by S.Quotation_No ASC");
+                        ds = obj.FillDataSet(@" select S.Quotation_Id, S.Quotation_No,S.Quotation_Date,S.Total_Qty,S.Total_Amt,S.Tot_Dis_Amt,S.Tot_GST,S.IGST_Per,S.IGST_Amount,S.Grand_Total,S.Narration,S.Other_Charges,S.Round_Off,S.Bill_Type, S.PartyName,S.Address,S.Ph_No,S.Email,S.GSTN from Quotation S where S.Org_Code=" + clsConnection.OrgId + "  and S.Quotation_No=@No order by S.Quotation_No ASC", new SqlParameter("@No", LV.SelectedItems[0].SubItems[1].Text));
 
                         if (ds.Tables[0].Rows.Count > 0)
                         {
@@ -1325,7 +1327,7 @@ namespace TorleLix.SIDE_DISPLAY
                             clsConnection.Queation.cmbBillType.Text = ds.Tables[0].Rows[0]["Bill_Type"].ToString();
 
                             // for line itum                        
-                            obj.RetrieveDataListView1("select D.Item_Code,D.Item_Model_No,I.Item_Name,D.Hsn_Code,D.Qty,D.Pur_Price,D.Sale_Price,D.DisPer,D.DisAmt,D.Pur_Tax_Per,D.Total from QuotationDtls D ,MST_ITEM_MASTER I where D.Item_Code=I.Item_Code and D.Org_Code=I.Org_Code and D.Org_Code=" + clsConnection.OrgId + " and D.Quotation_No='" + clsConnection.Queation.txtEstimateNo.Text + "' ", clsConnection.Queation.LV, 11);
+                            obj.RetrieveDataListView1("select D.Item_Code,D.Item_Model_No,I.Item_Name,D.Hsn_Code,D.Qty,D.Pur_Price,D.Sale_Price,D.DisPer,D.DisAmt,D.Pur_Tax_Per,D.Total from QuotationDtls D ,MST_ITEM_MASTER I where D.Item_Code=I.Item_Code and D.Org_Code=I.Org_Code and D.Org_Code=" + clsConnection.OrgId + " and D.Quotation_No=@No ", clsConnection.Queation.LV, 11, new SqlParameter("@No", clsConnection.Queation.txtEstimateNo.Text));
 
                             clsConnection.Queation.btnSave.Text = "&Update";
                             clsConnection.Queation.btnDelete.Enabled = true;
@@ -1347,8 +1349,8 @@ namespace TorleLix.SIDE_DISPLAY
                         {
                             if (clsConnection.RetailsINV.TxtCustCode.Text != "")
                             {
-                                ds = obj.FillDataSet("select  TOP 1  Due_Amount,Sale_Bill_No from RETAIL  where  Due_Amount LIKE '%-%' and Vc_PartyCode='" + clsConnection.RetailsINV.TxtCustCode.Text +
-                                "' order by Sale_Bill_No desc");
+                                ds = obj.FillDataSet("select  TOP 1  Due_Amount,Sale_Bill_No from RETAIL  where  Due_Amount LIKE '%-%' and Vc_PartyCode=@Party" +
+                                " order by Sale_Bill_No desc", new SqlParameter("@Party", clsConnection.RetailsINV.TxtCustCode.Text));
                                 string xx = ds.Tables[0].Rows[0][0].ToString();
                                 string[] yy = xx.Split('-');
                                 clsConnection.RetailsINV.txtPreviewsOB.Text = yy[1];
@@ -1378,8 +1380,8 @@ namespace TorleLix.SIDE_DISPLAY
                         clsConnection.RetailsINV.txtQty.Text = "1";
                         try
                         {
-                            ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from PurchaseDtls  where  Item_Code='" + clsConnection.RetailsINV.txtItemCode.Text +
-                                "' order by Purbill_No desc");
+                            ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from PurchaseDtls  where  Item_Code=@Item" +
+                                " order by Purbill_No desc", new SqlParameter("@Item", clsConnection.RetailsINV.txtItemCode.Text));
 
                             clsConnection.RetailsINV.txtPDisPer.Text = ds.Tables[0].Rows[0][0].ToString();
                             clsConnection.RetailsINV.txtPSDisPer.Text = ds.Tables[0].Rows[0][1].ToString();
@@ -1390,16 +1392,16 @@ namespace TorleLix.SIDE_DISPLAY
                         {
                             if (clsConnection.RetailsINV.TxtCustCode.Text == "")
                             {
-                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from RETAILDtls  where  Item_Code='" + clsConnection.RetailsINV.txtItemCode.Text +
-                                "' order by Sale_Bill_No desc");
+                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from RETAILDtls  where  Item_Code=@Item" +
+                                " order by Sale_Bill_No desc", new SqlParameter("@Item", clsConnection.RetailsINV.txtItemCode.Text));
 
                                 clsConnection.RetailsINV.txtDisPer.Text = ds.Tables[0].Rows[0][0].ToString();
                                 clsConnection.RetailsINV.txtDisAmt.Text = ds.Tables[0].Rows[0][1].ToString();
                             }
                             else
                             {
-                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from RETAILDtls  where  Item_Code='" + clsConnection.RetailsINV.txtItemCode.Text +
-                               "' and Vc_PartyCode='" + clsConnection.RetailsINV.TxtCustCode.Text + "' order by Sale_Bill_No desc");
+                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from RETAILDtls  where  Item_Code=@Item" +
+                               " and Vc_PartyCode=@Party order by Sale_Bill_No desc", new SqlParameter("@Item", clsConnection.RetailsINV.txtItemCode.Text), new SqlParameter("@Party", clsConnection.RetailsINV.TxtCustCode.Text));
 
                                 clsConnection.RetailsINV.txtDisPer.Text = ds.Tables[0].Rows[0][0].ToString();
                                 clsConnection.RetailsINV.txtDisAmt.Text = ds.Tables[0].Rows[0][1].ToString();
@@ -1412,7 +1414,7 @@ namespace TorleLix.SIDE_DISPLAY
                     // for edit retail invoice
                     if (clsConnection.status == 93)
                     {
-                        ds = obj.FillDataSet(@" select S.Sale_Id, S.Sale_Bill_No,S.Sale_Date,S.Total_Qty,S.Total_Amt,S.Tot_Dis_Amt,S.Tot_GST,S.IGST_Per,S.IGST_Amount,S.Grand_Total,S.Narration,S.Other_Charges,S.Round_Off,S.Due_Amount,S.Challan_No,S.Bill_Mode,S.Bill_Type,S.Vc_PartyCode,S.ChallnDate,S.PoNo,S.PoDate,S.ConsinerName,S.ConsinerAddress,S.ConsinerPhone,S.TransfortName,S.PlaceOfSupply,S.ConsignmentNo,S.TranPhoneNo,S.Freight_Charge,S.Freight_HSNCode,S.Freight_GST,S.Packing_Charge,S.Packing_GST,S.ACType,S.Advance,S.PreOB,S.TotalActualProfitAmt from RETAIL S where  S.Org_Code='" + clsConnection.OrgId + "' and S.Sale_Bill_No='" + LV.SelectedItems[0].SubItems[1].Text + "' order by S.Sale_Bill_No DESC");
+                        ds = obj.FillDataSet(@" select S.Sale_Id, S.Sale_Bill_No,S.Sale_Date,S.Total_Qty,S.Total_Amt,S.Tot_Dis_Amt,S.Tot_GST,S.IGST_Per,S.IGST_Amount,S.Grand_Total,S.Narration,S.Other_Charges,S.Round_Off,S.Due_Amount,S.Challan_No,S.Bill_Mode,S.Bill_Type,S.Vc_PartyCode,S.ChallnDate,S.PoNo,S.PoDate,S.ConsinerName,S.ConsinerAddress,S.ConsinerPhone,S.TransfortName,S.PlaceOfSupply,S.ConsignmentNo,S.TranPhoneNo,S.Freight_Charge,S.Freight_HSNCode,S.Freight_GST,S.Packing_Charge,S.Packing_GST,S.ACType,S.Advance,S.PreOB,S.TotalActualProfitAmt from RETAIL S where  S.Org_Code='" + clsConnection.OrgId + "' and S.Sale_Bill_No=@No order by S.Sale_Bill_No DESC", new SqlParameter("@No", LV.SelectedItems[0].SubItems[1].Text));
                         if (ds.Tables[0].Rows.Count > 0)
                         {
                             clsConnection.RetailsINV.txtSaleid.Text = ds.Tables[0].Rows[0]["Sale_Id"].ToString();
@@ -1471,7 +1473,7 @@ namespace TorleLix.SIDE_DISPLAY
                                 clsConnection.RetailsINV.txtTotalProfit.Text = "0";
                             }
                             // for line itum                        
-                            obj.RetrieveDataListView1("select D.Item_Code,D.Item_Model_No,I.Item_Name,D.Hsn_Code,D.Qty,D.Pur_Price,D.Sale_Price,D.DisPer,D.DisAmt,D.Pur_Tax_Per,D.Total,D.PurRate,D.ActualPurRate,D.ActualProfitAmt from RETAILDtls D ,MST_ITEM_MASTER I where D.Item_Code=I.Item_Code AND D.Org_Code=I.Org_Code and D.Org_Code='" + clsConnection.OrgId + "' and D.Sale_Bill_No='" + clsConnection.RetailsINV.txtEstimateNo.Text + "' ", clsConnection.RetailsINV.LV, 14);
+                            obj.RetrieveDataListView1("select D.Item_Code,D.Item_Model_No,I.Item_Name,D.Hsn_Code,D.Qty,D.Pur_Price,D.Sale_Price,D.DisPer,D.DisAmt,D.Pur_Tax_Per,D.Total,D.PurRate,D.ActualPurRate,D.ActualProfitAmt from RETAILDtls D ,MST_ITEM_MASTER I where D.Item_Code=I.Item_Code AND D.Org_Code=I.Org_Code and D.Org_Code='" + clsConnection.OrgId + "' and D.Sale_Bill_No=@No ", clsConnection.RetailsINV.LV, 14, new SqlParameter("@No", clsConnection.RetailsINV.txtEstimateNo.Text));
 
                             clsConnection.RetailsINV.btnSave.Text = "&Update";
                             clsConnection.RetailsINV.btnDelete.Enabled = true;
@@ -1487,7 +1489,7 @@ namespace TorleLix.SIDE_DISPLAY
                     if (clsConnection.status == 94)
                     {
                         clsConnection.SaleReturninv.txtChallanNo.Text = LV.SelectedItems[0].SubItems[1].Text;
-                        ds = obj.FillDataSet(@" select S.Sale_Id, S.Sale_Bill_No,S.Sale_Date,S.Total_Qty,S.Total_Amt,S.Tot_Dis_Amt,S.Tot_GST,S.IGST_Per,S.IGST_Amount,S.Grand_Total,S.Narration,S.Other_Charges,S.Round_Off,S.Due_Amount,S.Bill_Type,S.Vc_PartyCode, C.Vc_PartyName,C.Vc_Address,C.Vc_MobNo,C.Vc_Email,C.Vc_PanNo,S.ConsinerName,S.ConsinerAddress,S.ConsinerPhone from SaleChallan S join Mst_Party c on S.Vc_PartyCode=c.LedgCode AND S.Sale_Bill_No='" + clsConnection.SaleReturninv.txtChallanNo.Text + "' order by S.Sale_Bill_No ASC");
+                        ds = obj.FillDataSet(@" select S.Sale_Id, S.Sale_Bill_No,S.Sale_Date,S.Total_Qty,S.Total_Amt,S.Tot_Dis_Amt,S.Tot_GST,S.IGST_Per,S.IGST_Amount,S.Grand_Total,S.Narration,S.Other_Charges,S.Round_Off,S.Due_Amount,S.Bill_Type,S.Vc_PartyCode, C.Vc_PartyName,C.Vc_Address,C.Vc_MobNo,C.Vc_Email,C.Vc_PanNo,S.ConsinerName,S.ConsinerAddress,S.ConsinerPhone from SaleChallan S join Mst_Party c on S.Vc_PartyCode=c.LedgCode AND S.Org_Code=c.Int_OrgId AND S.Org_Code='" + clsConnection.OrgId + "' and S.Sale_Bill_No=@No order by S.Sale_Bill_No ASC", new SqlParameter("@No", clsConnection.SaleReturninv.txtChallanNo.Text));
 
                         if (ds.Tables[0].Rows.Count > 0)
                         {
@@ -1521,7 +1523,7 @@ namespace TorleLix.SIDE_DISPLAY
                             clsConnection.SaleReturninv.cmbFreigst.Text = "0";
                             clsConnection.SaleReturninv.txtFreighst.Text = "0";
                             // for line item
-                            obj.RetrieveDataListView1("select D.Item_Code,D.Item_Model_No,I.Item_Name,D.Hsn_Code,D.Qty,D.Pur_Price,D.Sale_Price,D.DisPer,D.DisAmt,D.Pur_Tax_Per,D.Total from SaleDtlsChallan D ,MST_ITEM_MASTER I where D.Item_Code=I.Item_Code and D.Sale_Bill_No='" + clsConnection.SaleReturninv.txtChallanNo.Text + "' ", clsConnection.SaleReturninv.LV, 11);
+                            obj.RetrieveDataListView1("select D.Item_Code,D.Item_Model_No,I.Item_Name,D.Hsn_Code,D.Qty,D.Pur_Price,D.Sale_Price,D.DisPer,D.DisAmt,D.Pur_Tax_Per,D.Total from SaleDtlsChallan D ,MST_ITEM_MASTER I where D.Item_Code=I.Item_Code and D.Org_Code=I.Org_Code AND D.Org_Code='" + clsConnection.OrgId + "' and D.Sale_Bill_No=@No ", clsConnection.SaleReturninv.LV, 11, new SqlParameter("@No", clsConnection.SaleReturninv.txtChallanNo.Text));
                             clsConnection.SaleReturninv.btnSave.Focus();
                             this.Dispose();
                         }
@@ -1530,7 +1532,7 @@ namespace TorleLix.SIDE_DISPLAY
                     if (clsConnection.status == 95)
                     {
                         clsConnection.RetailsINV.txtChallanNo.Text = LV.SelectedItems[0].SubItems[1].Text;
-                        ds = obj.FillDataSet(@" select S.Sale_Id, S.Sale_Bill_No,S.Sale_Date,S.Total_Qty,S.Total_Amt,S.Tot_Dis_Amt,S.Tot_GST,S.IGST_Per,S.IGST_Amount,S.Grand_Total,S.Narration,S.Other_Charges,S.Round_Off,S.Due_Amount,S.Bill_Type,S.Vc_PartyCode, C.Vc_PartyName,C.Vc_Address,C.Vc_MobNo,C.Vc_Email,C.Vc_PanNo,S.ConsinerName,S.ConsinerAddress,S.ConsinerPhone from SaleChallan S join Mst_Party c on S.Vc_PartyCode=c.LedgCode AND S.Org_Code='" + clsConnection.OrgId + "' and S.Sale_Bill_No='" + clsConnection.RetailsINV.txtChallanNo.Text + "' order by S.Sale_Bill_No ASC");
+                        ds = obj.FillDataSet(@" select S.Sale_Id, S.Sale_Bill_No,S.Sale_Date,S.Total_Qty,S.Total_Amt,S.Tot_Dis_Amt,S.Tot_GST,S.IGST_Per,S.IGST_Amount,S.Grand_Total,S.Narration,S.Other_Charges,S.Round_Off,S.Due_Amount,S.Bill_Type,S.Vc_PartyCode, C.Vc_PartyName,C.Vc_Address,C.Vc_MobNo,C.Vc_Email,C.Vc_PanNo,S.ConsinerName,S.ConsinerAddress,S.ConsinerPhone from SaleChallan S join Mst_Party c on S.Vc_PartyCode=c.LedgCode AND S.Org_Code=c.Int_OrgId AND S.Org_Code='" + clsConnection.OrgId + "' and S.Sale_Bill_No=@No order by S.Sale_Bill_No ASC", new SqlParameter("@No", clsConnection.RetailsINV.txtChallanNo.Text));
 
                         if (ds.Tables[0].Rows.Count > 0)
                         {
@@ -1562,7 +1564,7 @@ namespace TorleLix.SIDE_DISPLAY
                             clsConnection.RetailsINV.cmbFreigst.Text = "0";
                             clsConnection.RetailsINV.txtFreighst.Text = "0";
                             // for line item
-                            obj.RetrieveDataListView1("select D.Item_Code,D.Item_Model_No,I.Item_Name,D.Hsn_Code,D.Qty,D.Pur_Price,D.Sale_Price,D.DisPer,D.DisAmt,D.Pur_Tax_Per,D.Total from SaleDtlsChallan D ,MST_ITEM_MASTER I where D.Item_Code=I.Item_Code and D.Sale_Bill_No='" + clsConnection.RetailsINV.txtChallanNo.Text + "' ", clsConnection.RetailsINV.LV, 11);
+                            obj.RetrieveDataListView1("select D.Item_Code,D.Item_Model_No,I.Item_Name,D.Hsn_Code,D.Qty,D.Pur_Price,D.Sale_Price,D.DisPer,D.DisAmt,D.Pur_Tax_Per,D.Total from SaleDtlsChallan D ,MST_ITEM_MASTER I where D.Item_Code=I.Item_Code and D.Org_Code=I.Org_Code AND D.Org_Code='" + clsConnection.OrgId + "' and D.Sale_Bill_No=@No ", clsConnection.RetailsINV.LV, 11, new SqlParameter("@No", clsConnection.RetailsINV.txtChallanNo.Text));
                             clsConnection.RetailsINV.ChallanLines();
                             clsConnection.RetailsINV.cmbFreigst.Focus();
                             this.Dispose();
@@ -1587,7 +1589,7 @@ namespace TorleLix.SIDE_DISPLAY
                     // for edit
                     if (clsConnection.status == 97)
                     {
-                        ds = obj.FillDataSet("select Mr_No,dtColl_Date,Cust_Code,Total_Amount,By_Cash,By_Card,By_Cheqe,Cheque_No,Bank_Name,Tot_cash_receive,Narration From  C_HD_Collection where Org_Code='" + clsConnection.orgcode + "' and Dflag=0  and Mr_No='" + LV.SelectedItems[0].SubItems[1].Text + "'");
+                        ds = obj.FillDataSet("select Mr_No,dtColl_Date,Cust_Code,Total_Amount,By_Cash,By_Card,By_Cheqe,Cheque_No,Bank_Name,Tot_cash_receive,Narration From  C_HD_Collection where Org_Code='" + clsConnection.orgcode + "' and Dflag=0  and Mr_No=@No", new SqlParameter("@No", LV.SelectedItems[0].SubItems[1].Text));
                         if (ds.Tables[0].Rows.Count > 0)
                         {
                             clsConnection.B2CReceiptVoucher.txtMrno.Text = ds.Tables[0].Rows[0]["Mr_No"].ToString();
@@ -1603,7 +1605,7 @@ namespace TorleLix.SIDE_DISPLAY
                             clsConnection.B2CReceiptVoucher.txtTotalReceive.Text = ds.Tables[0].Rows[0]["Tot_cash_receive"].ToString();
                             clsConnection.B2CReceiptVoucher.txtNarration.Text = ds.Tables[0].Rows[0]["Narration"].ToString();
                             clsConnection.B2CReceiptVoucher.pnlEdit.Visible = true;
-                            obj.RetrieveDataListView1("SELECT ROW_NUMBER() OVER(ORDER BY  Mr_No ASC) AS SLNo, Mr_No,Est_No,Adjust_Amt FROM C_DT_Collection  WHERE   Mr_No='" + clsConnection.B2CReceiptVoucher.txtMrno.Text + "' ", clsConnection.B2CReceiptVoucher.LV, 4);
+                            obj.RetrieveDataListView1("SELECT ROW_NUMBER() OVER(ORDER BY  Mr_No ASC) AS SLNo, Mr_No,Est_No,Adjust_Amt FROM C_DT_Collection  WHERE   Mr_No=@No ", clsConnection.B2CReceiptVoucher.LV, 4, new SqlParameter("@No", clsConnection.B2CReceiptVoucher.txtMrno.Text));
                             clsConnection.B2CReceiptVoucher.btnSAVE.Text = "&Update";
                             clsConnection.B2CReceiptVoucher.btnDEL.Enabled = true;
                             clsConnection.B2CReceiptVoucher.ClientData();
@@ -1693,16 +1695,16 @@ namespace TorleLix.SIDE_DISPLAY
                         {
                             if (clsConnection.Service_Entry.TxtCustCode.Text == "")
                             {
-                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from SaleDtls  where  Item_Code='" + clsConnection.Service_Entry.txtItemCode.Text +
-                                "' order by Sale_Bill_No desc");
+                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from SaleDtls  where  Item_Code=@Item" +
+                                " order by Sale_Bill_No desc", new SqlParameter("@Item", clsConnection.Service_Entry.txtItemCode.Text));
 
                                 clsConnection.Service_Entry.txtDisPer.Text = ds.Tables[0].Rows[0][0].ToString();
                                 clsConnection.Service_Entry.txtDisAmt.Text = ds.Tables[0].Rows[0][1].ToString();
                             }
                             else
                             {
-                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from SaleDtls  where  Item_Code='" + clsConnection.Service_Entry.txtItemCode.Text +
-                               "' and Vc_PartyCode='" + clsConnection.Service_Entry.TxtCustCode.Text + "' order by Sale_Bill_No desc");
+                                ds = obj.FillDataSet("select  TOP 1  DisPer,DisAmt from SaleDtls  where  Item_Code=@Item" +
+                               " and Vc_PartyCode=@Party order by Sale_Bill_No desc", new SqlParameter("@Item", clsConnection.Service_Entry.txtItemCode.Text), new SqlParameter("@Party", clsConnection.Service_Entry.TxtCustCode.Text));
 
                                 clsConnection.Service_Entry.txtDisPer.Text = ds.Tables[0].Rows[0][0].ToString();
                                 clsConnection.Service_Entry.txtDisAmt.Text = ds.Tables[0].Rows[0][1].ToString();
@@ -1717,7 +1719,7 @@ namespace TorleLix.SIDE_DISPLAY
                     {
                         try
                         {
-                            ds = obj.FillDataSet(@" select S.Service_Id, S.Service_Job_No,S.Service_Date,S.Vc_PartyCode, C.Vc_PartyName,C.Vc_Address,C.Vc_MobNo,C.Vc_Email,S.Bill_Type,S.Brand_Name,S.Model,S.Sirial_no,S.Problem_Report,S.Engineer_Name,S.EngPhone ,S.Estimate_Amt,S.Advance_Amt,S.Total_Qty,S.Total_Amt,S.Dis_Per, S.Tot_Dis_Amt,S.Tot_GST,S.IGST_Amount,S.Other_Amount,S.Due_Amount,S.Round_Off,S.Grand_Total,S.By_Cash,S.By_Online,S.Total_Cash,S.Narration,S.Delivery_Date,S.Int_U_Id from Hd_Service S join Mst_Party c on S.Vc_PartyCode=c.LedgCode AND S.Org_Code='" + clsConnection.OrgId + "' and S.Org_Code=c.Int_OrgId AND S.Service_Job_No='" + LV.SelectedItems[0].SubItems[1].Text + "' order by S.Service_Job_No DESC");
+                            ds = obj.FillDataSet(@" select S.Service_Id, S.Service_Job_No,S.Service_Date,S.Vc_PartyCode, C.Vc_PartyName,C.Vc_Address,C.Vc_MobNo,C.Vc_Email,S.Bill_Type,S.Brand_Name,S.Model,S.Sirial_no,S.Problem_Report,S.Engineer_Name,S.EngPhone ,S.Estimate_Amt,S.Advance_Amt,S.Total_Qty,S.Total_Amt,S.Dis_Per, S.Tot_Dis_Amt,S.Tot_GST,S.IGST_Amount,S.Other_Amount,S.Due_Amount,S.Round_Off,S.Grand_Total,S.By_Cash,S.By_Online,S.Total_Cash,S.Narration,S.Delivery_Date,S.Int_U_Id from Hd_Service S join Mst_Party c on S.Vc_PartyCode=c.LedgCode AND S.Org_Code='" + clsConnection.OrgId + "' and S.Org_Code=c.Int_OrgId AND S.Service_Job_No=@No order by S.Service_Job_No DESC", new SqlParameter("@No", LV.SelectedItems[0].SubItems[1].Text));
                             if (ds.Tables[0].Rows.Count > 0)
                             {
                                 clsConnection.Service_Entry.txtSaleid.Text = ds.Tables[0].Rows[0]["Service_Id"].ToString();
@@ -1755,7 +1757,7 @@ namespace TorleLix.SIDE_DISPLAY
                                 clsConnection.Service_Entry.dtDelivery.Text = ds.Tables[0].Rows[0]["Delivery_Date"].ToString();
                                 clsConnection.Service_Entry.txtUserid.Text = ds.Tables[0].Rows[0]["Int_U_Id"].ToString();
                                 // for line itum                        
-                                obj.RetrieveDataListView1("select D.Item_Code,D.Item_Model_No,I.Item_Name,D.Hsn_Code,D.Qty,D.Pur_Price,D.Sale_Price,D.DisPer,D.DisAmt,D.Pur_Tax_Per,D.Total from Dt_Service D ,MST_ITEM_MASTER I where D.Item_Code=I.Item_Code and D.Org_Code='" + clsConnection.OrgId + "' and D.Org_Code=I.Org_Code AND D.Service_Job_No='" + clsConnection.Service_Entry.txtEstimateNo.Text + "' ORDER BY Service_Id", clsConnection.Service_Entry.LV, 11);
+                                obj.RetrieveDataListView1("select D.Item_Code,D.Item_Model_No,I.Item_Name,D.Hsn_Code,D.Qty,D.Pur_Price,D.Sale_Price,D.DisPer,D.DisAmt,D.Pur_Tax_Per,D.Total from Dt_Service D ,MST_ITEM_MASTER I where D.Item_Code=I.Item_Code and D.Org_Code='" + clsConnection.OrgId + "' and D.Org_Code=I.Org_Code AND D.Service_Job_No=@No ORDER BY Service_Id", clsConnection.Service_Entry.LV, 11, new SqlParameter("@No", clsConnection.Service_Entry.txtEstimateNo.Text));
 
                                 clsConnection.Service_Entry.btnSave.Text = "&Update";
                                 clsConnection.Service_Entry.btnDelete.Enabled = true;
@@ -1778,7 +1780,7 @@ namespace TorleLix.SIDE_DISPLAY
                     //for member billing
                     if (clsConnection.status == 108)
                     {
-                        ds = obj.FillDataSet("select Meb_Id,Meb_Code,Meb_Name,Meb_Mob_no,Meb_Address,Meb_Email,Gender,DOB,Mem_Status,Card_No,Renewal_Date,Mem_Fees from Palor_Member_Master where Dflag=0 and Org_Code=" + clsConnection.OrgId + "  AND  Meb_Id='" + LV.SelectedItems[0].SubItems[1].Text + "' order by Meb_Id ASC");
+                        ds = obj.FillDataSet("select Meb_Id,Meb_Code,Meb_Name,Meb_Mob_no,Meb_Address,Meb_Email,Gender,DOB,Mem_Status,Card_No,Renewal_Date,Mem_Fees from Palor_Member_Master where Dflag=0 and Org_Code=" + clsConnection.OrgId + "  AND  Meb_Id=@Id order by Meb_Id ASC", new SqlParameter("@Id", LV.SelectedItems[0].SubItems[1].Text));
                         clsConnection.MemBilling.txtMemId.Text = ds.Tables[0].Rows[0]["Meb_Id"].ToString();
                         clsConnection.MemBilling.txtMemCode.Text = ds.Tables[0].Rows[0]["Meb_Code"].ToString();
                         clsConnection.MemBilling.txtName.Text = ds.Tables[0].Rows[0]["Meb_Name"].ToString();
@@ -1814,7 +1816,7 @@ namespace TorleLix.SIDE_DISPLAY
                     // for edit
                     if (clsConnection.status == 110)
                     {
-                        ds = obj.FillDataSet(@" select S.Bill_Id, S.Bill_Bill_No,S.Bill_Date,S.Total_Qty,S.Total_Amt,S.Tot_Dis_Amt,S.Other_Charges,S.Round_Off,S.Grand_Total,C.Due,S.Meb_Code, C.Meb_Name,C.Meb_Address,C.Meb_Email,C.Meb_Mob_no,C.Gender,C.DOB,C.Mem_Status,C.Card_No,C.Renewal_Date,C.Mem_Fees,S.Due_Amount from HD_Palor_Billing S join Palor_Member_Master c on S.Meb_Code=c.Meb_Code AND S.Org_Code='" + clsConnection.OrgId + "' and S.Org_Code=c.Org_Code AND S.Bill_Bill_No='" + LV.SelectedItems[0].SubItems[1].Text + "' order by S.Bill_Bill_No DESC");
+                        ds = obj.FillDataSet(@" select S.Bill_Id, S.Bill_Bill_No,S.Bill_Date,S.Total_Qty,S.Total_Amt,S.Tot_Dis_Amt,S.Other_Charges,S.Round_Off,S.Grand_Total,C.Due,S.Meb_Code, C.Meb_Name,C.Meb_Address,C.Meb_Email,C.Meb_Mob_no,C.Gender,C.DOB,C.Mem_Status,C.Card_No,C.Renewal_Date,C.Mem_Fees,S.Due_Amount from HD_Palor_Billing S join Palor_Member_Master c on S.Meb_Code=c.Meb_Code AND S.Org_Code='" + clsConnection.OrgId + "' and S.Org_Code=c.Org_Code AND S.Bill_Bill_No=@No order by S.Bill_Bill_No DESC", new SqlParameter("@No", LV.SelectedItems[0].SubItems[1].Text));
 
                         if (ds.Tables[0].Rows.Count > 0)
                         {
@@ -1841,7 +1843,7 @@ namespace TorleLix.SIDE_DISPLAY
                             clsConnection.MemBilling.dtRenewal.Text = ds.Tables[0].Rows[0]["Renewal_Date"].ToString();
                             clsConnection.MemBilling.txtFees.Text = ds.Tables[0].Rows[0]["Mem_Fees"].ToString();
                             // for line itum                        
-                            obj.RetrieveDataListView1("select D.Service_Id,D.Emp_Code,E.Emp_Name, D.Service_Name,D.Qty,D.Price,D.Total from DT_Palor_Billing D ,Palor_Service_Master I,dbo.Palor_Employee_Master E where D.Emp_Code=E.Emp_Code  and D.Service_Id=I.Service_Id and D.Org_Code='" + clsConnection.OrgId + "' and D.Org_Code=I.Org_Code AND D.Bill_Bill_No='" + clsConnection.MemBilling.txtMrNo.Text + "' ORDER BY D.Bill_Bill_No", clsConnection.MemBilling.LV, 7);
+                            obj.RetrieveDataListView1("select D.Service_Id,D.Emp_Code,E.Emp_Name, D.Service_Name,D.Qty,D.Price,D.Total from DT_Palor_Billing D ,Palor_Service_Master I,dbo.Palor_Employee_Master E where D.Emp_Code=E.Emp_Code  and D.Service_Id=I.Service_Id and D.Org_Code='" + clsConnection.OrgId + "' and D.Org_Code=I.Org_Code AND D.Bill_Bill_No=@No ORDER BY D.Bill_Bill_No", clsConnection.MemBilling.LV, 7, new SqlParameter("@No", clsConnection.MemBilling.txtMrNo.Text));
 
                             clsConnection.MemBilling.btnSave.Text = "&Update";
                             clsConnection.MemBilling.btnDelete.Enabled = true;
@@ -1867,7 +1869,7 @@ namespace TorleLix.SIDE_DISPLAY
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(this, ex.Message, "Item Master", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
 
         }
