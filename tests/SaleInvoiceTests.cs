@@ -157,6 +157,7 @@ namespace TorleLix.Tests
                 Assert.Equal(new[] { "CH-1", "Asha Stores", "590.00", "500.00" }, new[] { f.txtChallanNo.Text, f.txtCustomerName.Text, f.txtGrandTotal.Text, f.LV.Items[0].SubItems[11].Text });
                 Enter(f.txtChallanNo);
                 Assert.Equal(new[] { "CH-1", "CH-1" }, new[] { f.txtChallanNo.Text, Popup().LV.Items[0].SubItems[1].Text });
+                Popup().Close();
             });
         }
 

@@ -431,6 +431,7 @@ CREATE TABLE Quotation (
     Other_Charges  numeric(18,2),
     Round_Off      numeric(18,2),
     Grand_Total    numeric(18,2),
+    Due_Amount     numeric(18,2),
     Narration      varchar(500),
     Org_Code       int
 )
