@@ -40,15 +40,14 @@ namespace VALIDATION
         }
 
         /// <summary>
-        /// Returns true when a blank control was found. After an exception the default false is
+        /// Returns true when a blank control was found. After an exception false is
         /// returned. With no controls the loop does not run and the result is false.
         /// </summary>
         public bool CheckBlank(object str, params object[] ParamCtrl)
         {
-            bool result = default;
             try
             {
-                int upper = Information.UBound((Array)ParamCtrl, 1);
+                int upper = Information.UBound(ParamCtrl, 1);
                 for (int index = 0; index <= upper; index++)
                 {
                     // Only an exact empty string counts as blank, so a field of spaces passes. The
@@ -59,8 +58,7 @@ namespace VALIDATION
                         // The control's Tag supplies the field label in the message.
                         Interaction.MsgBox(Operators.ConcatenateObject(NewLateBinding.LateGet(ParamCtrl[index], null, "Tag", new object[0], null, null, null), " Is Mandatory. So Can't Be Left Blank"), MsgBoxStyle.Critical, str);
                         NewLateBinding.LateCall(ParamCtrl[index], null, "Focus", new object[0], null, null, null, true);
-                        result = true;
-                        return result;
+                        return true;
                     }
                 }
             }
@@ -69,7 +67,7 @@ namespace VALIDATION
                 Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
-            return result;
+            return false;
         }
 
         /// <summary>
@@ -77,7 +75,6 @@ namespace VALIDATION
         /// </summary>
         public bool OnlyNumeric(KeyPressEventArgs e)
         {
-            bool result = default;
             try
             {
                 // Comparison is binary (ordinal), so digits pass because they sort between '/' and
@@ -88,7 +85,6 @@ namespace VALIDATION
                 {
                     e.Handled = true;
                 }
-                result = false;
             }
             catch (System.Exception ex)
             {
@@ -96,7 +92,7 @@ namespace VALIDATION
                 ProjectData.ClearProjectError();
             }
 
-            return result;
+            return false;
         }
 
         /// <summary>
@@ -105,7 +101,6 @@ namespace VALIDATION
         /// </summary>
         public bool NumericWithDot(KeyPressEventArgs e)
         {
-            bool result = default;
             try
             {
                 // '.' lies inside the '!'..'/' range, so it must be let through before the range
@@ -123,14 +118,13 @@ namespace VALIDATION
                         e.Handled = true;
                     }
                 }
-                result = false;
             }
             catch (System.Exception ex)
             {
                 Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
-            return result;
+            return false;
         }
 
         /// <summary>
@@ -138,21 +132,19 @@ namespace VALIDATION
         /// </summary>
         public bool SingleCodeCheck(KeyPressEventArgs e)
         {
-            bool result = default;
             try
             {
                 if (Operators.CompareString(Conversions.ToString(e.KeyChar), "'", false) == 0)
                 {
                     e.Handled = true;
                 }
-                result = false;
             }
             catch (System.Exception ex)
             {
                 Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
-            return result;
+            return false;
         }
 
         /// <summary>
@@ -161,7 +153,6 @@ namespace VALIDATION
         /// </summary>
         public bool EnabledAll(object Enable, params object[] Paramctrl)
         {
-            bool result = default;
             try
             {
                 // The value is turned into text, trimmed and then converted, so a bool or text
@@ -170,7 +161,7 @@ namespace VALIDATION
                 // the ones after it do not.
                 if (Conversions.ToBoolean(Strings.Trim(Conversions.ToString(Enable))))
                 {
-                    int upper = Information.UBound((Array)Paramctrl, 1);
+                    int upper = Information.UBound(Paramctrl, 1);
                     for (int index = 0; index <= upper; index++)
                     {
                         NewLateBinding.LateSet(Paramctrl[index], null, "Enabled", new object[] { true }, null, null);
@@ -178,13 +169,12 @@ namespace VALIDATION
                 }
                 else if (!Conversions.ToBoolean(Strings.Trim(Conversions.ToString(Enable))))
                 {
-                    int upper = Information.UBound((Array)Paramctrl, 1);
+                    int upper = Information.UBound(Paramctrl, 1);
                     for (int index = 0; index <= upper; index++)
                     {
                         NewLateBinding.LateSet(Paramctrl[index], null, "Enabled", new object[] { false }, null, null);
                     }
                 }
-                result = false;
             }
             catch (System.Exception ex)
             {
@@ -192,17 +182,16 @@ namespace VALIDATION
                 ProjectData.ClearProjectError();
             }
 
-            return result;
+            return false;
         }
 
         public bool EnabledSpecific(object Enable, params object[] Paramctrl)
         {
-            bool result = default;
             try
             {
                 if (Conversions.ToBoolean(Strings.Trim(Conversions.ToString(Enable))))
                 {
-                    int upper = Information.UBound((Array)Paramctrl, 1);
+                    int upper = Information.UBound(Paramctrl, 1);
                     for (int index = 0; index <= upper; index++)
                     {
                         NewLateBinding.LateSet(Paramctrl[index], null, "Enabled", new object[] { true }, null, null);
@@ -210,13 +199,12 @@ namespace VALIDATION
                 }
                 else if (!Conversions.ToBoolean(Strings.Trim(Conversions.ToString(Enable))))
                 {
-                    int upper = Information.UBound((Array)Paramctrl, 1);
+                    int upper = Information.UBound(Paramctrl, 1);
                     for (int index = 0; index <= upper; index++)
                     {
                         NewLateBinding.LateSet(Paramctrl[index], null, "Enabled", new object[] { false }, null, null);
                     }
                 }
-                result = false;
             }
             catch (System.Exception ex)
             {
@@ -224,7 +212,7 @@ namespace VALIDATION
                 ProjectData.ClearProjectError();
             }
 
-            return result;
+            return false;
         }
 
         /// <summary>
@@ -233,12 +221,11 @@ namespace VALIDATION
         /// </summary>
         public bool VisibleAll(object Visible, params object[] Paramctrl)
         {
-            bool result = default;
             try
             {
                 if (Conversions.ToBoolean(Strings.Trim(Conversions.ToString(Visible))))
                 {
-                    int upper = Information.UBound((Array)Paramctrl, 1);
+                    int upper = Information.UBound(Paramctrl, 1);
                     for (int index = 0; index <= upper; index++)
                     {
                         NewLateBinding.LateSet(Paramctrl[index], null, "Visible", new object[] { true }, null, null);
@@ -246,30 +233,28 @@ namespace VALIDATION
                 }
                 else if (!Conversions.ToBoolean(Strings.Trim(Conversions.ToString(Visible))))
                 {
-                    int upper = Information.UBound((Array)Paramctrl, 1);
+                    int upper = Information.UBound(Paramctrl, 1);
                     for (int index = 0; index <= upper; index++)
                     {
                         NewLateBinding.LateSet(Paramctrl[index], null, "Visible", new object[] { false }, null, null);
                     }
                 }
-                result = false;
             }
             catch (System.Exception ex)
             {
                 Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
-            return result;
+            return false;
         }
 
         public bool VisibleSpecific(object Visible, params object[] Paramctrl)
         {
-            bool result = default;
             try
             {
                 if (Conversions.ToBoolean(Strings.Trim(Conversions.ToString(Visible))))
                 {
-                    int upper = Information.UBound((Array)Paramctrl, 1);
+                    int upper = Information.UBound(Paramctrl, 1);
                     for (int index = 0; index <= upper; index++)
                     {
                         NewLateBinding.LateSet(Paramctrl[index], null, "Visible", new object[] { true }, null, null);
@@ -277,33 +262,31 @@ namespace VALIDATION
                 }
                 else if (!Conversions.ToBoolean(Strings.Trim(Conversions.ToString(Visible))))
                 {
-                    int upper = Information.UBound((Array)Paramctrl, 1);
+                    int upper = Information.UBound(Paramctrl, 1);
                     for (int index = 0; index <= upper; index++)
                     {
                         NewLateBinding.LateSet(Paramctrl[index], null, "Visible", new object[] { false }, null, null);
                     }
                 }
-                result = false;
             }
             catch (System.Exception ex)
             {
                 Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
-            return result;
+            return false;
         }
 
         /// <summary>
-        /// Returns true when the count is odd or a code is missing. After an exception the default
-        /// false is returned.
+        /// Returns true when the count is odd or a code is missing. After an exception false
+        /// is returned.
         /// </summary>
         public bool CheckCode(object Str, params object[] ParamCtrl)
         {
-            bool result = default;
             try
             {
                 int count = 0;
-                int upper = Information.UBound((Array)ParamCtrl, 1);
+                int upper = Information.UBound(ParamCtrl, 1);
                 for (int index = 0; index <= upper; index++)
                 {
                     count++;
@@ -316,10 +299,9 @@ namespace VALIDATION
                 if (remainder != 0)
                 {
                     Interaction.MsgBox("Even No Of Controls Should Be Passed For CheckCode", MsgBoxStyle.Information, Str);
-                    result = true;
-                    return result;
+                    return true;
                 }
-                upper = Information.UBound((Array)ParamCtrl, 1);
+                upper = Information.UBound(ParamCtrl, 1);
                 for (int index = 0; index <= upper; index += 2)
                 {
                     bool nameFilled = Operators.ConditionalCompareObjectNotEqual(NewLateBinding.LateGet(ParamCtrl[index], null, "Text", new object[0], null, null, null), "", false);
@@ -330,18 +312,16 @@ namespace VALIDATION
                     {
                         Interaction.MsgBox(Operators.ConcatenateObject(Operators.ConcatenateObject("Corresponding Code Field Is Blank For ", NewLateBinding.LateGet(ParamCtrl[index], null, "Name", new object[0], null, null, null)), "\r" + "Either You Select The Field Data Where Focus Is Present Or Press The Enter Key On The Focus Field"), MsgBoxStyle.Critical, Str);
                         NewLateBinding.LateCall(ParamCtrl[index], null, "Focus", new object[0], null, null, null, true);
-                        result = true;
-                        return result;
+                        return true;
                     }
                 }
-                result = false;
             }
             catch (System.Exception ex)
             {
                 Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
-            return result;
+            return false;
         }
 
         /// <summary>
@@ -350,10 +330,9 @@ namespace VALIDATION
         /// </summary>
         public bool ClearAllControls(params object[] ParamCtrl)
         {
-            bool result = default;
             try
             {
-                int upper = Information.UBound((Array)ParamCtrl, 1);
+                int upper = Information.UBound(ParamCtrl, 1);
                 for (int index = 0; index <= upper; index++)
                 {
                     if (!(ParamCtrl[index] is string))
@@ -361,26 +340,19 @@ namespace VALIDATION
                         NewLateBinding.LateSet(ParamCtrl[index], null, "Text", new object[] { "" }, null, null);
                     }
                 }
-                result = false;
             }
             catch (System.Exception ex)
             {
                 Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
-            return result;
+            return false;
         }
 
         public bool FillTwoCombo(string FillQuery, ComboBox Combo1, ComboBox Combo2)
         {
-            bool result = default;
             try
             {
-                var con = new System.Data.SqlClient.SqlConnection();
-                if (con.State == System.Data.ConnectionState.Open)
-                {
-                    con.Close();
-                }
                 Combo1.Items.Clear();
                 Combo2.Items.Clear();
                 cn = System.Configuration.ConfigurationSettings.AppSettings["Pharma"].ToString();
@@ -409,7 +381,6 @@ namespace VALIDATION
                     Combo2.Items.Add("");
                 }
                 ds.Tables[0].Clear();
-                result = false;
             }
             catch (System.Exception ex)
             {
@@ -417,19 +388,13 @@ namespace VALIDATION
                 ProjectData.ClearProjectError();
             }
 
-            return result;
+            return false;
         }
 
         public bool FillTwoComboR(string FillQuery, System.Windows.Forms.ComboBox Combo1, System.Windows.Forms.ComboBox Combo2)
         {
-            bool result = default;
             try
             {
-                var con = new System.Data.SqlClient.SqlConnection();
-                if (con.State == System.Data.ConnectionState.Open)
-                {
-                    con.Close();
-                }
                 Combo1.Items.Clear();
                 Combo2.Items.Clear();
                 cn = System.Configuration.ConfigurationSettings.AppSettings["Pharma"].ToString();
@@ -456,27 +421,19 @@ namespace VALIDATION
                     Combo2.Items.Add("");
                 }
                 ds.Tables[0].Clear();
-                result = false;
             }
             catch (System.Exception ex)
             {
                 Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
-            return result;
+            return false;
         }
 
         public bool FillData(string TableName, string Query, System.Windows.Forms.DataGrid DG)
         {
-            bool result = default;
             try
             {
-                var con = new System.Data.SqlClient.SqlConnection();
-                if (con.State == System.Data.ConnectionState.Open)
-                {
-                    con.Close();
-                }
-                con.Close();
                 cn = System.Configuration.ConfigurationSettings.AppSettings["Pharma"].ToString();
                 System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter(Query, cn);
                 System.Data.DataSet ds = new System.Data.DataSet();
@@ -493,14 +450,13 @@ namespace VALIDATION
                 {
                     DG.DataSource = ds.Tables[TableName];
                 }
-                result = false;
             }
             catch (System.Exception ex)
             {
                 Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
-            return result;
+            return false;
         }
     }
 }
