@@ -19,7 +19,7 @@ namespace VALIDATION
         /// </summary>
         public static string dir = System.Reflection.Assembly.GetExecutingAssembly().Location.Substring(0, System.Reflection.Assembly.GetExecutingAssembly().Location.LastIndexOf(@"\") + 1);
 
-        public void getconst(string ConnectionString)
+        public void getconst(string settingName)
         {
             try
             {
@@ -27,9 +27,9 @@ namespace VALIDATION
                 {
                     con.Close();
                 }
-                // The argument is an appSettings key, not a connection string. A missing key
-                // throws here, before the open, and only a message box is shown.
-                con.ConnectionString = System.Configuration.ConfigurationSettings.AppSettings[ConnectionString].ToString();
+                // A missing appSettings key throws here, before the open, and only a message box is
+                // shown.
+                con.ConnectionString = System.Configuration.ConfigurationSettings.AppSettings[settingName].ToString();
                 con.Open();
             }
             catch (System.Exception ex)
@@ -43,7 +43,7 @@ namespace VALIDATION
         /// Returns true when a blank control was found. After an exception false is
         /// returned. With no controls the loop does not run and the result is false.
         /// </summary>
-        public bool CheckBlank(object str, params object[] ParamCtrl)
+        public bool CheckBlank(object title, params object[] ParamCtrl)
         {
             try
             {
@@ -56,7 +56,7 @@ namespace VALIDATION
                     if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(ParamCtrl[index], null, "Text", new object[0], null, null, null), "", false))
                     {
                         // The control's Tag supplies the field label in the message.
-                        Interaction.MsgBox(Operators.ConcatenateObject(NewLateBinding.LateGet(ParamCtrl[index], null, "Tag", new object[0], null, null, null), " Is Mandatory. So Can't Be Left Blank"), MsgBoxStyle.Critical, str);
+                        Interaction.MsgBox(Operators.ConcatenateObject(NewLateBinding.LateGet(ParamCtrl[index], null, "Tag", new object[0], null, null, null), " Is Mandatory. So Can't Be Left Blank"), MsgBoxStyle.Critical, title);
                         NewLateBinding.LateCall(ParamCtrl[index], null, "Focus", new object[0], null, null, null, true);
                         return true;
                     }
@@ -281,7 +281,7 @@ namespace VALIDATION
         /// Returns true when the count is odd or a code is missing. After an exception false
         /// is returned.
         /// </summary>
-        public bool CheckCode(object Str, params object[] ParamCtrl)
+        public bool CheckCode(object title, params object[] ParamCtrl)
         {
             try
             {
@@ -298,7 +298,7 @@ namespace VALIDATION
                 Math.DivRem(count, 2, out remainder);
                 if (remainder != 0)
                 {
-                    Interaction.MsgBox("Even No Of Controls Should Be Passed For CheckCode", MsgBoxStyle.Information, Str);
+                    Interaction.MsgBox("Even No Of Controls Should Be Passed For CheckCode", MsgBoxStyle.Information, title);
                     return true;
                 }
                 upper = Information.UBound(ParamCtrl, 1);
@@ -310,7 +310,7 @@ namespace VALIDATION
                     // code, or both blank, passes.
                     if (nameFilled & codeBlank)
                     {
-                        Interaction.MsgBox(Operators.ConcatenateObject(Operators.ConcatenateObject("Corresponding Code Field Is Blank For ", NewLateBinding.LateGet(ParamCtrl[index], null, "Name", new object[0], null, null, null)), "\r" + "Either You Select The Field Data Where Focus Is Present Or Press The Enter Key On The Focus Field"), MsgBoxStyle.Critical, Str);
+                        Interaction.MsgBox(Operators.ConcatenateObject(Operators.ConcatenateObject("Corresponding Code Field Is Blank For ", NewLateBinding.LateGet(ParamCtrl[index], null, "Name", new object[0], null, null, null)), "\r" + "Either You Select The Field Data Where Focus Is Present Or Press The Enter Key On The Focus Field"), MsgBoxStyle.Critical, title);
                         NewLateBinding.LateCall(ParamCtrl[index], null, "Focus", new object[0], null, null, null, true);
                         return true;
                     }
