@@ -23,7 +23,7 @@ namespace TorleLix.Tests
         /// <summary>The same, with data scripts loaded after the schema.</summary>
         protected App(params string[] data)
         {
-            Server = new StandIn(0, "TorleLix", new[] { "003_TorleLix/db/schema.sql" }.Concat(data).ToArray());
+            Server = new StandIn(0, "TorleLix", new[] { "TorleLix/db/schema.sql" }.Concat(data).ToArray());
             Ui.Run(() =>
             {
                 clsConnection.server = "127.0.0.1," + Server.Port;
