@@ -1832,11 +1832,11 @@ public partial class MDIOAPACCOUNT : Form
 		this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 		this.Text = "FENNETEC SOFTWARE SOLUTIONS";
 		this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-		base.Load += new System.EventHandler(MDIRoadWays_Load);
-		base.Activated += new System.EventHandler(MDIRoadWays_Activated);
-		base.FormClosed += new System.Windows.Forms.FormClosedEventHandler(MDIRoadWays_FormClosed);
-		base.KeyPress += new System.Windows.Forms.KeyPressEventHandler(MDIRoadWays_KeyPress);
-		base.KeyUp += new System.Windows.Forms.KeyEventHandler(MDIRoadWays_KeyUp);
+		base.Load += new System.EventHandler(MDIOAPACCOUNT_Load);
+		base.Activated += new System.EventHandler(MDIOAPACCOUNT_Activated);
+		base.FormClosed += new System.Windows.Forms.FormClosedEventHandler(MDIOAPACCOUNT_FormClosed);
+		base.KeyPress += new System.Windows.Forms.KeyPressEventHandler(MDIOAPACCOUNT_KeyPress);
+		base.KeyUp += new System.Windows.Forms.KeyEventHandler(MDIOAPACCOUNT_KeyUp);
 		this.statusStrip.ResumeLayout(false);
 		this.statusStrip.PerformLayout();
 		((System.ComponentModel.ISupportInitialize)this.explBar1).EndInit();

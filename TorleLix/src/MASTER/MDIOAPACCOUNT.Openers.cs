@@ -419,11 +419,11 @@ namespace TorleLix.MASTER
         {
         }
 
-        private void MDIRoadWays_Load(object sender, EventArgs e)
+        private void MDIOAPACCOUNT_Load(object sender, EventArgs e)
         {
         }
 
-        private void MDIRoadWays_FormClosed(object sender, FormClosedEventArgs e)
+        private void MDIOAPACCOUNT_FormClosed(object sender, FormClosedEventArgs e)
         {
         }
 
@@ -437,7 +437,7 @@ namespace TorleLix.MASTER
             lblFormName.Text = "";
         }
 
-        private void MDIRoadWays_KeyPress(object sender, KeyPressEventArgs e)
+        private void MDIOAPACCOUNT_KeyPress(object sender, KeyPressEventArgs e)
         {
         }
     }

@@ -200,7 +200,7 @@ namespace TorleLix.MASTER
         /// Activated fires every time this window regains focus, so the image is fetched from the
         /// database again on each activation, not once at start-up.
         /// </summary>
-        private void MDIRoadWays_Activated(object sender, EventArgs e)
+        private void MDIOAPACCOUNT_Activated(object sender, EventArgs e)
         {
             GetImagesFromDatabase();
         }

@@ -19,7 +19,7 @@ namespace TorleLix.MASTER
         /// together. Keys pressed while a child control has focus reach this handler only if the
         /// form's KeyPreview is on.
         /// </summary>
-        private void MDIRoadWays_KeyUp(object sender, KeyEventArgs e)
+        private void MDIOAPACCOUNT_KeyUp(object sender, KeyEventArgs e)
         {
             // Shift+L only shows the expiry labels. It does not touch btnUpload; Alt+L further
             // down is the only key that shows the upload button.
