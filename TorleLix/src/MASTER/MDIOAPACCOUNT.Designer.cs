@@ -458,7 +458,7 @@ public partial class MDIOAPACCOUNT : Form
 		this.btnItemGroup.Name = "btnItemGroup";
 		this.btnItemGroup.PopupFont = new System.Drawing.Font("Segoe UI", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 		this.btnItemGroup.Text = "Item Group Master(CTRL+G)";
-		this.btnItemGroup.Click += new System.EventHandler(btnProduct_Click);
+		this.btnItemGroup.Click += new System.EventHandler(btnItemGroup_Click);
 		this.btnItemMst.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
 		this.btnItemMst.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.btnItemMst.ForeColor = System.Drawing.Color.Maroon;
@@ -1602,7 +1602,7 @@ public partial class MDIOAPACCOUNT : Form
 		this.btnUpload.Text = "Upload";
 		this.btnUpload.UseVisualStyleBackColor = false;
 		this.btnUpload.Visible = false;
-		this.btnUpload.Click += new System.EventHandler(btnUpload_Click_1);
+		this.btnUpload.Click += new System.EventHandler(btnUpload_Click);
 		this.label4.AutoSize = true;
 		this.label4.Font = new System.Drawing.Font("Microsoft Sans Serif", 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		this.label4.ForeColor = System.Drawing.Color.Yellow;
@@ -1628,7 +1628,7 @@ public partial class MDIOAPACCOUNT : Form
 		this.lblGSTN.TabIndex = 34597;
 		this.lblGSTN.Text = "GSTN";
 		this.lblGSTN.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-		this.lblGSTN.Click += new System.EventHandler(label4_Click);
+		this.lblGSTN.Click += new System.EventHandler(lblGSTN_Click);
 		this.btnShurtkey.BackColor = System.Drawing.Color.Blue;
 		this.btnShurtkey.Font = new System.Drawing.Font("Microsoft Sans Serif", 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		this.btnShurtkey.ForeColor = System.Drawing.Color.Yellow;

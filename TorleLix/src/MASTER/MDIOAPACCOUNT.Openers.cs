@@ -59,7 +59,7 @@ namespace TorleLix.MASTER
             }
         }
 
-        private void btnProduct_Click(object sender, EventArgs e)
+        private void btnItemGroup_Click(object sender, EventArgs e)
         {
             if (clsConnection.IG.isOpened != true)
             {
@@ -407,7 +407,7 @@ namespace TorleLix.MASTER
         {
         }
 
-        private void btnUpload_Click_1(object sender, EventArgs e)
+        private void btnUpload_Click(object sender, EventArgs e)
         {
         }
 

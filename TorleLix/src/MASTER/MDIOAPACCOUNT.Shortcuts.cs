@@ -567,7 +567,7 @@ namespace TorleLix.MASTER
             clsConnection.objhelp.Show();
         }
 
-        private void label4_Click(object sender, EventArgs e)
+        private void lblGSTN_Click(object sender, EventArgs e)
         {
 
         }
