@@ -328,10 +328,10 @@ namespace TorleLix.SIDE_DISPLAY
                     if (clsConnection.status == 29)
                     {
                         // The origin lookup lists OriginFrom before Destination, the destination lookup after.
-                        int o = lblSideDisplay.Text == "ORIGIN DETAILS" ? 2 : 3;
+                        int originColumn = lblSideDisplay.Text == "ORIGIN DETAILS" ? 2 : 3;
                         clsConnection.DE.txtDid.Text = LV.SelectedItems[0].SubItems[1].Text;
-                        clsConnection.DE.txtDestPlace.Text = LV.SelectedItems[0].SubItems[5 - o].Text;
-                        clsConnection.DE.txtOriginPlace.Text = LV.SelectedItems[0].SubItems[o].Text;
+                        clsConnection.DE.txtDestPlace.Text = LV.SelectedItems[0].SubItems[5 - originColumn].Text;
+                        clsConnection.DE.txtOriginPlace.Text = LV.SelectedItems[0].SubItems[originColumn].Text;
                         clsConnection.DE.dtpDeliveryDate.Text =
                             obj.ExecuteScalar("select CONVERT(varchar(20),DATEADD(dd,DeliveryDays,'" + clsConnection.DE.dtpDate.Value.ToString("MM/dd/yyyy") + "'),103)" +
                             " from FREIGHT_SETUP where Dflag=0 AND OriginFrom=@Origin " +
@@ -1351,10 +1351,10 @@ namespace TorleLix.SIDE_DISPLAY
                             {
                                 ds = obj.FillDataSet("select  TOP 1  Due_Amount,Sale_Bill_No from RETAIL  where  Due_Amount LIKE '%-%' and Vc_PartyCode=@Party" +
                                 " order by Sale_Bill_No desc", new SqlParameter("@Party", clsConnection.RetailsINV.TxtCustCode.Text));
-                                string xx = ds.Tables[0].Rows[0][0].ToString();
-                                string[] yy = xx.Split('-');
-                                clsConnection.RetailsINV.txtPreviewsOB.Text = yy[1];
-                                decimal param = Convert.ToDecimal(yy[1]);
+                                string dueAmount = ds.Tables[0].Rows[0][0].ToString();
+                                string[] dueParts = dueAmount.Split('-');
+                                clsConnection.RetailsINV.txtPreviewsOB.Text = dueParts[1];
+                                decimal previousBalance = Convert.ToDecimal(dueParts[1]);
                                 clsConnection.RetailsINV.totalDueAmt = Convert.ToDecimal(ds.Tables[0].Rows[0][0].ToString());
                                 clsConnection.RetailsINV.txtPreInvNo.Text = ds.Tables[0].Rows[0][1].ToString();
                             }
