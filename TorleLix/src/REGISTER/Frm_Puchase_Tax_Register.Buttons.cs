@@ -105,16 +105,16 @@ namespace TorleLix.REGISTER
 
             if (GV.Rows.Count > 0)
             {
-                DataGridViewCellStyle YellowColor = new DataGridViewCellStyle();
-                YellowColor.ForeColor = Color.White;
-                YellowColor.BackColor = Color.Maroon;
+                DataGridViewCellStyle maroonStyle = new DataGridViewCellStyle();
+                maroonStyle.ForeColor = Color.White;
+                maroonStyle.BackColor = Color.Maroon;
                 // The bold font is built from the grid's current font, so a later change to
                 // GV.Font does not affect rows that are already styled.
-                YellowColor.Font = new Font(GV.Font, FontStyle.Bold);
-                DataGridViewCellStyle RedColor = new DataGridViewCellStyle();
-                RedColor.ForeColor = Color.Black;
-                RedColor.BackColor = Color.Yellow;
-                RedColor.Font = new Font(GV.Font, FontStyle.Bold);
+                maroonStyle.Font = new Font(GV.Font, FontStyle.Bold);
+                DataGridViewCellStyle yellowStyle = new DataGridViewCellStyle();
+                yellowStyle.ForeColor = Color.Black;
+                yellowStyle.BackColor = Color.Yellow;
+                yellowStyle.Font = new Font(GV.Font, FontStyle.Bold);
 
 
                 foreach (DataGridViewRow row in (GV.Rows))
@@ -124,14 +124,14 @@ namespace TorleLix.REGISTER
                     // highlights the row. A null cell value throws here.
                     if (row.Cells[11].Value.ToString() != "0.00")
                     {
-                        row.DefaultCellStyle = YellowColor;
+                        row.DefaultCellStyle = maroonStyle;
                     }
                     // This check runs after the column 11 check, so a row that is non-zero in both
                     // columns ends up with the yellow style. The two style objects are shared by
                     // every highlighted row, so changing one restyles all of them.
                     if (row.Cells[12].Value.ToString() != "0.00")
                     {
-                        row.DefaultCellStyle = RedColor;
+                        row.DefaultCellStyle = yellowStyle;
                     }
                 }
             }
