@@ -273,24 +273,24 @@ namespace TorleLix.REGISTER
                 frm_Report frm = new frm_Report();
                 TorleLix.REPORT.rpt_sale_tax_register cr = new TorleLix.REPORT.rpt_sale_tax_register();
 
-                string recd_date = "";
+                string selectionFormula = "";
                 if (chkZero.Checked == true)
                 {
-                    recd_date = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.TaxTGST}=" + 0 + " AND {Mst_Party.Vc_PanNo}<>'' "; 
-                    recd_date = recd_date + " AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
+                    selectionFormula = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.TaxTGST}=" + 0 + " AND {Mst_Party.Vc_PanNo}<>'' "; 
+                    selectionFormula = selectionFormula + " AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                 }
                 else
                 {
-                        recd_date = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.TaxTGST}=" + 0;
-                        recd_date = recd_date + " AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
+                        selectionFormula = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.TaxTGST}=" + 0;
+                        selectionFormula = selectionFormula + " AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
                     
                 }
                 
                 cr.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
                 frm.rptview.ReportSource = cr;
 
-                cr.RecordSelectionFormula = recd_date;
+                cr.RecordSelectionFormula = selectionFormula;
 
                 cr.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
                 cr.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
@@ -324,14 +324,14 @@ namespace TorleLix.REGISTER
                 frm_Report frm = new frm_Report();
                 TorleLix.REPORT.rpt_sale_tax_register cr = new TorleLix.REPORT.rpt_sale_tax_register();
 
-                string recd_date = "";
-                recd_date = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.Tot_CGST}=" + 0 + "";
-                recd_date = recd_date + " AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
+                string selectionFormula = "";
+                selectionFormula = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.Tot_CGST}=" + 0 + "";
+                selectionFormula = selectionFormula + " AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                 cr.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
                 frm.rptview.ReportSource = cr;
 
-                cr.RecordSelectionFormula = recd_date;
+                cr.RecordSelectionFormula = selectionFormula;
 
                 cr.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
                 cr.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));

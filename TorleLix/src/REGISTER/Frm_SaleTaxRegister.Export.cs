@@ -69,8 +69,8 @@ namespace TorleLix.REGISTER
         private void btnMontwise_Click(object sender, EventArgs e)
         {
             frm_Report report;
-            rpt_sale_tax_register_Mont_Wise wise;
-            string str3;
+            rpt_sale_tax_register_Mont_Wise monthWiseReport;
+            string selectionFormula;
             try
             {
                 if (!this.objVal.CheckBlank("Sale Tax Register", this.FromDate, this.ToDate))
@@ -78,14 +78,14 @@ namespace TorleLix.REGISTER
                     if (this.obj.Permitted(clsConnection.mdlname, clsConnection.MDIR.lblFormName.Text) != "R")
                     {
                         report = new frm_Report();
-                        wise = new rpt_sale_tax_register_Mont_Wise();
-                        string[] textArray1 = new string[] { "{Report_Sale_Gst_Tax.Org_Code}=", TorleLix.DAL.clsConnection.OrgId, " AND {Report_Sale_Gst_Tax.Sale_Date} in #", this.FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), "# to #", this.ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), "#" };
-                        str3 = string.Concat(textArray1);
-                        wise.DataSourceConnections[0].SetConnection(TorleLix.DAL.clsConnection.server, TorleLix.DAL.clsConnection.ConnectDB, TorleLix.DAL.clsConnection.ConnectDB_User, TorleLix.DAL.clsConnection.ConnectDB_Pass);
-                        report.rptview.ReportSource = wise;
-                        wise.RecordSelectionFormula = str3;
-                        wise.SetParameterValue("FromDate", Convert.ToDateTime(this.FromDate.Value).ToString("dd/MM/yyyy"));
-                        wise.SetParameterValue("ToDate", Convert.ToDateTime(this.ToDate.Value).ToString("dd/MM/yyyy"));
+                        monthWiseReport = new rpt_sale_tax_register_Mont_Wise();
+                        string[] formulaParts = new string[] { "{Report_Sale_Gst_Tax.Org_Code}=", TorleLix.DAL.clsConnection.OrgId, " AND {Report_Sale_Gst_Tax.Sale_Date} in #", this.FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), "# to #", this.ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), "#" };
+                        selectionFormula = string.Concat(formulaParts);
+                        monthWiseReport.DataSourceConnections[0].SetConnection(TorleLix.DAL.clsConnection.server, TorleLix.DAL.clsConnection.ConnectDB, TorleLix.DAL.clsConnection.ConnectDB_User, TorleLix.DAL.clsConnection.ConnectDB_Pass);
+                        report.rptview.ReportSource = monthWiseReport;
+                        monthWiseReport.RecordSelectionFormula = selectionFormula;
+                        monthWiseReport.SetParameterValue("FromDate", Convert.ToDateTime(this.FromDate.Value).ToString("dd/MM/yyyy"));
+                        monthWiseReport.SetParameterValue("ToDate", Convert.ToDateTime(this.ToDate.Value).ToString("dd/MM/yyyy"));
                         report.Show();
                     }
                     else

@@ -104,7 +104,7 @@ namespace TorleLix.REGISTER
                     {
                         // The rate-0 layout is reused for all three tax types. Only the selection
                         // formula differs between them.
-                        var rpt_Sale_GSTWISE5_Register = new REPORT.rpt_Sale_GSTWISE0_register();
+                        var rpt_Sale_GSTWISE0_Register = new REPORT.rpt_Sale_GSTWISE0_register();
                         var str = "{Report_Sale_Gst_Tax.Org_Code}=" +
                                   DAL.clsConnection.OrgId + " AND " +
                                   "{Report_Sale_Gst_Tax.TaxableGST_5_Per}=0 AND " +
@@ -115,15 +115,15 @@ namespace TorleLix.REGISTER
                               FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" +
                               ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
-                        rpt_Sale_GSTWISE5_Register.DataSourceConnections[0].SetConnection(
+                        rpt_Sale_GSTWISE0_Register.DataSourceConnections[0].SetConnection(
                             DAL.clsConnection.server,
                             DAL.clsConnection.ConnectDB,DAL.clsConnection.ConnectDB_User,DAL.clsConnection.ConnectDB_Pass
                             );
-                        frm.rptview.ReportSource = rpt_Sale_GSTWISE5_Register;
-                        rpt_Sale_GSTWISE5_Register.RecordSelectionFormula = str;
-                        rpt_Sale_GSTWISE5_Register.SetParameterValue(
+                        frm.rptview.ReportSource = rpt_Sale_GSTWISE0_Register;
+                        rpt_Sale_GSTWISE0_Register.RecordSelectionFormula = str;
+                        rpt_Sale_GSTWISE0_Register.SetParameterValue(
                             "FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                        rpt_Sale_GSTWISE5_Register.SetParameterValue(
+                        rpt_Sale_GSTWISE0_Register.SetParameterValue(
                             "ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
                         frm.Show();
                     }
@@ -131,7 +131,7 @@ namespace TorleLix.REGISTER
                     // interstate tax.
                     if (cmbGSTType.Text == "IGST")
                     {
-                        var rpt_Sale_GSTWISE5_Register = new REPORT.rpt_Sale_GSTWISE0_register();
+                        var rpt_Sale_GSTWISE0_Register = new REPORT.rpt_Sale_GSTWISE0_register();
                         var str = "{Report_Sale_Gst_Tax.Org_Code}=" +
                                   DAL.clsConnection.OrgId + " AND " +
                                   "{Report_Sale_Gst_Tax.TaxableGST_5_Per}=0 AND " +
@@ -141,16 +141,16 @@ namespace TorleLix.REGISTER
                         str = str + " and {Report_Sale_Gst_Tax.Sale_Date} in #" +
                               FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" +
                               ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
-                        rpt_Sale_GSTWISE5_Register.DataSourceConnections[0].SetConnection(
+                        rpt_Sale_GSTWISE0_Register.DataSourceConnections[0].SetConnection(
                             DAL.clsConnection.server,
                             DAL.clsConnection.ConnectDB,
                             DAL.clsConnection.ConnectDB_User,
                             DAL.clsConnection.ConnectDB_Pass);
-                        frm.rptview.ReportSource = rpt_Sale_GSTWISE5_Register;
-                        rpt_Sale_GSTWISE5_Register.RecordSelectionFormula = str;
-                        rpt_Sale_GSTWISE5_Register.SetParameterValue("FromDate",
+                        frm.rptview.ReportSource = rpt_Sale_GSTWISE0_Register;
+                        rpt_Sale_GSTWISE0_Register.RecordSelectionFormula = str;
+                        rpt_Sale_GSTWISE0_Register.SetParameterValue("FromDate",
                             Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                        rpt_Sale_GSTWISE5_Register.SetParameterValue("ToDate",
+                        rpt_Sale_GSTWISE0_Register.SetParameterValue("ToDate",
                             Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
                         frm.Show();
                     }
