@@ -9,7 +9,7 @@ namespace TorleLix.ACCOUNTS
         /// txtRId_TextChanged hide, with the date open to change until a bounce disables it; the
         /// caller then sets "Pass On" or "Bounce On" and the date.
         /// </summary>
-        private void Visible1()
+        private void ShowChequePass()
         {
             LblChequePass.Visible = true;
             Dtchequepass.Visible = true;

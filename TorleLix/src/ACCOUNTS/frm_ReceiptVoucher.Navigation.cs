@@ -62,7 +62,7 @@ namespace TorleLix.ACCOUNTS
              // date stay hidden as set at the top.
              if (Pass_date != "")
              {
-                 Visible1();
+                 ShowChequePass();
                  LblChequePass.Text = "Pass On";
                  Dtchequepass.Text = Pass_date;
              }
@@ -71,7 +71,7 @@ namespace TorleLix.ACCOUNTS
            string bounce_date= obj.ExecuteScalar("select convert(varchar(20),Pass_Date,103) from hd_receipt_voucher where  cheque_status='B' and Org_Code='" + clsConnection.OrgId + "'  and  mr_no='" + txtMrNo.Text.Replace("'", "''") + "'");
            if (bounce_date != "")
              {
-               Visible1();
+               ShowChequePass();
                  LblChequePass.Text = "Bounce On";
                  Dtchequepass.Enabled = false;
                  Dtchequepass.Text = bounce_date;

@@ -19,7 +19,7 @@ namespace TorleLix.ACCOUNTS
         public bool LVEdit = false;
         public int status;
         SqlDataReader dr, dr1,dr2,dr3;
-         string d;
+         string passDate;
          public string l1;
          public string l2;
          public string l3;
