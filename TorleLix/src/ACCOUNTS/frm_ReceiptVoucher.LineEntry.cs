@@ -92,13 +92,13 @@ namespace TorleLix.ACCOUNTS
                         ctr = indexno;
 
                         // The first column is the 1-based row number.
-                        LV.Items[ctr].SubItems[0].Text = Convert.ToInt32(ctr + 1).ToString();
+                        LV.Items[ctr].SubItems[0].Text = (ctr + 1).ToString();
                         LV.Items[ctr].SubItems[1].Text = txtDate.Text;
                         LV.Items[ctr].SubItems[2].Text = txtInvoiceNo.Text;
                         LV.Items[ctr].SubItems[3].Text = txtBillAmount.Text;
                         LV.Items[ctr].SubItems[4].Text = txtoutstanding1.Text;
                         LV.Items[ctr].SubItems[5].Text =
-                            Convert.ToString(String.Format("{0:0.00}", Convert.ToDecimal(txtAdjustAmt.Text)));
+                            String.Format("{0:0.00}", Convert.ToDecimal(txtAdjustAmt.Text));
                         LV.Items[ctr].SubItems[6].Text = txtBalanceAmt.Text;
 
                         LV.EnsureVisible(LV.Items.Count - 1);
@@ -199,10 +199,10 @@ namespace TorleLix.ACCOUNTS
             {
                 if (LV.Items.Count == 0) return;
                 txtDate.Text = LV.SelectedItems[0].SubItems[1].Text;
-                txtInvoiceNo.Text = Convert.ToString(LV.SelectedItems[0].SubItems[2].Text);
-                txtBillAmount.Text = Convert.ToString(LV.SelectedItems[0].SubItems[3].Text);
-                txtoutstanding1.Text = Convert.ToString(LV.SelectedItems[0].SubItems[4].Text);
-                txtAdjustAmt.Text = Convert.ToString(LV.SelectedItems[0].SubItems[5].Text);
+                txtInvoiceNo.Text = LV.SelectedItems[0].SubItems[2].Text;
+                txtBillAmount.Text = LV.SelectedItems[0].SubItems[3].Text;
+                txtoutstanding1.Text = LV.SelectedItems[0].SubItems[4].Text;
+                txtAdjustAmt.Text = LV.SelectedItems[0].SubItems[5].Text;
                 Balance = Convert.ToDecimal(LV.SelectedItems[0].SubItems[5].Text);
 
                 // An empty balance becomes "0" before it is recalculated below.
@@ -215,7 +215,7 @@ namespace TorleLix.ACCOUNTS
                 // amount can reuse it. For example, amount 1000, total 500 and row 300 give 800.
                 txtBalamt.Text = Convert.ToString(Convert.ToDecimal(txtAmount.Text) - Convert.ToDecimal(txtTotal.Text) +
                                                   Convert.ToDecimal(LV.SelectedItems[0].SubItems[5].Text));
-                txtBalanceAmt.Text = Convert.ToString(LV.SelectedItems[0].SubItems[6].Text);
+                txtBalanceAmt.Text = LV.SelectedItems[0].SubItems[6].Text;
                 ctr = indexno = LV.SelectedIndices[0];
                 LVEdit = true;
             }

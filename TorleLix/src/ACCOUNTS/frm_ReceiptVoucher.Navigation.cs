@@ -287,7 +287,7 @@ namespace TorleLix.ACCOUNTS
                     if (txtAmount.Text != "")
                     {
                         // Normalises the amount to two decimals, so "1500" becomes "1500.00".
-                        txtAmount.Text = Convert.ToString(string.Format("{0:0.00}", Convert.ToDecimal(txtAmount.Text)));
+                        txtAmount.Text = string.Format("{0:0.00}", Convert.ToDecimal(txtAmount.Text));
 
                         if (txtTotal.Text == "")
                         {
@@ -605,7 +605,7 @@ namespace TorleLix.ACCOUNTS
                 // away instead of pressing Enter.
                 if (txtAmount.Text != "")
                 {
-                    txtAmount.Text = Convert.ToString(string.Format("{0:0.00}", Convert.ToDecimal(txtAmount.Text)));
+                    txtAmount.Text = string.Format("{0:0.00}", Convert.ToDecimal(txtAmount.Text));
                     if (txtTotal.Text == "")
                     {
                         txtTotal.Text = "0";

@@ -180,7 +180,7 @@ namespace TorleLix.ACCOUNTS
             {
                 frm_Report Receipt = new frm_Report();
                 string formulaField = "";
-                formulaField = "{HD_RECEIPT_VOUCHER.Mr_No}='" + txtMrNo.Text.ToString().Replace("'", "''") + "' and {HD_RECEIPT_VOUCHER.Org_Code}=" + clsConnection.OrgId;
+                formulaField = "{HD_RECEIPT_VOUCHER.Mr_No}='" + txtMrNo.Text.Replace("'", "''") + "' and {HD_RECEIPT_VOUCHER.Org_Code}=" + clsConnection.OrgId;
                 RPT_RECEIPT_PRINT objrpt = new RPT_RECEIPT_PRINT();
                 objrpt.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
                 Receipt.rptview.ReportSource = objrpt;

@@ -434,7 +434,7 @@ namespace TorleLix.ACCOUNTS
                     if (dr.Read())
                     {
                         Amt = Convert.ToDecimal(dr[0]);
-                        txtDrOb.Text = Convert.ToDecimal(Amt).ToString();
+                        txtDrOb.Text = Amt.ToString();
                     }
                     dr.Close();
                     SqlDataReader dr1 = obj.ExecuteReader("select isnull(sum(D.Adjust_Amount),0) 'Adjust_Amount' From dt_RECEIPT_VOUCHER D,HD_RECEIPT_VOUCHER H where D.mr_no=H.mr_no  AND H.Party_Code='" + txtPartyCode.Text.Replace("'", "''") + "' and D.Invoice_No='OB' and H.Dflag=0 and H.Org_Code=D.Org_Code and H.Org_Code='" + clsConnection.orgcode + "'");
@@ -446,7 +446,7 @@ namespace TorleLix.ACCOUNTS
                     if (Amt > Amt1)
                     {
 
-                        txtOutstanding.Text = Convert.ToString(Convert.ToDecimal(Amt) - Convert.ToDecimal(Amt1));
+                        txtOutstanding.Text = Convert.ToString(Amt - Amt1);
 
                             lvwInvDetails.Items.Clear();
                             ctr1 = lvwInvDetails.Items.Count;

@@ -13,7 +13,7 @@ namespace TorleLix.REGISTER
         /// Handles the view button. It builds one of fifteen queries from the rate slab and the GST
         /// type, loads the grid, then adds the totals for that slab.
         /// </summary>
-        private void btngstView_Click(System.Object sender, System.EventArgs e)
+        private void btngstView_Click(object sender, System.EventArgs e)
         {
             // Any exception thrown while building the query, loading the grid or adding totals
             // ends up in the catch below, which shows its message.

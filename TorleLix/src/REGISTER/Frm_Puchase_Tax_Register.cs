@@ -66,7 +66,7 @@ namespace TorleLix.REGISTER
             clsConnection._objDataAdapter = new SqlDataAdapter(query, clsConnection._objConnection);
             clsConnection._objDataAdapter.SelectCommand.Parameters.AddRange(parameters);
             clsConnection._objDataAdapter.Fill(dsDetails = new DataSet());
-            dt = (DataTable)dsDetails.Tables[0];
+            dt = dsDetails.Tables[0];
             this.GV.DataSource = dt;
         }
 
@@ -85,7 +85,7 @@ namespace TorleLix.REGISTER
                 string qry = "";
                 List<SqlParameter> parameters = new List<SqlParameter>();
                 // The organisation id is sent as a string and compared with p.Org_Code.
-                parameters.Add(new SqlParameter("@OrgId", Convert.ToString(clsConnection.OrgId)));
+                parameters.Add(new SqlParameter("@OrgId", clsConnection.OrgId));
                 // Both bounds are passed as midnight dates, and BETWEEN includes both ends. A
                 // ReceiveDate that carries a time of day later than midnight on the To date
                 // therefore falls outside the range.

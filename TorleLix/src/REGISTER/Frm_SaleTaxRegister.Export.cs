@@ -48,7 +48,7 @@ namespace TorleLix.REGISTER
             {
                 display = new EditSidedisplay();
                 display.lblSideDisplay.Text = "Party Name";
-                clsConnection.status = 0x65;
+                clsConnection.status = 101;
                 string partyName = (this.txtSupplierName.Text ?? string.Empty).Replace("'", "''");
                 this.obj.RetrieveDataListView("select Int_PartyId,Vc_PartyName,Vc_Address,LedgCode,Vc_MobNo,Vc_PanNo from Mst_Party where Int_Dflag=0 and Party_Type='Customer' and Int_OrgId='" + TorleLix.DAL.clsConnection.OrgId + "' and Vc_PartyName like '%" + partyName + "%' order by Vc_PartyName asc", display.LV, 6);
                 display.LV.Columns[1].Width = 0;

@@ -113,7 +113,7 @@ namespace TorleLix.REGISTER
 		/// <summary>
 		/// Does the same as btnClose_Click.
 		/// </summary>
-		private void llclose_Click(System.Object sender, System.EventArgs e)
+		private void llclose_Click(object sender, System.EventArgs e)
 		{
 			isOpened = false;
 			clsConnection.MDIR.lblFormName.Text = "";
