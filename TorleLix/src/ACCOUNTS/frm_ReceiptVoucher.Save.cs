@@ -179,8 +179,7 @@ namespace TorleLix.ACCOUNTS
             if (MessageBox.Show("Do you want to Print the Report !!!", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 frm_Report Receipt = new frm_Report();
-                string formulaField = "";
-                formulaField = "{HD_RECEIPT_VOUCHER.Mr_No}='" + txtMrNo.Text.Replace("'", "''") + "' and {HD_RECEIPT_VOUCHER.Org_Code}=" + clsConnection.OrgId;
+                string formulaField = "{HD_RECEIPT_VOUCHER.Mr_No}='" + txtMrNo.Text.Replace("'", "''") + "' and {HD_RECEIPT_VOUCHER.Org_Code}=" + clsConnection.OrgId;
                 RPT_RECEIPT_PRINT objrpt = new RPT_RECEIPT_PRINT();
                 objrpt.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
                 Receipt.rptview.ReportSource = objrpt;

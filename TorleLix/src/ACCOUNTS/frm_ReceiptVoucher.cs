@@ -277,8 +277,7 @@ namespace TorleLix.ACCOUNTS
             page = false;
             btnSave.Text = "&Save";
             txtNarration.Text = ""; 
-           DataSet d = new DataSet();
-           d = obj.FillSoudano("frm_ReceiptVoucher");
+           DataSet d = obj.FillSoudano("frm_ReceiptVoucher");
            if (d.Tables[0].Rows.Count > 0)
            {
                txtsoudano.Text = d.Tables[0].Rows[0]["mr_no"].ToString();

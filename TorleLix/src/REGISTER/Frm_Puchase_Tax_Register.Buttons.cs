@@ -223,9 +223,8 @@ namespace TorleLix.REGISTER
                     frm_Report HI = new frm_Report();
                     TorleLix.REPORT.rpt_purchase_tax_register myRpt = new REPORT.rpt_purchase_tax_register();
 
-                    string filter = "";
                     
-                    filter = "{Report_PurchaseGST_Tax.Org_Code}=" +clsConnection.OrgId;
+                    string filter = "{Report_PurchaseGST_Tax.Org_Code}=" +clsConnection.OrgId;
                     // Crystal date literals inside # # are read as month/day/year, hence
                     // MM/dd/yyyy here, while the parameters below are passed as dd/MM/yyyy text
                     // for display on the report.
@@ -250,10 +249,9 @@ namespace TorleLix.REGISTER
                     frm_Report HI = new frm_Report();
                     TorleLix.REPORT.rpt_purchase_tax_register myRpt = new REPORT.rpt_purchase_tax_register();
 
-                    string filter = "";                    
                     // Single quotes in the supplier code are doubled so that the code stays inside
                     // the quoted string of the selection formula.
-                    filter = "{Report_PurchaseGST_Tax.Party_Code}='" + txtSupplierCode.Text.Replace("'", "''") + "'" + " and {Report_PurchaseGST_Tax.Org_Code}=" +  clsConnection.OrgId;                     
+                    string filter = "{Report_PurchaseGST_Tax.Party_Code}='" + txtSupplierCode.Text.Replace("'", "''") + "'" + " and {Report_PurchaseGST_Tax.Org_Code}=" +  clsConnection.OrgId;                     
                     filter += " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                     myRpt.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
@@ -322,7 +320,6 @@ namespace TorleLix.REGISTER
                 // dates. The row number is ordered by receive date, so it matches the final ORDER
                 // BY.
                 string str;
-                str = "";
                 {
 
                     if (chkZero.Checked == true)

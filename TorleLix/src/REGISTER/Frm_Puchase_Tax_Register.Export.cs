@@ -146,13 +146,11 @@ namespace TorleLix.REGISTER
 
                     frm_Report objf = new frm_Report();
                     rpt_purchase_tax_register_MonthWise objRPT = new rpt_purchase_tax_register_MonthWise();
-                    string str;
-                    str = "";
 
 
                     // Crystal selection formulas use field names in braces; the organisation id is
                     // appended unquoted, so it has to be numeric text.
-                    str = "{Report_PurchaseGST_Tax.Org_Code}=" + clsConnection.OrgId;
+                    string str = "{Report_PurchaseGST_Tax.Org_Code}=" + clsConnection.OrgId;
 
                     // The date literal between # signs is built in MM/dd/yyyy, independent of the
                     // display format, e.g. 5 March 2024 becomes #03/05/2024#.

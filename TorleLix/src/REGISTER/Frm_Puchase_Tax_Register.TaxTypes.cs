@@ -30,14 +30,13 @@ namespace TorleLix.REGISTER
                 {
                     MessageBox.Show("You are not authenticated to perform this operation", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return;
                 }
-                string qry="";
                 // Only rows whose TaxTGST is not '0.00' are listed, so this grid shows interstate
                 // (IGST) purchases only. Rows are filtered and numbered by the goods receive date,
                 // not the invoice date. The date bounds are sent as MM/dd/yyyy text, so a 5 March
                 // receipt becomes '03/05/2024', and BETWEEN includes both ends. Both displayed
                 // dates use SQL style 103, so they reach the grid as dd/mm/yyyy strings rather
                 // than dates.
-                qry = "select ROW_NUMBER() OVER (ORDER BY I.ReceiveDate asc) AS SLNo, convert(varchar(20),p.Pur_Date,103)'Invoice Date',convert(varchar(20),I.ReceiveDate,103)'Receive Date',p.PurBill_No'Invoice No',s.Vc_PartyName'Party Name',s.Vc_Address'Address',s.Vc_MobNo'Mob No',s.Vc_PanNo'GSTIN',p.TaxableGST_5_Per'Taxable 5%',p.TaxGST_5'5% GST',p.TaxableGST_12_Per'Taxable 12%',p.TaxGST_12'12% GST',p.TaxableGST_18_Per'Taxable 18%',p.TaxGST_18'18% GST',p.TaxableGST_28_Per'Taxable 28%',p.TaxGST_28'28% GST',p.Tot_CGST'Total CGST',p.Tot_SGST'Total SGST',p.TaxableIGST_Per'IGST Taxable',p.TaxTGST'IGST Tax',p.Freight_GST'TCS%',p.Freight_Ch'TCS Amt',p.TaxFree'GST FREE',p.Packing_Charge'Trade Dis%',p.Packing_GST'Trade Dis Amt', p.Other_Discount'Other Charge', p.Grand_Total'Grand Total' from Report_PurchaseGST_Tax p,Mst_Party s,Purchase I where s.LedgCode=p.Party_Code and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=i.Org_Code and i.Purbill_No=p.PurBill_No and s.LedgCode=I.Vc_PartyCode and p.Org_Code='" + clsConnection.OrgId + "' and  p.TaxTGST !='0.00'   and   I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
+                string qry = "select ROW_NUMBER() OVER (ORDER BY I.ReceiveDate asc) AS SLNo, convert(varchar(20),p.Pur_Date,103)'Invoice Date',convert(varchar(20),I.ReceiveDate,103)'Receive Date',p.PurBill_No'Invoice No',s.Vc_PartyName'Party Name',s.Vc_Address'Address',s.Vc_MobNo'Mob No',s.Vc_PanNo'GSTIN',p.TaxableGST_5_Per'Taxable 5%',p.TaxGST_5'5% GST',p.TaxableGST_12_Per'Taxable 12%',p.TaxGST_12'12% GST',p.TaxableGST_18_Per'Taxable 18%',p.TaxGST_18'18% GST',p.TaxableGST_28_Per'Taxable 28%',p.TaxGST_28'28% GST',p.Tot_CGST'Total CGST',p.Tot_SGST'Total SGST',p.TaxableIGST_Per'IGST Taxable',p.TaxTGST'IGST Tax',p.Freight_GST'TCS%',p.Freight_Ch'TCS Amt',p.TaxFree'GST FREE',p.Packing_Charge'Trade Dis%',p.Packing_GST'Trade Dis Amt', p.Other_Discount'Other Charge', p.Grand_Total'Grand Total' from Report_PurchaseGST_Tax p,Mst_Party s,Purchase I where s.LedgCode=p.Party_Code and p.Org_Code=s.Int_OrgId and I.Org_Code=s.Int_OrgId and p.Org_Code=i.Org_Code and i.Purbill_No=p.PurBill_No and s.LedgCode=I.Vc_PartyCode and p.Org_Code='" + clsConnection.OrgId + "' and  p.TaxTGST !='0.00'   and   I.ReceiveDate between '" + FromDate.Value.ToString("MM/dd/yyyy") + "' and '" + ToDate.Value.ToString("MM/dd/yyyy") + "'  Order by I.ReceiveDate asc";
                 // The layout steps below address columns by position, so they need GridData to
                 // have built columns from this SELECT in this exact order: 0 SLNo through 26 Grand
                 // Total.
@@ -147,7 +146,6 @@ namespace TorleLix.REGISTER
                 frm_Report f = new frm_Report();
                 TorleLix.REPORT.rpt_purchase_tax_register r = new TorleLix.REPORT.rpt_purchase_tax_register();
                 string selform;
-                selform = "";
                 // Both branches select TaxTGST = 0, which is the state-tax (CGST/SGST) register. A
                 // ticked chkZero further limits it to parties with a non-empty Vc_PanNo, the field
                 // the grid labels GSTIN.
@@ -197,12 +195,10 @@ namespace TorleLix.REGISTER
 
                 frm_Report f = new frm_Report();
                 TorleLix.REPORT.rpt_purchase_tax_register r = new TorleLix.REPORT.rpt_purchase_tax_register();
-                string selform;
-                selform = "";
                 // Selecting Tot_SGST = 0 keeps purchases with no state tax, so this is the
                 // interstate register. It never applies the tax-number restriction that chkZero
                 // adds to the state-tax print.
-                selform = "{Report_PurchaseGST_Tax.Tot_SGST}=" + 0 + " and {Report_PurchaseGST_Tax.Org_Code}=" + clsConnection.OrgId + " ";
+                string selform = "{Report_PurchaseGST_Tax.Tot_SGST}=" + 0 + " and {Report_PurchaseGST_Tax.Org_Code}=" + clsConnection.OrgId + " ";
                 selform = selform + " and {Report_PurchaseGST_Tax.Pur_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
                 // Same report class and connection as the state-tax print; only the selection
                 // formula differs between the two buttons.

@@ -21,12 +21,11 @@ namespace TorleLix.REGISTER
                     return;
                 }
 
-                string query = "";
 
                 // Only rows with zero SGST and non-zero IGST are listed, which limits the register
                 // to interstate sales. Column order fixes the grid indexes used below: 25 columns,
                 // SLNo at 0 through Grand_Total at 24.
-                query = "  select ROW_NUMBER() OVER (ORDER BY p.Sale_Date asc) AS SLNo,convert(varchar(20),p.Sale_Date,103) 'Sale Date',p.Sale_Bill_No'Invoice No',s.Vc_PartyName'Party Name',s.Vc_Address'Address',s.Vc_MobNo'Mobile No',s.Vc_PanNo'GSTIN',p.TaxableGST_5_Per'Taxable 5%',"
+                string query = "  select ROW_NUMBER() OVER (ORDER BY p.Sale_Date asc) AS SLNo,convert(varchar(20),p.Sale_Date,103) 'Sale Date',p.Sale_Bill_No'Invoice No',s.Vc_PartyName'Party Name',s.Vc_Address'Address',s.Vc_MobNo'Mobile No',s.Vc_PanNo'GSTIN',p.TaxableGST_5_Per'Taxable 5%',"
                         + "p.TaxGST_5'5% Tax',p.TaxableGST_12_Per'Taxable 12%',p.TaxGST_12'12% Tax',p.TaxableGST_18_Per'Taxable 18%',p.TaxGST_18'18% Tax',"
                         + "p.TaxableGST_28_Per'Taxable 28%',p.TaxGST_28'28% Tax',p.Tot_CGST'Total CGST',p.Tot_SGST'Total SGST',p.TaxTGST'IGST Tax',p.TCS_PER'TCS%',p.TCS_AMT'TCS Amt',"
                         + "p.TaxFree'GST FREE',p.Packing_GST'Trade Dis%',p.Packing_Charge'Trade Dis Amt',p.Other_Charges'Other Charge', "

@@ -70,11 +70,10 @@ namespace TorleLix.REGISTER
 					frm_Report Srview = new frm_Report();
 					REPORT.rpt_sale_tax_register doc = new REPORT.rpt_sale_tax_register();
 
-					String strSrchFormula = "";
 					// Crystal date literals inside # are written MM/dd/yyyy here, whatever the
 					// display format. The "in ... to ..." range includes both end dates. For
 					// example, 1 April to 30 April 2018 gives #04/01/2018# to #04/30/2018#.
-					strSrchFormula = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
+					String strSrchFormula = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 					// The report's stored connection is pointed at the current server and database
 					// before the report source is set, so the rows come from the logged-in
 					// database.
@@ -92,10 +91,9 @@ namespace TorleLix.REGISTER
 					frm_Report Srview = new frm_Report();
 					REPORT.rpt_sale_tax_register doc = new REPORT.rpt_sale_tax_register();
 
-					String strSrchFormula = "";
 					// Single quotes in the party code are doubled so the code stays inside the
 					// quoted Crystal string literal. For example, O'Neil becomes 'O''Neil'.
-					strSrchFormula = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.Vc_PartyCode}='" + txtSupplierCode.Text.Replace("'", "''") + "' AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
+					String strSrchFormula = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.Vc_PartyCode}='" + txtSupplierCode.Text.Replace("'", "''") + "' AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 					doc.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
 					Srview.rptview.ReportSource = doc;
 					doc.RecordSelectionFormula = strSrchFormula;
