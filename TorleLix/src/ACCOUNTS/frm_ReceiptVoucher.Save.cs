@@ -107,7 +107,7 @@ namespace TorleLix.ACCOUNTS
                 if (cmbPayMode.Text == "CASH")
                 {
                     parameters = new string[] { "@action", "@RcptId", "@MrNo", "@MrDate", "@PartyCode", "@PayMode", "@Ledger_Code", "@Amount", "@Narration", "@ChequeNo", "@ChequeDate", "@BankName", "@BillShow", "@org_code", "@MoneyReceipt", "@VrDate", "@Invoice_Date", "@Invoice_No", "@Bill_Amount", "@Outstanding_Amount", "@Adjust_Amount", "@BalanceAmt", "@finyear", "@pass_date" };
-                    values = new object[] { "INS", "0", "0", dtpMRDate.Value, txtPartyCode.Text, cmbPayMode.Text, txtAcLedcode.Text, txtAmount.Text, txtNarration.Text, txtChequeNo.Text, dtpCheqDate.Value, txtBankName.Text, cmbAdjustBill.Text, clsConnection.orgcode, txtMoneyReceipt.Text, Convert.ToDateTime(dtpVrDate.Value).ToString("MM/dd/yyyy"), l1, l2, l3, l4, l5, l6, clsConnection.finyear, null };
+                    values = new object[] { "INS", "0", "0", dtpMRDate.Value, txtPartyCode.Text, cmbPayMode.Text, txtAcLedcode.Text, txtAmount.Text, txtNarration.Text, txtChequeNo.Text, dtpCheqDate.Value, txtBankName.Text, cmbAdjustBill.Text, clsConnection.orgcode, txtMoneyReceipt.Text, dtpVrDate.Value.ToString("MM/dd/yyyy"), l1, l2, l3, l4, l5, l6, clsConnection.finyear, null };
                     string query = "USP_RECEIPT_VOUCHER";
                     string returnParameter = "@Message";
                     string displayMessage = obj.ExecuteProcedure(query, parameters, values, returnParameter);
@@ -117,7 +117,7 @@ namespace TorleLix.ACCOUNTS
                 if (cmbPayMode.Text != "CASH")
                 {
                     parameters = new string[] { "@action", "@RcptId", "@MrNo", "@MrDate", "@PartyCode", "@PayMode", "@Ledger_Code", "@Amount", "@Narration", "@ChequeNo", "@ChequeDate", "@BankName", "@BillShow", "@org_code", "@MoneyReceipt", "@VrDate", "@Invoice_Date", "@Invoice_No", "@Bill_Amount", "@Outstanding_Amount", "@Adjust_Amount", "@BalanceAmt", "@finyear", "@partyname", "@pass_date" };
-                    values = new object[] { "INS", "0", "0", dtpMRDate.Value, txtPartyCode.Text, cmbPayMode.Text, txtAcLedcode.Text, txtAmount.Text, txtNarration.Text, txtChequeNo.Text, dtpCheqDate.Value, txtBankName.Text, cmbAdjustBill.Text, clsConnection.orgcode, null, Convert.ToDateTime(dtpVrDate.Value).ToString("MM/dd/yyyy"), l1, l2, l3, l4, l5, l6, clsConnection.finyear, "xx", null };
+                    values = new object[] { "INS", "0", "0", dtpMRDate.Value, txtPartyCode.Text, cmbPayMode.Text, txtAcLedcode.Text, txtAmount.Text, txtNarration.Text, txtChequeNo.Text, dtpCheqDate.Value, txtBankName.Text, cmbAdjustBill.Text, clsConnection.orgcode, null, dtpVrDate.Value.ToString("MM/dd/yyyy"), l1, l2, l3, l4, l5, l6, clsConnection.finyear, "xx", null };
                     string query = "USP_RECEIPT_VOUCHER";
                     string returnParameter = "@Message";
                     string displayMessage = obj.ExecuteProcedure(query, parameters, values, returnParameter);
@@ -136,8 +136,8 @@ namespace TorleLix.ACCOUNTS
                     }
                     if (Dtchequepass.Visible == true)
                     {
-                        passDate = Convert.ToDateTime(Dtchequepass.Value).ToString("MM/dd/yyyy");
-                        if (Convert.ToDateTime(Dtchequepass.Value) < Convert.ToDateTime(dtpMRDate.Value))
+                        passDate = Dtchequepass.Value.ToString("MM/dd/yyyy");
+                        if (Dtchequepass.Value < dtpMRDate.Value)
                         {
                             MessageBox.Show("Pass Date Should Not Be Lesser");
                             return;
@@ -145,7 +145,7 @@ namespace TorleLix.ACCOUNTS
                     }
                     else { passDate = null; }
                     string[] parameters = new string[] { "@action", "@RcptId", "@MrNo", "@MrDate", "@PartyCode", "@PayMode", "@Ledger_Code", "@Amount", "@Narration", "@ChequeNo", "@ChequeDate", "@BankName", "@BillShow", "@org_code", "@MoneyReceipt", "@VrDate", "@Invoice_Date", "@Invoice_No", "@Bill_Amount", "@Outstanding_Amount", "@Adjust_Amount", "@BalanceAmt", "@finyear", "@pass_date" };
-                    object[] values = new object[] { "UP", txtRId.Text, txtMrNo.Text, dtpMRDate.Value, txtPartyCode.Text, cmbPayMode.Text, txtAcLedcode.Text, txtAmount.Text, txtNarration.Text, txtChequeNo.Text, dtpCheqDate.Value, txtBankName.Text, cmbAdjustBill.Text, clsConnection.orgcode, txtMoneyReceipt.Text, Convert.ToDateTime(dtpVrDate.Value).ToString("MM/dd/yyyy"), l1, l2, l3, l4, l5, l6, clsConnection.finyear, passDate };
+                    object[] values = new object[] { "UP", txtRId.Text, txtMrNo.Text, dtpMRDate.Value, txtPartyCode.Text, cmbPayMode.Text, txtAcLedcode.Text, txtAmount.Text, txtNarration.Text, txtChequeNo.Text, dtpCheqDate.Value, txtBankName.Text, cmbAdjustBill.Text, clsConnection.orgcode, txtMoneyReceipt.Text, dtpVrDate.Value.ToString("MM/dd/yyyy"), l1, l2, l3, l4, l5, l6, clsConnection.finyear, passDate };
                     string query = "USP_RECEIPT_VOUCHER";
                     string returnParameter = "@Message";
                     string displayMessage = obj.ExecuteProcedure(query, parameters, values, returnParameter);
@@ -160,8 +160,8 @@ namespace TorleLix.ACCOUNTS
                     }
                     if (Dtchequepass.Visible == true)
                     {
-                        passDate = Convert.ToDateTime(Dtchequepass.Value).ToString("MM/dd/yyyy");
-                        if (Convert.ToDateTime(Dtchequepass.Value) < Convert.ToDateTime(dtpVrDate.Text))
+                        passDate = Dtchequepass.Value.ToString("MM/dd/yyyy");
+                        if (Dtchequepass.Value < Convert.ToDateTime(dtpVrDate.Text))
                         {
                             MessageBox.Show("Pass Date Should Not Be Lesser");
                             return;
@@ -169,7 +169,7 @@ namespace TorleLix.ACCOUNTS
                     }
                     else { passDate = null; }
                     string[] parameters = new string[] { "@action", "@RcptId", "@MrNo", "@MrDate", "@PartyCode", "@PayMode", "@Ledger_Code", "@Amount", "@Narration", "@ChequeNo", "@ChequeDate", "@BankName", "@BillShow", "@org_code", "@MoneyReceipt", "@VrDate", "@Invoice_Date", "@Invoice_No", "@Bill_Amount", "@Outstanding_Amount", "@Adjust_Amount", "@BalanceAmt", "@finyear", "@pass_date" };
-                    object[] values = new object[] { "UP", txtRId.Text, txtMrNo.Text, dtpMRDate.Value, txtPartyCode.Text, cmbPayMode.Text, txtAcLedcode.Text, txtAmount.Text, txtNarration.Text, txtChequeNo.Text, dtpCheqDate.Value, txtBankName.Text, cmbAdjustBill.Text, clsConnection.orgcode, null, Convert.ToDateTime(dtpVrDate.Value).ToString("dd-MMM-yyyy"), l1, l2, l3, l4, l5, l6, clsConnection.finyear, passDate };
+                    object[] values = new object[] { "UP", txtRId.Text, txtMrNo.Text, dtpMRDate.Value, txtPartyCode.Text, cmbPayMode.Text, txtAcLedcode.Text, txtAmount.Text, txtNarration.Text, txtChequeNo.Text, dtpCheqDate.Value, txtBankName.Text, cmbAdjustBill.Text, clsConnection.orgcode, null, dtpVrDate.Value.ToString("dd-MMM-yyyy"), l1, l2, l3, l4, l5, l6, clsConnection.finyear, passDate };
                     string query = "USP_RECEIPT_VOUCHER";
                     string returnParameter = "@Message";
                     string displayMessage = obj.ExecuteProcedure(query, parameters, values, returnParameter);

@@ -236,8 +236,8 @@ namespace TorleLix.REGISTER
                     myRpt.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
                     HI.rptview.ReportSource = myRpt;
                     myRpt.RecordSelectionFormula = filter;
-                    myRpt.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                    myRpt.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));                    
+                    myRpt.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+                    myRpt.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));                    
 
                     HI.Show();
                 }
@@ -257,8 +257,8 @@ namespace TorleLix.REGISTER
                     myRpt.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
                     HI.rptview.ReportSource = myRpt;
                     myRpt.RecordSelectionFormula = filter;
-                    myRpt.SetParameterValue("FromDate",Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                    myRpt.SetParameterValue("ToDate",Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));                    
+                    myRpt.SetParameterValue("FromDate",FromDate.Value.ToString("dd/MM/yyyy"));
+                    myRpt.SetParameterValue("ToDate",ToDate.Value.ToString("dd/MM/yyyy"));                    
 
                     HI.Show();
                 }

@@ -166,8 +166,8 @@ namespace TorleLix.REGISTER
 
                     // Parameters carry dd/MM/yyyy text for display in the report header, unlike
                     // the month-first format in the selection formula.
-                    objRPT.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                    objRPT.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                    objRPT.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+                    objRPT.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
 
                     objf.Show();
                 

@@ -73,8 +73,8 @@ namespace TorleLix.REGISTER
                                // formula. For 5 March 2024 the parameter is "05/03/2024". They
                                // only feed what the report prints; rows are filtered by the
                                // selection formula.
-                               rpt.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                                rpt.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                               rpt.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+                                rpt.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                           
                             // Show is modeless, so the screen stays usable and each click opens
                             // another viewer window.
@@ -91,8 +91,8 @@ namespace TorleLix.REGISTER
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
                             rpt.RecordSelectionFormula = recordSelectionFormula;
-                            rpt.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                            rpt.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            rpt.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+                            rpt.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                             f.Show();
 
                         }
@@ -107,8 +107,8 @@ namespace TorleLix.REGISTER
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
                             rpt.RecordSelectionFormula = recordSelectionFormula;
-                            rpt.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                            rpt.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            rpt.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+                            rpt.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                             f.Show();
 
                         
@@ -129,8 +129,8 @@ namespace TorleLix.REGISTER
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
                             rpt.RecordSelectionFormula = recordSelectionFormula;
-                           rpt.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                                rpt.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                           rpt.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+                                rpt.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                           
                             f.Show();
                         }
@@ -145,8 +145,8 @@ namespace TorleLix.REGISTER
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
                             rpt.RecordSelectionFormula = recordSelectionFormula;
-                            rpt.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                            rpt.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            rpt.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+                            rpt.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                             f.Show();
 
                         }
@@ -161,8 +161,8 @@ namespace TorleLix.REGISTER
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
                             rpt.RecordSelectionFormula = recordSelectionFormula;
-                            rpt.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                            rpt.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            rpt.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+                            rpt.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                             f.Show();
                         }
                     }
@@ -179,8 +179,8 @@ namespace TorleLix.REGISTER
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
                             rpt.RecordSelectionFormula = recordSelectionFormula;
-                             rpt.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                                rpt.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                             rpt.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+                                rpt.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                           
                             f.Show();
                         }
@@ -195,8 +195,8 @@ namespace TorleLix.REGISTER
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
                             rpt.RecordSelectionFormula = recordSelectionFormula;
-                            rpt.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                            rpt.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            rpt.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+                            rpt.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                             f.Show();
 
                         }
@@ -211,8 +211,8 @@ namespace TorleLix.REGISTER
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
                             rpt.RecordSelectionFormula = recordSelectionFormula;
-                            rpt.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                            rpt.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            rpt.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+                            rpt.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                             f.Show();
                         }
                     }
@@ -229,8 +229,8 @@ namespace TorleLix.REGISTER
                                rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
                              rpt.RecordSelectionFormula = recordSelectionFormula;
-                            rpt.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                                rpt.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            rpt.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+                                rpt.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                          
                             f.Show();
                         }
@@ -249,8 +249,8 @@ namespace TorleLix.REGISTER
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
                             rpt.RecordSelectionFormula = recordSelectionFormula;
-                            rpt.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                            rpt.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            rpt.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+                            rpt.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                             f.Show();
 
                         }
@@ -266,8 +266,8 @@ namespace TorleLix.REGISTER
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
                             rpt.RecordSelectionFormula = recordSelectionFormula;
-                            rpt.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                            rpt.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            rpt.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+                            rpt.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                             f.Show();
                         }
                     }
@@ -284,8 +284,8 @@ namespace TorleLix.REGISTER
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
                             rpt.RecordSelectionFormula = recordSelectionFormula;
-                              rpt.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                                rpt.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                              rpt.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+                                rpt.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                           
                             f.Show();
                         }
@@ -300,8 +300,8 @@ namespace TorleLix.REGISTER
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
                             rpt.RecordSelectionFormula = recordSelectionFormula;
-                            rpt.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                            rpt.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            rpt.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+                            rpt.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                             f.Show();
 
                         }
@@ -316,8 +316,8 @@ namespace TorleLix.REGISTER
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
                             rpt.RecordSelectionFormula = recordSelectionFormula;
-                            rpt.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                            rpt.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            rpt.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+                            rpt.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                             f.Show();
 
                         

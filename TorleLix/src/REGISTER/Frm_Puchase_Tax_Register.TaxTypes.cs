@@ -169,8 +169,8 @@ namespace TorleLix.REGISTER
                 r.RecordSelectionFormula = selform;
                 // The parameters are passed as dd/MM/yyyy text, not dates, so they only serve as
                 // printed captions. The actual filtering comes from RecordSelectionFormula.
-                r.SetParameterValue("FromDate",Convert.ToDateTime( FromDate.Value).ToString("dd/MM/yyyy"));
-                r.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                r.SetParameterValue("FromDate",FromDate.Value.ToString("dd/MM/yyyy"));
+                r.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                 f.Show();
             }
             catch (Exception ex)
@@ -205,8 +205,8 @@ namespace TorleLix.REGISTER
                 r.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
                 f.rptview.ReportSource = r;
                 r.RecordSelectionFormula = selform;
-                r.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                r.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                r.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+                r.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                 f.Show();
             }
             catch (Exception ex)

@@ -292,8 +292,8 @@ namespace TorleLix.REGISTER
 
                 cr.RecordSelectionFormula = selectionFormula;
 
-                cr.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                cr.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                cr.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+                cr.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                 frm.Show();
 
             }
@@ -332,8 +332,8 @@ namespace TorleLix.REGISTER
 
                 cr.RecordSelectionFormula = selectionFormula;
 
-                cr.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                cr.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                cr.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+                cr.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                 frm.Show();
 
             }

@@ -84,8 +84,8 @@ namespace TorleLix.REGISTER
                         monthWiseReport.DataSourceConnections[0].SetConnection(TorleLix.DAL.clsConnection.server, TorleLix.DAL.clsConnection.ConnectDB, TorleLix.DAL.clsConnection.ConnectDB_User, TorleLix.DAL.clsConnection.ConnectDB_Pass);
                         report.rptview.ReportSource = monthWiseReport;
                         monthWiseReport.RecordSelectionFormula = selectionFormula;
-                        monthWiseReport.SetParameterValue("FromDate", Convert.ToDateTime(this.FromDate.Value).ToString("dd/MM/yyyy"));
-                        monthWiseReport.SetParameterValue("ToDate", Convert.ToDateTime(this.ToDate.Value).ToString("dd/MM/yyyy"));
+                        monthWiseReport.SetParameterValue("FromDate", this.FromDate.Value.ToString("dd/MM/yyyy"));
+                        monthWiseReport.SetParameterValue("ToDate", this.ToDate.Value.ToString("dd/MM/yyyy"));
                         report.Show();
                     }
                     else

@@ -93,8 +93,8 @@ namespace TorleLix.REGISTER
                         // order differs from the month-first literals in the formula. The
                         // parameter names must match the ones defined in the report, or
                         // SetParameterValue fails.
-                        mReport.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                        mReport.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                        mReport.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+                        mReport.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                         // Show is not modal, so the handler returns while the viewer stays open.
                         frm.Show();
                     }
@@ -122,9 +122,9 @@ namespace TorleLix.REGISTER
                         frm.rptview.ReportSource = rpt_Sale_GSTWISE0_Register;
                         rpt_Sale_GSTWISE0_Register.RecordSelectionFormula = str;
                         rpt_Sale_GSTWISE0_Register.SetParameterValue(
-                            "FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
+                            "FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
                         rpt_Sale_GSTWISE0_Register.SetParameterValue(
-                            "ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            "ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                         frm.Show();
                     }
                     // IGST means TaxableIGST_Per must be nonzero, which keeps only rows that carry
@@ -149,9 +149,9 @@ namespace TorleLix.REGISTER
                         frm.rptview.ReportSource = rpt_Sale_GSTWISE0_Register;
                         rpt_Sale_GSTWISE0_Register.RecordSelectionFormula = str;
                         rpt_Sale_GSTWISE0_Register.SetParameterValue("FromDate",
-                            Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
+                            FromDate.Value.ToString("dd/MM/yyyy"));
                         rpt_Sale_GSTWISE0_Register.SetParameterValue("ToDate",
-                            Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            ToDate.Value.ToString("dd/MM/yyyy"));
                         frm.Show();
                     }
                 }
@@ -180,9 +180,9 @@ namespace TorleLix.REGISTER
                         frm.rptview.ReportSource = rpt_Sale_GSTWISE5_Register;
                         rpt_Sale_GSTWISE5_Register.RecordSelectionFormula = str;
                         rpt_Sale_GSTWISE5_Register.SetParameterValue("FromDate",
-                            Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
+                            FromDate.Value.ToString("dd/MM/yyyy"));
                         rpt_Sale_GSTWISE5_Register.SetParameterValue("ToDate",
-                            Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            ToDate.Value.ToString("dd/MM/yyyy"));
                         frm.Show();
                     }
                     // This branch adds TaxableIGST_Per=0 to the rate-5 selection.
@@ -204,9 +204,9 @@ namespace TorleLix.REGISTER
                         frm.rptview.ReportSource = rpt_Sale_GSTWISE5_Register;
                         rpt_Sale_GSTWISE5_Register.RecordSelectionFormula = str;
                         rpt_Sale_GSTWISE5_Register.SetParameterValue(
-                            "FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
+                            "FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
                         rpt_Sale_GSTWISE5_Register.SetParameterValue(
-                            "ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            "ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                         frm.Show();
                     }
                     // This branch adds TaxableIGST_Per<>0 to the rate-5 selection. Every other
@@ -229,9 +229,9 @@ namespace TorleLix.REGISTER
                         frm.rptview.ReportSource = rpt_Sale_GSTWISE5_Register;
                         rpt_Sale_GSTWISE5_Register.RecordSelectionFormula = str;
                         rpt_Sale_GSTWISE5_Register.SetParameterValue(
-                            "FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
+                            "FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
                         rpt_Sale_GSTWISE5_Register.SetParameterValue(
-                            "ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            "ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                         frm.Show();
                     }
                 }
@@ -260,9 +260,9 @@ namespace TorleLix.REGISTER
                         frm.rptview.ReportSource = rpt_Sale_GSTWISE12_Register;
                         rpt_Sale_GSTWISE12_Register.RecordSelectionFormula = str;
                         rpt_Sale_GSTWISE12_Register.SetParameterValue(
-                            "FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
+                            "FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
                         rpt_Sale_GSTWISE12_Register.SetParameterValue(
-                            "ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            "ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                         frm.Show();
                     }
                     // GST adds TaxableIGST_Per=0 to the rate-12 selection.
@@ -284,9 +284,9 @@ namespace TorleLix.REGISTER
                         frm.rptview.ReportSource = rpt_Sale_GSTWISE12_Register;
                         rpt_Sale_GSTWISE12_Register.RecordSelectionFormula = str;
                         rpt_Sale_GSTWISE12_Register.SetParameterValue(
-                            "FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
+                            "FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
                         rpt_Sale_GSTWISE12_Register.SetParameterValue(
-                            "ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            "ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                         frm.Show();
                     }
                     // IGST adds TaxableIGST_Per<>0 to the rate-12 selection.
@@ -308,9 +308,9 @@ namespace TorleLix.REGISTER
                         frm.rptview.ReportSource = rpt_Sale_GSTWISE12_Register;
                         rpt_Sale_GSTWISE12_Register.RecordSelectionFormula = str;
                         rpt_Sale_GSTWISE12_Register.SetParameterValue(
-                            "FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
+                            "FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
                         rpt_Sale_GSTWISE12_Register.SetParameterValue(
-                            "ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            "ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                         frm.Show();
                     }
                 }
@@ -338,9 +338,9 @@ namespace TorleLix.REGISTER
                         frm.rptview.ReportSource = rpt_Sale_GSTWISE18_Register;
                         rpt_Sale_GSTWISE18_Register.RecordSelectionFormula = str;
                         rpt_Sale_GSTWISE18_Register.SetParameterValue(
-                            "FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
+                            "FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
                         rpt_Sale_GSTWISE18_Register.SetParameterValue(
-                            "ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            "ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                         frm.Show();
                     }
                     // GST adds TaxableIGST_Per=0 to the rate-18 selection.
@@ -361,9 +361,9 @@ namespace TorleLix.REGISTER
                         frm.rptview.ReportSource = rpt_Sale_GSTWISE18_Register;
                         rpt_Sale_GSTWISE18_Register.RecordSelectionFormula = str;
                         rpt_Sale_GSTWISE18_Register.SetParameterValue(
-                            "FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
+                            "FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
                         rpt_Sale_GSTWISE18_Register.SetParameterValue(
-                            "ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            "ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                         frm.Show();
                     }
                     // IGST adds TaxableIGST_Per<>0 to the rate-18 selection.
@@ -383,9 +383,9 @@ namespace TorleLix.REGISTER
                         frm.rptview.ReportSource = rpt_Sale_GSTWISE18_Register;
                         rpt_Sale_GSTWISE18_Register.RecordSelectionFormula = str;
                         rpt_Sale_GSTWISE18_Register.SetParameterValue(
-                            "FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
+                            "FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
                         rpt_Sale_GSTWISE18_Register.SetParameterValue(
-                            "ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            "ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                         frm.Show();
                     }
                 }
@@ -412,9 +412,9 @@ namespace TorleLix.REGISTER
                         frm.rptview.ReportSource = rpt_Sale_GSTWISE28_Register;
                         rpt_Sale_GSTWISE28_Register.RecordSelectionFormula = str;
                         rpt_Sale_GSTWISE28_Register.SetParameterValue(
-                            "FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
+                            "FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
                         rpt_Sale_GSTWISE28_Register.SetParameterValue(
-                            "ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            "ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                         frm.Show();
                     }
                     // GST adds TaxableIGST_Per=0 to the rate-28 selection.
@@ -434,9 +434,9 @@ namespace TorleLix.REGISTER
                         frm.rptview.ReportSource = rpt_Sale_GSTWISE28_Register;
                         rpt_Sale_GSTWISE28_Register.RecordSelectionFormula = str;
                         rpt_Sale_GSTWISE28_Register.SetParameterValue(
-                            "FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
+                            "FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
                         rpt_Sale_GSTWISE28_Register.SetParameterValue(
-                            "ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            "ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                         frm.Show();
                     }
                     // IGST adds TaxableIGST_Per<>0 to the rate-28 selection. Every other part
@@ -458,9 +458,9 @@ namespace TorleLix.REGISTER
                         frm.rptview.ReportSource = rpt_Sale_GSTWISE28_Register;
                         rpt_Sale_GSTWISE28_Register.RecordSelectionFormula = str;
                         rpt_Sale_GSTWISE28_Register.SetParameterValue(
-                            "FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
+                            "FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
                         rpt_Sale_GSTWISE28_Register.SetParameterValue(
-                            "ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+                            "ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
                         frm.Show();
                     }
                 }

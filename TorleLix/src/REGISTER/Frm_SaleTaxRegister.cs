@@ -82,8 +82,8 @@ namespace TorleLix.REGISTER
 					doc.RecordSelectionFormula = strSrchFormula;
 					// The date parameters are only shown on the report and use dd/MM/yyyy.
 					// Filtering is done by the selection formula, not by these parameters.
-					doc.SetParameterValue("FromDate", System.Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-					doc.SetParameterValue("ToDate", System.Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+					doc.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+					doc.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
 					Srview.Show();
 				}
 				else
@@ -97,8 +97,8 @@ namespace TorleLix.REGISTER
 					doc.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
 					Srview.rptview.ReportSource = doc;
 					doc.RecordSelectionFormula = strSrchFormula;
-					doc.SetParameterValue("FromDate", System.Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-					doc.SetParameterValue("ToDate", System.Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+					doc.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+					doc.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
 					Srview.Show();
 				}
 			}
