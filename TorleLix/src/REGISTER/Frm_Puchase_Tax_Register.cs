@@ -263,16 +263,16 @@ namespace TorleLix.REGISTER
             int i = 0;
             if (this.GV.Rows.Count > 0)
             {
-                DataGridViewCellStyle style1 = new DataGridViewCellStyle();
-                style1.ForeColor = Color.White;
-                style1.BackColor = System.Drawing.Color.Maroon;
+                DataGridViewCellStyle maroonStyle = new DataGridViewCellStyle();
+                maroonStyle.ForeColor = Color.White;
+                maroonStyle.BackColor = System.Drawing.Color.Maroon;
                 // Builds a bold copy of the grid font for both highlight styles.
-                style1.Font = new Font(GV.Font, FontStyle.Bold);
+                maroonStyle.Font = new Font(GV.Font, FontStyle.Bold);
 
-                DataGridViewCellStyle style = new DataGridViewCellStyle();
-                style.ForeColor = Color.Black;
-                style.BackColor = System.Drawing.Color.Yellow;
-                style.Font = new Font(GV.Font, FontStyle.Bold);
+                DataGridViewCellStyle yellowStyle = new DataGridViewCellStyle();
+                yellowStyle.ForeColor = Color.Black;
+                yellowStyle.BackColor = System.Drawing.Color.Yellow;
+                yellowStyle.Font = new Font(GV.Font, FontStyle.Bold);
 
                 foreach (DataGridViewRow dRow in this.GV.Rows)
                 {
@@ -282,14 +282,14 @@ namespace TorleLix.REGISTER
                     // and the row is highlighted.
                     if (dRow.Cells[17].Value.ToString() != "0.00")
                     {
-                        dRow.DefaultCellStyle = style1;
+                        dRow.DefaultCellStyle = maroonStyle;
                     }
                     // IGST taxable is checked second, so a row that carries both SGST and IGST
                     // taxable ends up yellow. A DBNull cell renders as an empty string here and is
                     // therefore highlighted.
                     if(dRow.Cells[18].Value.ToString() != "0.00")
                     {
-                        dRow.DefaultCellStyle = style;
+                        dRow.DefaultCellStyle = yellowStyle;
                     }
                 }
             }

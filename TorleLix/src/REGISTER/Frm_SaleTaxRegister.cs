@@ -324,14 +324,14 @@ namespace TorleLix.REGISTER
 			this.GV.Columns[18].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 			if (this.GV.Rows.Count > 0)
 			{
-				DataGridViewCellStyle cellStyle = new DataGridViewCellStyle();
-				cellStyle.ForeColor = Color.White;
-				cellStyle.BackColor = Color.Maroon;
-				cellStyle.Font = new Font(this.GV.Font, FontStyle.Bold);
-				DataGridViewCellStyle cellStyle1 = new DataGridViewCellStyle();
-				cellStyle1.ForeColor = Color.Black;
-				cellStyle1.BackColor = Color.Yellow;
-				cellStyle1.Font = new Font(this.GV.Font, FontStyle.Bold);
+				DataGridViewCellStyle maroonStyle = new DataGridViewCellStyle();
+				maroonStyle.ForeColor = Color.White;
+				maroonStyle.BackColor = Color.Maroon;
+				maroonStyle.Font = new Font(this.GV.Font, FontStyle.Bold);
+				DataGridViewCellStyle yellowStyle = new DataGridViewCellStyle();
+				yellowStyle.ForeColor = Color.Black;
+				yellowStyle.BackColor = Color.Yellow;
+				yellowStyle.Font = new Font(this.GV.Font, FontStyle.Bold);
 
 				// Rows are colour-coded by cells 10 and 11. The comparison is on the text "0.00",
 				// so a value formatted any other way, such as "0", counts as non-zero. A null cell
@@ -340,13 +340,13 @@ namespace TorleLix.REGISTER
 				{
 					if ((rw.Cells[10].Value.ToString() != "0.00"))
 					{
-						rw.DefaultCellStyle = cellStyle;
+						rw.DefaultCellStyle = maroonStyle;
 					}
 					// This check runs after the cell 10 check, so a row with both values non-zero
 					// ends up with the yellow style.
 					if ((rw.Cells[11].Value.ToString() != "0.00"))
 					{
-						rw.DefaultCellStyle = cellStyle1;
+						rw.DefaultCellStyle = yellowStyle;
 					}
 				}
 			}
@@ -360,24 +360,24 @@ namespace TorleLix.REGISTER
 
 			if (this.GV.Rows.Count > 0)
 			{
-				DataGridViewCellStyle cellStyle = new DataGridViewCellStyle();
-				cellStyle.ForeColor = Color.White;
-				cellStyle.BackColor = Color.Maroon;
-				cellStyle.Font = new Font(this.GV.Font, FontStyle.Bold);
-				DataGridViewCellStyle cellStyle1 = new DataGridViewCellStyle();
-				cellStyle1.ForeColor = Color.Black;
-				cellStyle1.BackColor = Color.Yellow;
-				cellStyle1.Font = new Font(this.GV.Font, FontStyle.Bold);
+				DataGridViewCellStyle maroonStyle = new DataGridViewCellStyle();
+				maroonStyle.ForeColor = Color.White;
+				maroonStyle.BackColor = Color.Maroon;
+				maroonStyle.Font = new Font(this.GV.Font, FontStyle.Bold);
+				DataGridViewCellStyle yellowStyle = new DataGridViewCellStyle();
+				yellowStyle.ForeColor = Color.Black;
+				yellowStyle.BackColor = Color.Yellow;
+				yellowStyle.Font = new Font(this.GV.Font, FontStyle.Bold);
 
 				foreach (DataGridViewRow rw in this.GV.Rows)
 				{
 					if ((rw.Cells[16].Value.ToString() != "0.00"))
 					{
-						rw.DefaultCellStyle = cellStyle;
+						rw.DefaultCellStyle = maroonStyle;
 					}
 					if ((rw.Cells[17].Value.ToString() != "0.00"))
 					{
-						rw.DefaultCellStyle = cellStyle1;
+						rw.DefaultCellStyle = yellowStyle;
 					}
 				}
 			}
