@@ -19,7 +19,7 @@ namespace TorleLix.ACCOUNTS
         public bool LVEdit = false;
         public int status;
         SqlDataReader dr, dr1,dr2,dr3;
-         string d;
+         string passDate;
          public string l1;
          public string l2;
          public string l3;
@@ -277,8 +277,7 @@ namespace TorleLix.ACCOUNTS
             page = false;
             btnSave.Text = "&Save";
             txtNarration.Text = ""; 
-           DataSet d = new DataSet();
-           d = obj.FillSoudano("frm_ReceiptVoucher");
+           DataSet d = obj.FillSoudano("frm_ReceiptVoucher");
            if (d.Tables[0].Rows.Count > 0)
            {
                txtsoudano.Text = d.Tables[0].Rows[0]["mr_no"].ToString();
@@ -434,7 +433,7 @@ namespace TorleLix.ACCOUNTS
                     if (dr.Read())
                     {
                         Amt = Convert.ToDecimal(dr[0]);
-                        txtDrOb.Text = Convert.ToDecimal(Amt).ToString();
+                        txtDrOb.Text = Amt.ToString();
                     }
                     dr.Close();
                     SqlDataReader dr1 = obj.ExecuteReader("select isnull(sum(D.Adjust_Amount),0) 'Adjust_Amount' From dt_RECEIPT_VOUCHER D,HD_RECEIPT_VOUCHER H where D.mr_no=H.mr_no  AND H.Party_Code='" + txtPartyCode.Text.Replace("'", "''") + "' and D.Invoice_No='OB' and H.Dflag=0 and H.Org_Code=D.Org_Code and H.Org_Code='" + clsConnection.orgcode + "'");
@@ -446,7 +445,7 @@ namespace TorleLix.ACCOUNTS
                     if (Amt > Amt1)
                     {
 
-                        txtOutstanding.Text = Convert.ToString(Convert.ToDecimal(Amt) - Convert.ToDecimal(Amt1));
+                        txtOutstanding.Text = Convert.ToString(Amt - Amt1);
 
                             lvwInvDetails.Items.Clear();
                             ctr1 = lvwInvDetails.Items.Count;

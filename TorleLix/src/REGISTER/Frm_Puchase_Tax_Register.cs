@@ -66,7 +66,7 @@ namespace TorleLix.REGISTER
             clsConnection._objDataAdapter = new SqlDataAdapter(query, clsConnection._objConnection);
             clsConnection._objDataAdapter.SelectCommand.Parameters.AddRange(parameters);
             clsConnection._objDataAdapter.Fill(dsDetails = new DataSet());
-            dt = (DataTable)dsDetails.Tables[0];
+            dt = dsDetails.Tables[0];
             this.GV.DataSource = dt;
         }
 
@@ -85,7 +85,7 @@ namespace TorleLix.REGISTER
                 string qry = "";
                 List<SqlParameter> parameters = new List<SqlParameter>();
                 // The organisation id is sent as a string and compared with p.Org_Code.
-                parameters.Add(new SqlParameter("@OrgId", Convert.ToString(clsConnection.OrgId)));
+                parameters.Add(new SqlParameter("@OrgId", clsConnection.OrgId));
                 // Both bounds are passed as midnight dates, and BETWEEN includes both ends. A
                 // ReceiveDate that carries a time of day later than midnight on the To date
                 // therefore falls outside the range.
@@ -263,16 +263,16 @@ namespace TorleLix.REGISTER
             int i = 0;
             if (this.GV.Rows.Count > 0)
             {
-                DataGridViewCellStyle style1 = new DataGridViewCellStyle();
-                style1.ForeColor = Color.White;
-                style1.BackColor = System.Drawing.Color.Maroon;
+                DataGridViewCellStyle maroonStyle = new DataGridViewCellStyle();
+                maroonStyle.ForeColor = Color.White;
+                maroonStyle.BackColor = System.Drawing.Color.Maroon;
                 // Builds a bold copy of the grid font for both highlight styles.
-                style1.Font = new Font(GV.Font, FontStyle.Bold);
+                maroonStyle.Font = new Font(GV.Font, FontStyle.Bold);
 
-                DataGridViewCellStyle style = new DataGridViewCellStyle();
-                style.ForeColor = Color.Black;
-                style.BackColor = System.Drawing.Color.Yellow;
-                style.Font = new Font(GV.Font, FontStyle.Bold);
+                DataGridViewCellStyle yellowStyle = new DataGridViewCellStyle();
+                yellowStyle.ForeColor = Color.Black;
+                yellowStyle.BackColor = System.Drawing.Color.Yellow;
+                yellowStyle.Font = new Font(GV.Font, FontStyle.Bold);
 
                 foreach (DataGridViewRow dRow in this.GV.Rows)
                 {
@@ -282,14 +282,14 @@ namespace TorleLix.REGISTER
                     // and the row is highlighted.
                     if (dRow.Cells[17].Value.ToString() != "0.00")
                     {
-                        dRow.DefaultCellStyle = style1;
+                        dRow.DefaultCellStyle = maroonStyle;
                     }
                     // IGST taxable is checked second, so a row that carries both SGST and IGST
                     // taxable ends up yellow. A DBNull cell renders as an empty string here and is
                     // therefore highlighted.
                     if(dRow.Cells[18].Value.ToString() != "0.00")
                     {
-                        dRow.DefaultCellStyle = style;
+                        dRow.DefaultCellStyle = yellowStyle;
                     }
                 }
             }

@@ -70,11 +70,10 @@ namespace TorleLix.REGISTER
 					frm_Report Srview = new frm_Report();
 					REPORT.rpt_sale_tax_register doc = new REPORT.rpt_sale_tax_register();
 
-					String strSrchFormula = "";
 					// Crystal date literals inside # are written MM/dd/yyyy here, whatever the
 					// display format. The "in ... to ..." range includes both end dates. For
 					// example, 1 April to 30 April 2018 gives #04/01/2018# to #04/30/2018#.
-					strSrchFormula = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
+					String strSrchFormula = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 					// The report's stored connection is pointed at the current server and database
 					// before the report source is set, so the rows come from the logged-in
 					// database.
@@ -83,8 +82,8 @@ namespace TorleLix.REGISTER
 					doc.RecordSelectionFormula = strSrchFormula;
 					// The date parameters are only shown on the report and use dd/MM/yyyy.
 					// Filtering is done by the selection formula, not by these parameters.
-					doc.SetParameterValue("FromDate", System.Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-					doc.SetParameterValue("ToDate", System.Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+					doc.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+					doc.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
 					Srview.Show();
 				}
 				else
@@ -92,15 +91,14 @@ namespace TorleLix.REGISTER
 					frm_Report Srview = new frm_Report();
 					REPORT.rpt_sale_tax_register doc = new REPORT.rpt_sale_tax_register();
 
-					String strSrchFormula = "";
 					// Single quotes in the party code are doubled so the code stays inside the
 					// quoted Crystal string literal. For example, O'Neil becomes 'O''Neil'.
-					strSrchFormula = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.Vc_PartyCode}='" + txtSupplierCode.Text.Replace("'", "''") + "' AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
+					String strSrchFormula = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.Vc_PartyCode}='" + txtSupplierCode.Text.Replace("'", "''") + "' AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 					doc.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
 					Srview.rptview.ReportSource = doc;
 					doc.RecordSelectionFormula = strSrchFormula;
-					doc.SetParameterValue("FromDate", System.Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-					doc.SetParameterValue("ToDate", System.Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));
+					doc.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+					doc.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));
 					Srview.Show();
 				}
 			}
@@ -113,7 +111,7 @@ namespace TorleLix.REGISTER
 		/// <summary>
 		/// Does the same as btnClose_Click.
 		/// </summary>
-		private void llclose_Click(System.Object sender, System.EventArgs e)
+		private void llclose_Click(object sender, System.EventArgs e)
 		{
 			isOpened = false;
 			clsConnection.MDIR.lblFormName.Text = "";
@@ -326,14 +324,14 @@ namespace TorleLix.REGISTER
 			this.GV.Columns[18].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 			if (this.GV.Rows.Count > 0)
 			{
-				DataGridViewCellStyle cellStyle = new DataGridViewCellStyle();
-				cellStyle.ForeColor = Color.White;
-				cellStyle.BackColor = Color.Maroon;
-				cellStyle.Font = new Font(this.GV.Font, FontStyle.Bold);
-				DataGridViewCellStyle cellStyle1 = new DataGridViewCellStyle();
-				cellStyle1.ForeColor = Color.Black;
-				cellStyle1.BackColor = Color.Yellow;
-				cellStyle1.Font = new Font(this.GV.Font, FontStyle.Bold);
+				DataGridViewCellStyle maroonStyle = new DataGridViewCellStyle();
+				maroonStyle.ForeColor = Color.White;
+				maroonStyle.BackColor = Color.Maroon;
+				maroonStyle.Font = new Font(this.GV.Font, FontStyle.Bold);
+				DataGridViewCellStyle yellowStyle = new DataGridViewCellStyle();
+				yellowStyle.ForeColor = Color.Black;
+				yellowStyle.BackColor = Color.Yellow;
+				yellowStyle.Font = new Font(this.GV.Font, FontStyle.Bold);
 
 				// Rows are colour-coded by cells 10 and 11. The comparison is on the text "0.00",
 				// so a value formatted any other way, such as "0", counts as non-zero. A null cell
@@ -342,13 +340,13 @@ namespace TorleLix.REGISTER
 				{
 					if ((rw.Cells[10].Value.ToString() != "0.00"))
 					{
-						rw.DefaultCellStyle = cellStyle;
+						rw.DefaultCellStyle = maroonStyle;
 					}
 					// This check runs after the cell 10 check, so a row with both values non-zero
 					// ends up with the yellow style.
 					if ((rw.Cells[11].Value.ToString() != "0.00"))
 					{
-						rw.DefaultCellStyle = cellStyle1;
+						rw.DefaultCellStyle = yellowStyle;
 					}
 				}
 			}
@@ -362,24 +360,24 @@ namespace TorleLix.REGISTER
 
 			if (this.GV.Rows.Count > 0)
 			{
-				DataGridViewCellStyle cellStyle = new DataGridViewCellStyle();
-				cellStyle.ForeColor = Color.White;
-				cellStyle.BackColor = Color.Maroon;
-				cellStyle.Font = new Font(this.GV.Font, FontStyle.Bold);
-				DataGridViewCellStyle cellStyle1 = new DataGridViewCellStyle();
-				cellStyle1.ForeColor = Color.Black;
-				cellStyle1.BackColor = Color.Yellow;
-				cellStyle1.Font = new Font(this.GV.Font, FontStyle.Bold);
+				DataGridViewCellStyle maroonStyle = new DataGridViewCellStyle();
+				maroonStyle.ForeColor = Color.White;
+				maroonStyle.BackColor = Color.Maroon;
+				maroonStyle.Font = new Font(this.GV.Font, FontStyle.Bold);
+				DataGridViewCellStyle yellowStyle = new DataGridViewCellStyle();
+				yellowStyle.ForeColor = Color.Black;
+				yellowStyle.BackColor = Color.Yellow;
+				yellowStyle.Font = new Font(this.GV.Font, FontStyle.Bold);
 
 				foreach (DataGridViewRow rw in this.GV.Rows)
 				{
 					if ((rw.Cells[16].Value.ToString() != "0.00"))
 					{
-						rw.DefaultCellStyle = cellStyle;
+						rw.DefaultCellStyle = maroonStyle;
 					}
 					if ((rw.Cells[17].Value.ToString() != "0.00"))
 					{
-						rw.DefaultCellStyle = cellStyle1;
+						rw.DefaultCellStyle = yellowStyle;
 					}
 				}
 			}

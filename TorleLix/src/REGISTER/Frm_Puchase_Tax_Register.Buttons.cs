@@ -105,16 +105,16 @@ namespace TorleLix.REGISTER
 
             if (GV.Rows.Count > 0)
             {
-                DataGridViewCellStyle YellowColor = new DataGridViewCellStyle();
-                YellowColor.ForeColor = Color.White;
-                YellowColor.BackColor = Color.Maroon;
+                DataGridViewCellStyle maroonStyle = new DataGridViewCellStyle();
+                maroonStyle.ForeColor = Color.White;
+                maroonStyle.BackColor = Color.Maroon;
                 // The bold font is built from the grid's current font, so a later change to
                 // GV.Font does not affect rows that are already styled.
-                YellowColor.Font = new Font(GV.Font, FontStyle.Bold);
-                DataGridViewCellStyle RedColor = new DataGridViewCellStyle();
-                RedColor.ForeColor = Color.Black;
-                RedColor.BackColor = Color.Yellow;
-                RedColor.Font = new Font(GV.Font, FontStyle.Bold);
+                maroonStyle.Font = new Font(GV.Font, FontStyle.Bold);
+                DataGridViewCellStyle yellowStyle = new DataGridViewCellStyle();
+                yellowStyle.ForeColor = Color.Black;
+                yellowStyle.BackColor = Color.Yellow;
+                yellowStyle.Font = new Font(GV.Font, FontStyle.Bold);
 
 
                 foreach (DataGridViewRow row in (GV.Rows))
@@ -124,14 +124,14 @@ namespace TorleLix.REGISTER
                     // highlights the row. A null cell value throws here.
                     if (row.Cells[11].Value.ToString() != "0.00")
                     {
-                        row.DefaultCellStyle = YellowColor;
+                        row.DefaultCellStyle = maroonStyle;
                     }
                     // This check runs after the column 11 check, so a row that is non-zero in both
                     // columns ends up with the yellow style. The two style objects are shared by
                     // every highlighted row, so changing one restyles all of them.
                     if (row.Cells[12].Value.ToString() != "0.00")
                     {
-                        row.DefaultCellStyle = RedColor;
+                        row.DefaultCellStyle = yellowStyle;
                     }
                 }
             }
@@ -223,9 +223,8 @@ namespace TorleLix.REGISTER
                     frm_Report HI = new frm_Report();
                     TorleLix.REPORT.rpt_purchase_tax_register myRpt = new REPORT.rpt_purchase_tax_register();
 
-                    string filter = "";
                     
-                    filter = "{Report_PurchaseGST_Tax.Org_Code}=" +clsConnection.OrgId;
+                    string filter = "{Report_PurchaseGST_Tax.Org_Code}=" +clsConnection.OrgId;
                     // Crystal date literals inside # # are read as month/day/year, hence
                     // MM/dd/yyyy here, while the parameters below are passed as dd/MM/yyyy text
                     // for display on the report.
@@ -237,8 +236,8 @@ namespace TorleLix.REGISTER
                     myRpt.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
                     HI.rptview.ReportSource = myRpt;
                     myRpt.RecordSelectionFormula = filter;
-                    myRpt.SetParameterValue("FromDate", Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                    myRpt.SetParameterValue("ToDate", Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));                    
+                    myRpt.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
+                    myRpt.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));                    
 
                     HI.Show();
                 }
@@ -250,17 +249,16 @@ namespace TorleLix.REGISTER
                     frm_Report HI = new frm_Report();
                     TorleLix.REPORT.rpt_purchase_tax_register myRpt = new REPORT.rpt_purchase_tax_register();
 
-                    string filter = "";                    
                     // Single quotes in the supplier code are doubled so that the code stays inside
                     // the quoted string of the selection formula.
-                    filter = "{Report_PurchaseGST_Tax.Party_Code}='" + txtSupplierCode.Text.Replace("'", "''") + "'" + " and {Report_PurchaseGST_Tax.Org_Code}=" +  clsConnection.OrgId;                     
+                    string filter = "{Report_PurchaseGST_Tax.Party_Code}='" + txtSupplierCode.Text.Replace("'", "''") + "'" + " and {Report_PurchaseGST_Tax.Org_Code}=" +  clsConnection.OrgId;                     
                     filter += " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                     myRpt.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
                     HI.rptview.ReportSource = myRpt;
                     myRpt.RecordSelectionFormula = filter;
-                    myRpt.SetParameterValue("FromDate",Convert.ToDateTime(FromDate.Value).ToString("dd/MM/yyyy"));
-                    myRpt.SetParameterValue("ToDate",Convert.ToDateTime(ToDate.Value).ToString("dd/MM/yyyy"));                    
+                    myRpt.SetParameterValue("FromDate",FromDate.Value.ToString("dd/MM/yyyy"));
+                    myRpt.SetParameterValue("ToDate",ToDate.Value.ToString("dd/MM/yyyy"));                    
 
                     HI.Show();
                 }
@@ -322,7 +320,6 @@ namespace TorleLix.REGISTER
                 // dates. The row number is ordered by receive date, so it matches the final ORDER
                 // BY.
                 string str;
-                str = "";
                 {
 
                     if (chkZero.Checked == true)

@@ -62,7 +62,7 @@ namespace TorleLix.ACCOUNTS
              // date stay hidden as set at the top.
              if (Pass_date != "")
              {
-                 Visible1();
+                 ShowChequePass();
                  LblChequePass.Text = "Pass On";
                  Dtchequepass.Text = Pass_date;
              }
@@ -71,7 +71,7 @@ namespace TorleLix.ACCOUNTS
            string bounce_date= obj.ExecuteScalar("select convert(varchar(20),Pass_Date,103) from hd_receipt_voucher where  cheque_status='B' and Org_Code='" + clsConnection.OrgId + "'  and  mr_no='" + txtMrNo.Text.Replace("'", "''") + "'");
            if (bounce_date != "")
              {
-               Visible1();
+               ShowChequePass();
                  LblChequePass.Text = "Bounce On";
                  Dtchequepass.Enabled = false;
                  Dtchequepass.Text = bounce_date;
@@ -287,7 +287,7 @@ namespace TorleLix.ACCOUNTS
                     if (txtAmount.Text != "")
                     {
                         // Normalises the amount to two decimals, so "1500" becomes "1500.00".
-                        txtAmount.Text = Convert.ToString(string.Format("{0:0.00}", Convert.ToDecimal(txtAmount.Text)));
+                        txtAmount.Text = string.Format("{0:0.00}", Convert.ToDecimal(txtAmount.Text));
 
                         if (txtTotal.Text == "")
                         {
@@ -605,7 +605,7 @@ namespace TorleLix.ACCOUNTS
                 // away instead of pressing Enter.
                 if (txtAmount.Text != "")
                 {
-                    txtAmount.Text = Convert.ToString(string.Format("{0:0.00}", Convert.ToDecimal(txtAmount.Text)));
+                    txtAmount.Text = string.Format("{0:0.00}", Convert.ToDecimal(txtAmount.Text));
                     if (txtTotal.Text == "")
                     {
                         txtTotal.Text = "0";
