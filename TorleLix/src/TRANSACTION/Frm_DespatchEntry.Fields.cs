@@ -7,7 +7,7 @@ using VALIDATION;
 namespace TorleLix.TRANSACTION
 {
     /// <summary>
-    /// Members the form's code (and EditSidedisplay) uses but declares nowhere.
+    /// The form's fields and constructor, the LR numbering and the reset after a save.
     /// </summary>
     public partial class Frm_DespatchEntry : Form
     {

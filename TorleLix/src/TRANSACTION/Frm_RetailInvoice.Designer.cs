@@ -2062,7 +2062,7 @@ namespace TorleLix.TRANSACTION
         private System.Windows.Forms.TextBox PurRate;
         private System.Windows.Forms.TextBox txtIncBeferPurprice;
 
-        // Used by the code and declared nowhere else.
+        // Line-entry state and the item columns joined for USP_HD_RETAIL.
         private bool Act = false;
         public static int ctr = 0;
         public string l1 = "", l2 = "", l3 = "", l4 = "", l5 = "", l6 = "", l7 = "", l8 = "", l9 = "", l10 = "", l11 = "", l12 = "", l13 = "";

@@ -6,7 +6,7 @@ using TorleLix.REPORT;
 namespace TorleLix.TRANSACTION
 {
     /// <summary>
-    /// Members the form's code uses but declares nowhere.
+    /// The Act flag and SMS settings Clear() sets, and the job's print.
     /// </summary>
     public partial class Frm_Service_Entry : Form
     {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace TorleLix.TRANSACTION
 {
     /// <summary>
-    /// Members the form's code (and EditSidedisplay) uses but declares nowhere.
+    /// The item columns the save joins, and the bill's totals, which EditSidedisplay also runs.
     /// </summary>
     public partial class Frm_purchase_Return : Form
     {
