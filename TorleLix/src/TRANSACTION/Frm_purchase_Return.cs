@@ -180,14 +180,14 @@ namespace TorleLix.TRANSACTION
 
                 if (btnSave.Text == "&Save")
                 {
-                    string[] str = { "@action", "@Purbill_No", "@Pur_Date", "@Vc_PartyCode", "@Bill_Type",
+                    string[] paramNames = { "@action", "@Purbill_No", "@Pur_Date", "@Vc_PartyCode", "@Bill_Type",
                      "@Total_Qty", "@Total_Amt", "@Tot_Dis_Amt", "@Tot_GST", "@IGST_Per", "@IGST_Amount",
                      "@Grand_Total", "@Narration", "@Other_Deduction", "@Org_Code", "@Round_Off", "@Due_Amount","@Freight_Charge",
                      "@Freight_HSNCode","@Freight_GST","@Packing_Charge","Packing_GST","@ReceiveDate","@Trade_Dis","@Trade_DisAmt","@partyname","Ledger_Code",
                      "@Pbi","@Item_Code","@Item_Model_No","@Qty","@Pur_Price","@Sale_Price",
                      "@Pur_Tax_Per","@Total","@Item_Sub_Model","@DisPer","@DisAmt"};
 
-                    object[] obj1 = { "INS", txtPurBillNo.Text,
+                    object[] paramValues = { "INS", txtPurBillNo.Text,
                                     PurchaseDate.Value.ToString("MM/dd/yyyy"),
                                     txtSupplierCode.Text, cmbBillType.Text,
                                     txtTotalQut.Text, txtTotalAmount.Text, txtTotDisAmount.Text, 
@@ -199,7 +199,7 @@ namespace TorleLix.TRANSACTION
                                     ,txtTradeDisPer.Text,txtTradDis.Text,
                                     txtSupplierName.Text, txtSupplierCode.Text,0,l1,l2, 
                                     l5, l6, l7, l10,l11,l4,l8,l9};
-                    string procResult = obj.ExecuteProcedure("USP_PurchaseReturn", str, obj1, "@message");
+                    string procResult = obj.ExecuteProcedure("USP_PurchaseReturn", paramNames, paramValues, "@message");
                     MessageBox.Show(procResult, "Purchase Transaction", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     test = procResult.Split(':');
                     // A reply without ':' is the procedure's refusal, already shown: the return
@@ -215,14 +215,14 @@ namespace TorleLix.TRANSACTION
                           MessageBoxIcon.Asterisk);
                         return;
                     }
-                    string[] str = { "@action", "@Purbill_No", "@Pur_Date", "@Vc_PartyCode", "@Bill_Type",
+                    string[] paramNames = { "@action", "@Purbill_No", "@Pur_Date", "@Vc_PartyCode", "@Bill_Type",
                      "@Total_Qty", "@Total_Amt", "@Tot_Dis_Amt", "@Tot_GST", "@IGST_Per", "@IGST_Amount",
                      "@Grand_Total", "@Narration", "@Other_Deduction", "@Org_Code", "@Round_Off", "@Due_Amount","@Freight_Charge",
                      "@Freight_HSNCode","@Freight_GST","@Packing_Charge","Packing_GST","@ReceiveDate","@Trade_Dis","@Trade_DisAmt","@partyname","Ledger_Code",
                      "@Pbi","@Item_Code","@Item_Model_No","@Qty","@Pur_Price","@Sale_Price",
                      "@Pur_Tax_Per","@Total","@Item_Sub_Model","@DisPer","@DisAmt"};
 
-                    object[] obj1 = { "UP", txtPurBillNo.Text,
+                    object[] paramValues = { "UP", txtPurBillNo.Text,
                                     PurchaseDate.Value.ToString("MM/dd/yyyy"),
                                     txtSupplierCode.Text, cmbBillType.Text,
                                     txtTotalQut.Text, txtTotalAmount.Text, txtTotDisAmount.Text, 
@@ -235,7 +235,7 @@ namespace TorleLix.TRANSACTION
                                     ,txtTradeDisPer.Text,txtTradDis.Text,
                                     txtSupplierName.Text, txtSupplierCode.Text,
                                     txtPuid.Text,l1,l2, l5, l6, l7, l10,l11,l4,l8,l9};
-                    string procResult = obj.ExecuteProcedure("USP_PurchaseReturn", str, obj1, "@message");
+                    string procResult = obj.ExecuteProcedure("USP_PurchaseReturn", paramNames, paramValues, "@message");
                     MessageBox.Show(procResult, "Purchase Transaction", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
 
@@ -311,9 +311,9 @@ namespace TorleLix.TRANSACTION
                 }
                 if (MessageBox.Show("Are you sure to Delete this Purchase Return Invoice ?", "DELETE CONFIRMATION", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                 {
-                    string[] str = { "@action", "@Pbi","@Purbill_No","@Org_Code"};
-                    object[] obj1 = { "DEL",  txtPuid.Text, txtPurBillNo.Text, clsConnection.OrgId};
-                    string procResult = obj.ExecuteProcedure("USP_PurchaseReturn", str, obj1, "@message");
+                    string[] paramNames = { "@action", "@Pbi","@Purbill_No","@Org_Code"};
+                    object[] paramValues = { "DEL",  txtPuid.Text, txtPurBillNo.Text, clsConnection.OrgId};
+                    string procResult = obj.ExecuteProcedure("USP_PurchaseReturn", paramNames, paramValues, "@message");
                     MessageBox.Show(procResult, "Purchase Transaction", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     Clear();
                 }
