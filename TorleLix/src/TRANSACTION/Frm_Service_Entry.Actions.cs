@@ -72,7 +72,7 @@ namespace TorleLix.TRANSACTION
                         decimal ii = 0, j = 0, k = 0, n = 0;
                         ii = 0; j = 0; k = 0; n = 0;
 
-                        txtTotal.Text =Convert.ToDecimal( Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
+                        txtTotal.Text = (Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
                         decimal mm = Convert.ToDecimal(txtTotal.Text);
                         ii = ((mm) * Convert.ToDecimal(txtDisPer.Text)) / 100;
                         k = (Convert.ToDecimal(txtTotal.Text) - (ii));
@@ -133,7 +133,7 @@ namespace TorleLix.TRANSACTION
                         decimal ii = 0, j = 0, k = 0, n = 0;
                         ii = 0; j = 0; k = 0; n = 0;
 
-                        txtTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
+                        txtTotal.Text = (Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
 
                         decimal mm = Convert.ToDecimal(txtTotal.Text);
                         ii = ((mm) * Convert.ToDecimal(txtDisPer.Text)) / 100;
@@ -194,7 +194,7 @@ namespace TorleLix.TRANSACTION
                         decimal ii = 0, j = 0, k = 0, n = 0;
                         ii = 0; j = 0; k = 0; n = 0;
 
-                        txtTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
+                        txtTotal.Text = (Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
                         decimal mm = Convert.ToDecimal(txtTotal.Text);
                         ii = ((mm) * Convert.ToDecimal(txtDisPer.Text)) / 100;
                         k = (Convert.ToDecimal(txtTotal.Text) - (ii));
@@ -253,7 +253,7 @@ namespace TorleLix.TRANSACTION
                         decimal ii = 0, j = 0, k = 0, n = 0;
                         ii = 0; j = 0; k = 0; n = 0;
 
-                        txtTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
+                        txtTotal.Text = (Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
 
                         decimal mm = Convert.ToDecimal(txtTotal.Text);
                         ii = ((mm) * Convert.ToDecimal(txtDisPer.Text)) / 100;
@@ -315,8 +315,8 @@ namespace TorleLix.TRANSACTION
                 if (LV.Items.Count > 0)
                 {
 
-                    cmbPackingGst.Text = Convert.ToDecimal(100 / Convert.ToDecimal(txtTotalAmount.Text) * Convert.ToDecimal(txtPacking.Text)).ToString("0.00");
-                    j = Convert.ToDecimal(Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtTotGst.Text) - Convert.ToDecimal(txtPacking.Text));
+                    cmbPackingGst.Text = (100 / Convert.ToDecimal(txtTotalAmount.Text) * Convert.ToDecimal(txtPacking.Text)).ToString("0.00");
+                    j = Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtTotGst.Text) - Convert.ToDecimal(txtPacking.Text);
                     txtGrandTotal.Text = j.ToString();
                 }
             }
@@ -398,17 +398,17 @@ namespace TorleLix.TRANSACTION
                 if (LV.Items.Count == 0) { return; }
                 LVEdit = true;
                 {
-                    txtItemCode.Text = Convert.ToString(LV.SelectedItems[0].SubItems[1].Text);
-                    txtItemModuleNo.Text = Convert.ToString(LV.SelectedItems[0].SubItems[2].Text);
-                    txtItemName.Text = Convert.ToString(LV.SelectedItems[0].SubItems[3].Text);
-                    txthsnno.Text = Convert.ToString(LV.SelectedItems[0].SubItems[4].Text);
-                    txtQty.Text = Convert.ToString(LV.SelectedItems[0].SubItems[5].Text);
-                    txtMRate.Text = Convert.ToString(LV.SelectedItems[0].SubItems[6].Text);
-                    txtSaleRate.Text = Convert.ToString(LV.SelectedItems[0].SubItems[7].Text);
-                    txtDisPer.Text = Convert.ToString(LV.SelectedItems[0].SubItems[8].Text);
-                    txtDisAmt.Text = Convert.ToString(LV.SelectedItems[0].SubItems[9].Text);
-                    txtStax.Text = Convert.ToString(LV.SelectedItems[0].SubItems[10].Text);
-                    txtTotal.Text = Convert.ToString(LV.SelectedItems[0].SubItems[11].Text);
+                    txtItemCode.Text = LV.SelectedItems[0].SubItems[1].Text;
+                    txtItemModuleNo.Text = LV.SelectedItems[0].SubItems[2].Text;
+                    txtItemName.Text = LV.SelectedItems[0].SubItems[3].Text;
+                    txthsnno.Text = LV.SelectedItems[0].SubItems[4].Text;
+                    txtQty.Text = LV.SelectedItems[0].SubItems[5].Text;
+                    txtMRate.Text = LV.SelectedItems[0].SubItems[6].Text;
+                    txtSaleRate.Text = LV.SelectedItems[0].SubItems[7].Text;
+                    txtDisPer.Text = LV.SelectedItems[0].SubItems[8].Text;
+                    txtDisAmt.Text = LV.SelectedItems[0].SubItems[9].Text;
+                    txtStax.Text = LV.SelectedItems[0].SubItems[10].Text;
+                    txtTotal.Text = LV.SelectedItems[0].SubItems[11].Text;
                     txtQty.Focus();
                     ctr = LV.SelectedIndices[0];
                     LVEdit = true;

@@ -168,7 +168,7 @@ namespace TorleLix.TRANSACTION
                     {
                         decimal A2 = 0, A3 = 0;
                         A2 = Convert.ToDecimal(LV.Items[i].SubItems[11].Text);
-                        A3 = A2 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) / 100;
+                        A3 = A2 * Convert.ToDecimal(LV.Items[i].SubItems[10].Text) / 100;
                         txtTotGst.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtTotGst.Text) + A3, 2));
                         txtTotalAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(LV.Items[i].SubItems[11].Text));
                         txtTotalQut.Text = Convert.ToString(Convert.ToDecimal(txtTotalQut.Text) + Convert.ToDecimal(LV.Items[i].SubItems[5].Text));
@@ -177,12 +177,12 @@ namespace TorleLix.TRANSACTION
 
                             q = (Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text));
                           
-                            q2 = Math.Round((q / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100)) * 100, 2);
+                            q2 = Math.Round((q / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
                             decimal FL = 0, FL1 = 0, FL2 = 0, FL3 = 0;
-                            decimal F2 = Convert.ToDecimal(q2);
-                            FL = F2 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100;
-                            FL2 = Convert.ToDecimal(q2) - FL;
-                            FL1 = FL2 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100;
+                            decimal F2 = q2;
+                            FL = F2 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
+                            FL2 = q2 - FL;
+                            FL1 = FL2 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             FL3 = Math.Round(FL2 - FL1, 2);
                             totalDiscount = Math.Round(FL + FL1, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
@@ -191,12 +191,12 @@ namespace TorleLix.TRANSACTION
                         {
                             q = (Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text));
 
-                            q2 = Math.Round((q / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100)) * 100, 2);
+                            q2 = Math.Round((q / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
                             decimal FL = 0, FL1 = 0, FL2 = 0, FL3 = 0;
-                            decimal F2 = Convert.ToDecimal(q);
-                            FL = F2 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100;
-                            FL2 = Convert.ToDecimal(q) - FL;
-                            FL1 = FL2 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100;
+                            decimal F2 = q;
+                            FL = F2 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
+                            FL2 = q - FL;
+                            FL1 = FL2 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             FL3 = Math.Round(FL2 - FL1, 2);
                             totalDiscount = Math.Round(FL + FL1, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
@@ -212,7 +212,7 @@ namespace TorleLix.TRANSACTION
                         decimal A2 = 0, A3 = 0;
                         A2 = Convert.ToDecimal(LV.Items[i].SubItems[11].Text);
 
-                        A3 = A2 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) / 100;
+                        A3 = A2 * Convert.ToDecimal(LV.Items[i].SubItems[10].Text) / 100;
                         txtIGSTAmount.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtIGSTAmount.Text) + A3, 2));
 
 
@@ -222,12 +222,12 @@ namespace TorleLix.TRANSACTION
                         {
                             q = (Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text));
 
-                            q2 = Math.Round((q / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100)) * 100, 2);
+                            q2 = Math.Round((q / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
                             decimal FL = 0, FL1 = 0, FL2 = 0, FL3 = 0;
-                            decimal F2 = Convert.ToDecimal(q2);
-                            FL = F2 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100;
-                            FL2 = Convert.ToDecimal(q2) - FL;
-                            FL1 = FL2 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100;
+                            decimal F2 = q2;
+                            FL = F2 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
+                            FL2 = q2 - FL;
+                            FL1 = FL2 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             FL3 = Math.Round(FL2 - FL1, 2);
                             totalDiscount = Math.Round(FL + FL1, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
@@ -236,12 +236,12 @@ namespace TorleLix.TRANSACTION
                         {
                             q = (Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text));
 
-                            q2 = Math.Round((q / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100)) * 100, 2);
+                            q2 = Math.Round((q / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
                             decimal FL = 0, FL1 = 0, FL2 = 0, FL3 = 0;
-                            decimal F2 = Convert.ToDecimal(q);
-                            FL = F2 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100;
-                            FL2 = Convert.ToDecimal(q) - FL;
-                            FL1 = FL2 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100;
+                            decimal F2 = q;
+                            FL = F2 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
+                            FL2 = q - FL;
+                            FL1 = FL2 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             FL3 = Math.Round(FL2 - FL1, 2);
                             totalDiscount = Math.Round(FL + FL1, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
@@ -304,11 +304,11 @@ namespace TorleLix.TRANSACTION
                 txtCGST.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtTotGst.Text) / 2, 2));
                 txtSGST.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtTotGst.Text) / 2, 2));
             }
-            txtGrandTotal.Text = Convert.ToString(string.Format("{0:0.00}", Math.Round((GT1 - Unit), 0)));
+            txtGrandTotal.Text = string.Format("{0:0.00}", Math.Round((GT1 - Unit), 0));
             txtRoundOff.Text = Convert.ToString(Convert.ToDecimal(txtGrandTotal.Text) - ss);
-            a11 = Convert.ToDecimal(Convert.ToDecimal(txtByCash.Text) + Convert.ToDecimal(txtByCard.Text) + Convert.ToDecimal(txtAdvanceAmt.Text));
-            txtTotDue.Text = Convert.ToString(Convert.ToDecimal(txtGrandTotal.Text) - Convert.ToDecimal(a11)).ToString();
-            txtDueAmount.Text = Convert.ToString(Convert.ToDecimal(txtGrandTotal.Text) - Convert.ToDecimal(a11)).ToString();
+            a11 = Convert.ToDecimal(txtByCash.Text) + Convert.ToDecimal(txtByCard.Text) + Convert.ToDecimal(txtAdvanceAmt.Text);
+            txtTotDue.Text = Convert.ToString(Convert.ToDecimal(txtGrandTotal.Text) - a11);
+            txtDueAmount.Text = Convert.ToString(Convert.ToDecimal(txtGrandTotal.Text) - a11);
             txtTotalReceive.Text = Convert.ToString(a11);
         }
         #endregion
