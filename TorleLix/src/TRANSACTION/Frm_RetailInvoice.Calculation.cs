@@ -86,10 +86,10 @@ namespace TorleLix.TRANSACTION
                         decimal perp = 0;
                         decimal perp2 = 0;
                         perp = Convert.ToDecimal(txtPurprice.Text);
-                        perp2 = Convert.ToDecimal(Math.Round(Convert.ToDecimal(perp) * Convert.ToDecimal(txtStax.Text) / 100, 2));
+                        perp2 = Math.Round(perp * Convert.ToDecimal(txtStax.Text) / 100, 2);
 
 
-                        txtIncPurprice.Text = Convert.ToDecimal(Convert.ToDecimal(txtPurprice.Text)).ToString("F");
+                        txtIncPurprice.Text = Convert.ToDecimal(txtPurprice.Text).ToString("F");
 
 
                         decimal per12 = 0;
@@ -104,7 +104,7 @@ namespace TorleLix.TRANSACTION
                         per22 = Convert.ToDecimal(txtIncPurprice.Text) - per12;
                         per21 = per22 * Convert.ToDecimal(txtPSDisPer.Text) / 100;
                         per23 = Math.Round(per22 - per21, 2);
-                        txtIncPurprice.Text = Convert.ToDecimal(per23).ToString();
+                        txtIncPurprice.Text = per23.ToString();
 
 
                         decimal newamt = 0;
@@ -128,21 +128,21 @@ namespace TorleLix.TRANSACTION
                         // sale discounts are applied again, and then the cost is subtracted. Rate
                         // 100, qty 2, 10% and 5% gives 171.00. Minus 2 * 68.40 that leaves 34.20.
                         last0 = decimal.Parse(txtMRate.Text) * Convert.ToDecimal(txtQty.Text);
-                        last2 = Convert.ToDecimal(Math.Round(Convert.ToDecimal(last0) * Convert.ToDecimal(txtStax.Text) / 100, 2));
-                        last1 = Convert.ToDecimal(last0);
+                        last2 = Math.Round(last0 * Convert.ToDecimal(txtStax.Text) / 100, 2);
+                        last1 = last0;
                         decimal Dis1 = 0;
                         decimal Dis2 = 0;
 
                         decimal Dis3 = 0;
                         decimal Dis4 = 0;
                         Dis1 = last1 * Convert.ToDecimal(txtDisPer.Text) / 100;
-                        Dis3 = Convert.ToDecimal(last1) - Dis1;
+                        Dis3 = last1 - Dis1;
                         Dis2 = Dis3 * Convert.ToDecimal(txtDisAmt.Text) / 100;
                         Dis4 = Math.Round(Dis3 - Dis2, 2);
 
-                        last1 = Convert.ToDecimal(Dis4);
+                        last1 = Dis4;
 
-                        txtProfit.Text = Convert.ToDecimal(Convert.ToDecimal(last1) - Convert.ToDecimal(newamt)).ToString("F");
+                        txtProfit.Text = (last1 - newamt).ToString("F");
 
 
 
@@ -168,7 +168,7 @@ namespace TorleLix.TRANSACTION
 
                         // Exclusive rates already lack tax, so the gross is simply rate * qty. It
                         // is formatted with two decimals before the discounts.
-                        txtTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
+                        txtTotal.Text = (Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
                         decimal per4 = Convert.ToDecimal(txtTotal.Text);
                         per = per4 * Convert.ToDecimal(txtDisPer.Text) / 100;
                         per2 = Convert.ToDecimal(txtTotal.Text) - per;
@@ -180,9 +180,9 @@ namespace TorleLix.TRANSACTION
                         decimal perp = 0;
                         decimal perp2 = 0;
                         perp = Convert.ToDecimal(txtPurprice.Text);
-                        perp2 = Convert.ToDecimal(Math.Round(Convert.ToDecimal(perp) * Convert.ToDecimal(txtStax.Text) / 100, 2));
+                        perp2 = Math.Round(perp * Convert.ToDecimal(txtStax.Text) / 100, 2);
 
-                        txtIncPurprice.Text = Convert.ToDecimal(Convert.ToDecimal(txtPurprice.Text)).ToString("F");
+                        txtIncPurprice.Text = Convert.ToDecimal(txtPurprice.Text).ToString("F");
 
                         decimal per12 = 0;
                         decimal per21 = 0;
@@ -193,7 +193,7 @@ namespace TorleLix.TRANSACTION
                         per22 = Convert.ToDecimal(txtIncPurprice.Text) - per12;
                         per21 = per22 * Convert.ToDecimal(txtPSDisPer.Text) / 100;
                         per23 = Math.Round(per22 - per21, 2);
-                        txtIncPurprice.Text = Convert.ToDecimal(per23).ToString();
+                        txtIncPurprice.Text = per23.ToString();
 
 
 
@@ -216,21 +216,21 @@ namespace TorleLix.TRANSACTION
                         // discounted purchase cost times quantity. Both branches compute it
                         // identically.
                         last0 = decimal.Parse(txtMRate.Text) * Convert.ToDecimal(txtQty.Text);
-                        last2 = Convert.ToDecimal(Math.Round(Convert.ToDecimal(last0) * Convert.ToDecimal(txtStax.Text) / 100, 2));
-                        last1 = Convert.ToDecimal(last0);
+                        last2 = Math.Round(last0 * Convert.ToDecimal(txtStax.Text) / 100, 2);
+                        last1 = last0;
                         decimal Dis1 = 0;
                         decimal Dis2 = 0;
 
                         decimal Dis3 = 0;
                         decimal Dis4 = 0;
                         Dis1 = last1 * Convert.ToDecimal(txtDisPer.Text) / 100;
-                        Dis3 = Convert.ToDecimal(last1) - Dis1;
+                        Dis3 = last1 - Dis1;
                         Dis2 = Dis3 * Convert.ToDecimal(txtDisAmt.Text) / 100;
                         Dis4 = Math.Round(Dis3 - Dis2, 2);
 
-                        last1 = Convert.ToDecimal(Dis4);
+                        last1 = Dis4;
 
-                        txtProfit.Text = Convert.ToDecimal(Convert.ToDecimal(last1) - Convert.ToDecimal(newamt)).ToString("F");
+                        txtProfit.Text = (last1 - newamt).ToString("F");
 
                     }
 
@@ -305,12 +305,12 @@ namespace TorleLix.TRANSACTION
                         decimal perp = 0;
                         decimal perp2 = 0;
                         perp = Convert.ToDecimal(txtPurprice.Text);
-                        perp2 = Convert.ToDecimal(Math.Round(Convert.ToDecimal(perp) * Convert.ToDecimal(txtStax.Text) / 100, 2));
+                        perp2 = Math.Round(perp * Convert.ToDecimal(txtStax.Text) / 100, 2);
 
-                        txtIncPurprice.Text = Convert.ToDecimal(Convert.ToDecimal(txtPurprice.Text)).ToString("F");
+                        txtIncPurprice.Text = Convert.ToDecimal(txtPurprice.Text).ToString("F");
                         // The undiscounted purchase price is kept here before line 291 replaces
                         // txtIncPurprice with the discounted cost.
-                        txtIncBeferPurprice.Text = Convert.ToDecimal(Convert.ToDecimal(txtPurprice.Text)).ToString("F");
+                        txtIncBeferPurprice.Text = Convert.ToDecimal(txtPurprice.Text).ToString("F");
 
                         decimal per12 = 0;
                         decimal per21 = 0;
@@ -321,7 +321,7 @@ namespace TorleLix.TRANSACTION
                         per22 = Convert.ToDecimal(txtIncPurprice.Text) - per12;
                         per21 = per22 * Convert.ToDecimal(txtPSDisPer.Text) / 100;
                         per23 = Math.Round(per22 - per21, 2);
-                        txtIncPurprice.Text = Convert.ToDecimal(per23).ToString();
+                        txtIncPurprice.Text = per23.ToString();
 
 
 
@@ -341,8 +341,8 @@ namespace TorleLix.TRANSACTION
 
 
                         last0 = decimal.Parse(txtMRate.Text) * Convert.ToDecimal(txtQty.Text);
-                        last2 = Convert.ToDecimal(Math.Round(Convert.ToDecimal(last0) * Convert.ToDecimal(txtStax.Text) / 100, 2));
-                        last1 = Convert.ToDecimal(last0);
+                        last2 = Math.Round(last0 * Convert.ToDecimal(txtStax.Text) / 100, 2);
+                        last1 = last0;
 
                         decimal Dis1 = 0;
                         decimal Dis2 = 0;
@@ -350,13 +350,13 @@ namespace TorleLix.TRANSACTION
                         decimal Dis3 = 0;
                         decimal Dis4 = 0;
                         Dis1 = last1 * Convert.ToDecimal(txtDisPer.Text) / 100;
-                        Dis3 = Convert.ToDecimal(last1) - Dis1;
+                        Dis3 = last1 - Dis1;
                         Dis2 = Dis3 * Convert.ToDecimal(txtDisAmt.Text) / 100;
                         Dis4 = Math.Round(Dis3 - Dis2, 2);
 
-                        last1 = Convert.ToDecimal(Dis4);
+                        last1 = Dis4;
 
-                        txtProfit.Text = Convert.ToDecimal(Convert.ToDecimal(last1) - Convert.ToDecimal(newamt)).ToString("F");
+                        txtProfit.Text = (last1 - newamt).ToString("F");
 
 
                         #endregion
@@ -380,7 +380,7 @@ namespace TorleLix.TRANSACTION
                         decimal per2 = 0;
                         decimal per3 = 0;
 
-                        txtTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
+                        txtTotal.Text = (Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
                         decimal per4 = Convert.ToDecimal(txtTotal.Text);
                         per = per4 * Convert.ToDecimal(txtDisPer.Text) / 100;
                         per2 = Convert.ToDecimal(txtTotal.Text) - per;
@@ -392,10 +392,10 @@ namespace TorleLix.TRANSACTION
                         decimal perp = 0;
                         decimal perp2 = 0;
                         perp = Convert.ToDecimal(txtPurprice.Text);
-                        perp2 = Convert.ToDecimal(Math.Round(Convert.ToDecimal(perp) * Convert.ToDecimal(txtStax.Text) / 100, 2));
+                        perp2 = Math.Round(perp * Convert.ToDecimal(txtStax.Text) / 100, 2);
 
 
-                        txtIncPurprice.Text = Convert.ToDecimal(Convert.ToDecimal(txtPurprice.Text)).ToString("F");
+                        txtIncPurprice.Text = Convert.ToDecimal(txtPurprice.Text).ToString("F");
 
 
                         decimal per12 = 0;
@@ -407,7 +407,7 @@ namespace TorleLix.TRANSACTION
                         per22 = Convert.ToDecimal(txtIncPurprice.Text) - per12;
                         per21 = per22 * Convert.ToDecimal(txtPSDisPer.Text) / 100;
                         per23 = Math.Round(per22 - per21, 2);
-                        txtIncPurprice.Text = Convert.ToDecimal(per23).ToString();
+                        txtIncPurprice.Text = per23.ToString();
 
 
 
@@ -427,8 +427,8 @@ namespace TorleLix.TRANSACTION
 
 
                         last0 = decimal.Parse(txtMRate.Text) * Convert.ToDecimal(txtQty.Text);
-                        last2 = Convert.ToDecimal(Math.Round(Convert.ToDecimal(last0) * Convert.ToDecimal(txtStax.Text) / 100, 2));
-                        last1 = Convert.ToDecimal(last0);
+                        last2 = Math.Round(last0 * Convert.ToDecimal(txtStax.Text) / 100, 2);
+                        last1 = last0;
 
 
                         decimal Dis1 = 0;
@@ -437,13 +437,13 @@ namespace TorleLix.TRANSACTION
                         decimal Dis3 = 0;
                         decimal Dis4 = 0;
                         Dis1 = last1 * Convert.ToDecimal(txtDisPer.Text) / 100;
-                        Dis3 = Convert.ToDecimal(last1) - Dis1;
+                        Dis3 = last1 - Dis1;
                         Dis2 = Dis3 * Convert.ToDecimal(txtDisAmt.Text) / 100;
                         Dis4 = Math.Round(Dis3 - Dis2, 2);
 
-                        last1 = Convert.ToDecimal(Dis4);
+                        last1 = Dis4;
 
-                        txtProfit.Text = Convert.ToDecimal(Convert.ToDecimal(last1) - Convert.ToDecimal(newamt)).ToString("F");
+                        txtProfit.Text = (last1 - newamt).ToString("F");
 
                     }
 
@@ -488,7 +488,7 @@ namespace TorleLix.TRANSACTION
                         decimal per2 = Convert.ToDecimal(LV.Items[i].SubItems[11].Text);
                         // Row tax is line amount * rate / 100, and the running total is rounded
                         // each time. Amount 144.91 at 18% adds 26.08.
-                        per1 = per2 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) / 100;
+                        per1 = per2 * Convert.ToDecimal(LV.Items[i].SubItems[10].Text) / 100;
                         txtTotGst.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtTotGst.Text) + per1, 2));
                         txtTotalAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(LV.Items[i].SubItems[11].Text));
                         txtTotalQut.Text = Convert.ToString(Convert.ToDecimal(txtTotalQut.Text) + Convert.ToDecimal(LV.Items[i].SubItems[5].Text));
@@ -500,16 +500,16 @@ namespace TorleLix.TRANSACTION
                             // percentages are summed as amounts: 169.49 with 10% and 5% gives
                             // 16.95 + 7.63 = 24.58.
                             per = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
-                            decimal ggstt = Math.Round(per / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100) * 100, 2);
+                            decimal ggstt = Math.Round(per / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100) * 100, 2);
                             decimal per3 = 0;
                             decimal per4 = 0;
                             decimal per5 = 0;
                             decimal per6 = 0;
 
-                            decimal per7 = Convert.ToDecimal(ggstt);
-                            per3 = per7 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100;
-                            per5 = Convert.ToDecimal(ggstt) - per3;
-                            per4 = per5 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100;
+                            decimal per7 = ggstt;
+                            per3 = per7 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
+                            per5 = ggstt - per3;
+                            per4 = per5 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             per6 = Math.Round(per5 - per4, 2);
                             // totalDiscount is a field and holds only the last row's discount once
                             // the loop ends. The running sum lives in txtTotDisAmount.
@@ -520,7 +520,7 @@ namespace TorleLix.TRANSACTION
                         else if (cmbGstInc.Text == "Excluding GST")
                         {
                             per = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
-                            decimal ggstt = Math.Round(per / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100) * 100, 2);
+                            decimal ggstt = Math.Round(per / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100) * 100, 2);
                             decimal per3 = 0;
                             decimal per4 = 0;
                             decimal per5 = 0;
@@ -528,10 +528,10 @@ namespace TorleLix.TRANSACTION
 
                             // Exclusive rates discount the plain qty * rate. For 200 with 10% and
                             // 5% that is 20 + 9 = 29.00.
-                            decimal per7 = Convert.ToDecimal(per);
-                            per3 = per7 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100;
-                            per5 = Convert.ToDecimal(per) - per3;
-                            per4 = per5 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100;
+                            decimal per7 = per;
+                            per3 = per7 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
+                            per5 = per - per3;
+                            per4 = per5 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             per6 = Math.Round(per5 - per4, 2);
                             totalDiscount = Math.Round(per3 + per4, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
@@ -546,7 +546,7 @@ namespace TorleLix.TRANSACTION
                     for (int i = 0; i <= LV.Items.Count - 1; i++)
                     {
                         decimal per2 = Convert.ToDecimal(LV.Items[i].SubItems[11].Text);
-                        per1 = per2 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) / 100;
+                        per1 = per2 * Convert.ToDecimal(LV.Items[i].SubItems[10].Text) / 100;
                         // In this branch tax collects in txtIGSTAmount with the same per-row
                         // rounding as the GST branch.
                         txtIGSTAmount.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtIGSTAmount.Text) + per1, 2));
@@ -557,16 +557,16 @@ namespace TorleLix.TRANSACTION
                         if (cmbGstInc.Text == "Including GST")
                         {
                             per = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
-                            decimal ggstt = Math.Round(per / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100) * 100, 2);
+                            decimal ggstt = Math.Round(per / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100) * 100, 2);
                             decimal per3 = 0;
                             decimal per4 = 0;
                             decimal per5 = 0;
                             decimal per6 = 0;
 
-                            decimal per7 = Convert.ToDecimal(ggstt);
-                            per3 = per7 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100;
-                            per5 = Convert.ToDecimal(ggstt) - per3;
-                            per4 = per5 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100;
+                            decimal per7 = ggstt;
+                            per3 = per7 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
+                            per5 = ggstt - per3;
+                            per4 = per5 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             per6 = Math.Round(per5 - per4, 2);
                             totalDiscount = Math.Round(per3 + per4, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
@@ -575,16 +575,16 @@ namespace TorleLix.TRANSACTION
                         else if (cmbGstInc.Text == "Excluding GST")
                         {
                             per = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
-                            decimal ggstt = Math.Round(per / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100) * 100, 2);
+                            decimal ggstt = Math.Round(per / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100) * 100, 2);
                             decimal per3 = 0;
                             decimal per4 = 0;
                             decimal per5 = 0;
                             decimal per6 = 0;
 
-                            decimal per7 = Convert.ToDecimal(per);
-                            per3 = per7 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100;
-                            per5 = Convert.ToDecimal(per) - per3;
-                            per4 = per5 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100;
+                            decimal per7 = per;
+                            per3 = per7 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
+                            per5 = per - per3;
+                            per4 = per5 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             per6 = Math.Round(per5 - per4, 2);
                             totalDiscount = Math.Round(per3 + per4, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);

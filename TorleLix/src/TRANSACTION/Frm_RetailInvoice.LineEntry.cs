@@ -45,7 +45,7 @@ namespace TorleLix.TRANSACTION
           
 
             NetAmount = Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtOtherAmount.Text) + Convert.ToDecimal(txtTotGst.Text) + Convert.ToDecimal(txtIGSTAmount.Text) - Convert.ToDecimal(txtPacking.Text);
-            txtFreighst.Text = Convert.ToString(Math.Round(Convert.ToDecimal(NetAmount) * Convert.ToDecimal(cmbFreigst.Text) / 100, 2));
+            txtFreighst.Text = Convert.ToString(Math.Round(NetAmount * Convert.ToDecimal(cmbFreigst.Text) / 100, 2));
             Tot = Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtOtherAmount.Text) + Convert.ToDecimal(txtFreighst.Text) + Convert.ToDecimal(txtTotGst.Text) + Convert.ToDecimal(txtIGSTAmount.Text);
 
             decimal tot2 = 0;
@@ -60,7 +60,7 @@ namespace TorleLix.TRANSACTION
                 txtCGST.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtTotGst.Text) / 2, 2));
                 txtSGST.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtTotGst.Text) / 2, 2));
             }
-            txtGrandTotal.Text = Convert.ToString(string.Format("{0:0.00}", Math.Round(Tot - total1, 0)));
+            txtGrandTotal.Text = string.Format("{0:0.00}", Math.Round(Tot - total1, 0));
             txtRoundOff.Text = Convert.ToString(Convert.ToDecimal(txtGrandTotal.Text) - tot2);
         } 
 
@@ -101,7 +101,7 @@ namespace TorleLix.TRANSACTION
 
                 if (e.KeyChar == 13)
                 {
-                    if (objV.CheckBlank((Object)"Sale", cmbBillType, txtStax, txtMRate, txthsnno) == true)
+                    if (objV.CheckBlank("Sale", cmbBillType, txtStax, txtMRate, txthsnno) == true)
                         return;
 
                     if (LVEdit == false)

@@ -136,14 +136,14 @@ namespace TorleLix.TRANSACTION
                         decimal extrat = 0; decimal nnumber = 0;
                         if (Convert.ToDecimal(txtGrandTotal.Text) > Convert.ToDecimal(txtgrand2.Text))
                         {
-                            extrat = Convert.ToDecimal(Convert.ToDecimal(txtGrandTotal.Text) - Convert.ToDecimal(txtgrand2.Text));
-                            nnumber = Convert.ToDecimal(Convert.ToDecimal(txtDue2.Text) + extrat);
+                            extrat = Convert.ToDecimal(txtGrandTotal.Text) - Convert.ToDecimal(txtgrand2.Text);
+                            nnumber = Convert.ToDecimal(txtDue2.Text) + extrat;
                             txtDue2.Text = nnumber.ToString();
                         }
                         else
                         {
-                            extrat = Convert.ToDecimal(Convert.ToDecimal(txtgrand2.Text) - Convert.ToDecimal(txtGrandTotal.Text));
-                            nnumber = Convert.ToDecimal(Convert.ToDecimal(txtDue2.Text) - extrat);
+                            extrat = Convert.ToDecimal(txtgrand2.Text) - Convert.ToDecimal(txtGrandTotal.Text);
+                            nnumber = Convert.ToDecimal(txtDue2.Text) - extrat;
                             txtDue2.Text = nnumber.ToString();
                         }
                     }

@@ -209,7 +209,7 @@ namespace TorleLix.TRANSACTION
                         amt = decimal.Parse(txtMRate.Text) * Convert.ToDecimal(txtQty.Text);
                         dis = Math.Round(amt / (Convert.ToDecimal(txtStax.Text) + 100) * 100, 2);
                         txtTotal.Text = dis.ToString();
-                        txtSaleRate.Text = Convert.ToDecimal(Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
+                        txtSaleRate.Text = (Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
                         if (txtDisPer.Text == "")
                             txtDisPer.Text = "0";
                         if (txtDisAmt.Text == "")
@@ -239,7 +239,7 @@ namespace TorleLix.TRANSACTION
                         PurPrice = decimal.Parse(txtIncPurprice.Text) * Convert.ToDecimal(txtQty.Text);
                         amt = decimal.Parse(txtMRate.Text) * Convert.ToDecimal(txtQty.Text);
                         TotPurAmount = Math.Round(amt * Convert.ToDecimal(txtStax.Text) / 100, 2);
-                        txtProfit.Text = Convert.ToDecimal(amt - PurPrice).ToString("F");
+                        txtProfit.Text = (amt - PurPrice).ToString("F");
                     }
                     else if (cmbGstInc.Text == "Excluding GST")
                     {
@@ -248,7 +248,7 @@ namespace TorleLix.TRANSACTION
                         if (txtDisAmt.Text == "")
                             txtDisAmt.Text = "0";
 
-                        txtTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
+                        txtTotal.Text = (Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
                         Total = Convert.ToDecimal(txtTotal.Text);
                         DisAmount = Total * Convert.ToDecimal(txtDisPer.Text) / 100;
                         NetAmount = Convert.ToDecimal(txtTotal.Text) - DisAmount;
@@ -270,7 +270,7 @@ namespace TorleLix.TRANSACTION
                         PurPrice = decimal.Parse(txtIncPurprice.Text) * Convert.ToDecimal(txtQty.Text);
                         amt = decimal.Parse(txtMRate.Text) * Convert.ToDecimal(txtQty.Text);
                         TotPurAmount = Math.Round(amt * Convert.ToDecimal(txtStax.Text) / 100, 2);
-                        txtProfit.Text = Convert.ToDecimal(amt - PurPrice).ToString("F");
+                        txtProfit.Text = (amt - PurPrice).ToString("F");
                     }
                 }
             }
