@@ -233,7 +233,7 @@ namespace TorleLix.TRANSACTION
                 TorleLix.REPORT.frm_Report PR_ADV = new REPORT.frm_Report();
                 string STrSel;
                 STrSel = "";
-                STrSel = "{HD_PAYMENT_VOUCHER.Mr_No}='" + txtmrno.Text.ToString() + "'";
+                STrSel = "{HD_PAYMENT_VOUCHER.Mr_No}='" + txtmrno.Text + "'";
                 RPT_ADVANCE_PAYMENT Advance = new RPT_ADVANCE_PAYMENT();
                 PR_ADV.rptview.ReportSource = Advance;
                 Advance.RecordSelectionFormula = STrSel;
@@ -248,7 +248,7 @@ namespace TorleLix.TRANSACTION
                 TorleLix.REPORT.frm_Report PR_ADV = new REPORT.frm_Report();
                 string STrSel;
                 STrSel = "";
-                STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text.ToString() + "'";
+                STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text + "'";
                 REPORT.Rpt_Despatch Despatch = new REPORT.Rpt_Despatch();
                 Despatch.SetParameterValue("Copy", txtConsigneeCopy.Text);
                 PR_ADV.rptview.ReportSource = Despatch;
@@ -262,7 +262,7 @@ namespace TorleLix.TRANSACTION
                 TorleLix.REPORT.frm_Report PR_ADV = new REPORT.frm_Report();
                 string STrSel;
                 STrSel = "";
-                STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text.ToString() + "'";
+                STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text + "'";
                 REPORT.Rpt_Despatch Despatch = new REPORT.Rpt_Despatch();
                 Despatch.SetParameterValue("Copy", txtConsignorCopy.Text);
                 PR_ADV.rptview.ReportSource = Despatch;
@@ -275,7 +275,7 @@ namespace TorleLix.TRANSACTION
                 TorleLix.REPORT.frm_Report PR_ADV = new REPORT.frm_Report();
                 string STrSel;
                 STrSel = "";
-                STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text.ToString() + "'";
+                STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text + "'";
                 REPORT.Rpt_Despatch Despatch = new REPORT.Rpt_Despatch();
                 Despatch.SetParameterValue("Copy", txtDriverCopy.Text);
                 PR_ADV.rptview.ReportSource = Despatch;
@@ -288,7 +288,7 @@ namespace TorleLix.TRANSACTION
                 TorleLix.REPORT.frm_Report PR_ADV = new REPORT.frm_Report();
                 string STrSel;
                 STrSel = "";
-                STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text.ToString() + "'";
+                STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text + "'";
                 REPORT.Rpt_Despatch Despatch = new REPORT.Rpt_Despatch();
                 Despatch.SetParameterValue("Copy", txtOfficeCopy.Text);
                 PR_ADV.rptview.ReportSource = Despatch;
@@ -533,13 +533,13 @@ namespace TorleLix.TRANSACTION
             fileDialog.Filter = "PDF Files|*.pdf";
             if (fileDialog.ShowDialog() == DialogResult.OK)
             {
-                lblPath.Text = fileDialog.FileName.ToString();
+                lblPath.Text = fileDialog.FileName;
             }
             // Derived from lblPath even when the dialog is cancelled, so a cancel reuses the
             // previously chosen path. For C:\docs\dl.pdf (/docs/dl.pdf on Mono) this gives filename
             // "dl.pdf" and filetype "pdf". With no dot, the whole path becomes filetype.
-            filename = lblPath.Text.Substring(Convert.ToInt32(lblPath.Text.LastIndexOf(Path.DirectorySeparatorChar)) + 1, lblPath.Text.Length - (Convert.ToInt32(lblPath.Text.LastIndexOf(Path.DirectorySeparatorChar)) + 1));
-            filetype = lblPath.Text.Substring(Convert.ToInt32(lblPath.Text.LastIndexOf(".")) + 1, lblPath.Text.Length - (Convert.ToInt32(lblPath.Text.LastIndexOf(".")) + 1));
+            filename = lblPath.Text.Substring(lblPath.Text.LastIndexOf(Path.DirectorySeparatorChar) + 1, lblPath.Text.Length - (lblPath.Text.LastIndexOf(Path.DirectorySeparatorChar) + 1));
+            filetype = lblPath.Text.Substring(lblPath.Text.LastIndexOf(".") + 1, lblPath.Text.Length - (lblPath.Text.LastIndexOf(".") + 1));
             // The dialog filter lists only PDF files, but this check also accepts JPG, so a JPG
             // path typed into the dialog gets through.
             if (filetype.ToUpper() != "PDF" && filetype.ToUpper() != "JPG")

@@ -165,7 +165,7 @@ namespace TorleLix.TRANSACTION
 
                     // An insert sends "0" for D_Id and D_No. Dates go as MM/dd/yyyy text, and
                     // Broker_CRs is always 0.
-                    Object[] Val = new object[49] { 
+                    object[] Val = new object[49] { 
                "INS", //"@ACTION", 
                 "0", //"@D_Id", 
                 "0", //"@D_No",  
@@ -303,7 +303,7 @@ namespace TorleLix.TRANSACTION
 
                     // Same order as the insert call, with action "UP" and D_No taken from
                     // txtDespatchNo.
-                    Object[] Val = new object[49] { 
+                    object[] Val = new object[49] { 
                "UP", //"@ACTION", 
                 "0", //"@D_Id", 
                  this.txtDespatchNo.Text  , //"@D_No",  
@@ -388,7 +388,7 @@ namespace TorleLix.TRANSACTION
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -568,7 +568,7 @@ namespace TorleLix.TRANSACTION
 
                     // l1 to l7 are not rebuilt here; they hold whatever the last SaveData call
                     // built.
-                    Object[] Val = new object[41] { 
+                    object[] Val = new object[41] { 
                "DEL_PER", //"@ACTION", 
                 "0", //"@D_Id", 
                 this.txtDespatchNo.Text  , //"@D_No",  
@@ -665,7 +665,7 @@ namespace TorleLix.TRANSACTION
                 "@D_NETWT"
                 };
 
-                    Object[] Val = new object[41] { 
+                    object[] Val = new object[41] { 
                "DEL", //"@ACTION", 
                 "0", //"@D_Id", 
                 this.txtDespatchNo.Text  , //"@D_No",  
