@@ -70,8 +70,8 @@ namespace TorleLix.TRANSACTION
                         string[] paramname1 = { "@action", "@Int_PartyId", "@Vc_PartyCode", "@Vc_Partyshort", "@Vc_PartyName", "@Vc_Address", "@Vc_PhoneOff", "@Vc_PhoneRes", "@Vc_ContactPerson", "@Vc_FaxNo", "@Vc_MobNo", "@Vc_Email", "@Vc_PanNo", "@Int_CreatedBy", "@Int_OrgId", "@LedgCode", "@Party_Type" };
                         object[] paramvalue1 = { "INS", "0", TxtCustCode.Text, "", txtCustomerName.Text, txtAddress.Text, "", "", "", "", txtMobileNo.Text, txtEmail.Text, txtGSTN.Text, clsConnection.Userid, clsConnection.OrgId, "", "Customer" };
                         string PAICTR = "USP_PARTY_MASTER"; string outparmname1 = "@message";
-                        string strrr = obj.ExecuteProcedure(PAICTR, paramname1, paramvalue1, outparmname1);
-                        test = strrr.Split(':');
+                        string partyReply = obj.ExecuteProcedure(PAICTR, paramname1, paramvalue1, outparmname1);
+                        test = partyReply.Split(':');
                         TxtCustCode.Text = test[1];
                     }
 
@@ -108,10 +108,10 @@ namespace TorleLix.TRANSACTION
 
 
                     string PINSCTR = "USP_HD_RETAIL"; string outparmname = "@message";
-                    string strr = obj.ExecuteProcedure(PINSCTR, paramnamePUR, paramvalPUR, outparmname);
+                    string reply = obj.ExecuteProcedure(PINSCTR, paramnamePUR, paramvalPUR, outparmname);
 
-                    MessageBox.Show(strr, "Sale Transaction", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    test = strr.Split(':');
+                    MessageBox.Show(reply, "Sale Transaction", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    test = reply.Split(':');
                     txtEstimateNo.Text = test[1];
 
                     //Due sUBTRACT
@@ -133,18 +133,18 @@ namespace TorleLix.TRANSACTION
                     }
                     else
                     {
-                        decimal extrat = 0; decimal nnumber = 0;
+                        decimal difference = 0; decimal newDue = 0;
                         if (Convert.ToDecimal(txtGrandTotal.Text) > Convert.ToDecimal(txtgrand2.Text))
                         {
-                            extrat = Convert.ToDecimal(txtGrandTotal.Text) - Convert.ToDecimal(txtgrand2.Text);
-                            nnumber = Convert.ToDecimal(txtDue2.Text) + extrat;
-                            txtDue2.Text = nnumber.ToString();
+                            difference = Convert.ToDecimal(txtGrandTotal.Text) - Convert.ToDecimal(txtgrand2.Text);
+                            newDue = Convert.ToDecimal(txtDue2.Text) + difference;
+                            txtDue2.Text = newDue.ToString();
                         }
                         else
                         {
-                            extrat = Convert.ToDecimal(txtgrand2.Text) - Convert.ToDecimal(txtGrandTotal.Text);
-                            nnumber = Convert.ToDecimal(txtDue2.Text) - extrat;
-                            txtDue2.Text = nnumber.ToString();
+                            difference = Convert.ToDecimal(txtgrand2.Text) - Convert.ToDecimal(txtGrandTotal.Text);
+                            newDue = Convert.ToDecimal(txtDue2.Text) - difference;
+                            txtDue2.Text = newDue.ToString();
                         }
                     }
                     string[] paramnamePUR1 = { "@action", "@partyname", "@Vc_PartyCode", "@Sale_Bill_No", "@Sale_Date", "@Bill_Type", "@Total_Qty", "@Total_Amt", "@Tot_Dis_Amt", "@Tot_GST", "@IGST_Per", "@IGST_Amount", "@Grand_Total", "@Narration", "Other_Charges", "@Org_Code", "@Round_Off", "@Due_Amount", "@Challan_No", "@Bill_Mode", "@Challan_Date", "@PO_No", "@PO_Date", "@ConsinerName", "@ConsinerAddress", "@ConsinerPhone", "@TransfortName", "@PlaceOfSupply", "@ConsignmentNo", "@TranPhoneNo", "@Freight_Charge", "@Freight_HSNCode", "@Freight_GST", "@Packing_Charge", "Packing_GST", "@BILLTYPE", "@Advance", "@PreOB", "@TotalActualProfitAmt", 
@@ -162,9 +162,9 @@ namespace TorleLix.TRANSACTION
 
 
                     string PINSCTR1 = "USP_HD_RETAIL"; string outparmname1 = "@message";
-                    string strr1 = obj.ExecuteProcedure(PINSCTR1, paramnamePUR1, paramvalPUR1, outparmname1);
+                    string reply = obj.ExecuteProcedure(PINSCTR1, paramnamePUR1, paramvalPUR1, outparmname1);
 
-                    MessageBox.Show(strr1, "Sale Transaction", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(reply, "Sale Transaction", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 Print();
                 Clear();
@@ -239,9 +239,9 @@ namespace TorleLix.TRANSACTION
 
                     string INSCTR = "USP_HD_RETAIL"; string outparmname = "@message";
 
-                    string str = obj.ExecuteProcedure(INSCTR, paramname, paramval, outparmname);
+                    string reply = obj.ExecuteProcedure(INSCTR, paramname, paramval, outparmname);
 
-                    MessageBox.Show(str, "Estimate Transaction", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(reply, "Estimate Transaction", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     Clear();
 
                 }
