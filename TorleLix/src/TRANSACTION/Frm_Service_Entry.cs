@@ -154,8 +154,8 @@ namespace TorleLix.TRANSACTION
             {
                 txtTotal.Text = Convert.ToString(0);
                 txtTotalAmount.Text = txtTotal.Text;
-                decimal q = 0;
-                decimal q2 = 0;
+                decimal gross = 0;
+                decimal netOfTax = 0;
                 txtTotGst.Text = "0";
                 txtIGSTAmount.Text = "0";
                 txtTotalQut.Text = "0";
@@ -166,22 +166,22 @@ namespace TorleLix.TRANSACTION
                 {
                     for (int i = 0; i <= LV.Items.Count - 1; i++)
                     {
-                        decimal A2 = 0, A3 = 0;
-                        A2 = Convert.ToDecimal(LV.Items[i].SubItems[11].Text);
-                        A3 = A2 * Convert.ToDecimal(LV.Items[i].SubItems[10].Text) / 100;
-                        txtTotGst.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtTotGst.Text) + A3, 2));
+                        decimal lineTotal = 0, lineTax = 0;
+                        lineTotal = Convert.ToDecimal(LV.Items[i].SubItems[11].Text);
+                        lineTax = lineTotal * Convert.ToDecimal(LV.Items[i].SubItems[10].Text) / 100;
+                        txtTotGst.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtTotGst.Text) + lineTax, 2));
                         txtTotalAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(LV.Items[i].SubItems[11].Text));
                         txtTotalQut.Text = Convert.ToString(Convert.ToDecimal(txtTotalQut.Text) + Convert.ToDecimal(LV.Items[i].SubItems[5].Text));
                         if (cmbGstInc.Text == "Including GST")
                         {
 
-                            q = (Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text));
+                            gross = (Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text));
                           
-                            q2 = Math.Round((q / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
+                            netOfTax = Math.Round((gross / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
                             decimal FL = 0, FL1 = 0, FL2 = 0, FL3 = 0;
-                            decimal F2 = q2;
+                            decimal F2 = netOfTax;
                             FL = F2 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
-                            FL2 = q2 - FL;
+                            FL2 = netOfTax - FL;
                             FL1 = FL2 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             FL3 = Math.Round(FL2 - FL1, 2);
                             totalDiscount = Math.Round(FL + FL1, 2);
@@ -189,13 +189,13 @@ namespace TorleLix.TRANSACTION
                         }
                         else if (cmbGstInc.Text == "Excluding GST")
                         {
-                            q = (Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text));
+                            gross = (Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text));
 
-                            q2 = Math.Round((q / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
+                            netOfTax = Math.Round((gross / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
                             decimal FL = 0, FL1 = 0, FL2 = 0, FL3 = 0;
-                            decimal F2 = q;
+                            decimal F2 = gross;
                             FL = F2 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
-                            FL2 = q - FL;
+                            FL2 = gross - FL;
                             FL1 = FL2 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             FL3 = Math.Round(FL2 - FL1, 2);
                             totalDiscount = Math.Round(FL + FL1, 2);
@@ -209,24 +209,24 @@ namespace TorleLix.TRANSACTION
                 {
                     for (int i = 0; i <= LV.Items.Count - 1; i++)
                     {
-                        decimal A2 = 0, A3 = 0;
-                        A2 = Convert.ToDecimal(LV.Items[i].SubItems[11].Text);
+                        decimal lineTotal = 0, lineTax = 0;
+                        lineTotal = Convert.ToDecimal(LV.Items[i].SubItems[11].Text);
 
-                        A3 = A2 * Convert.ToDecimal(LV.Items[i].SubItems[10].Text) / 100;
-                        txtIGSTAmount.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtIGSTAmount.Text) + A3, 2));
+                        lineTax = lineTotal * Convert.ToDecimal(LV.Items[i].SubItems[10].Text) / 100;
+                        txtIGSTAmount.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtIGSTAmount.Text) + lineTax, 2));
 
 
                         txtTotalAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(LV.Items[i].SubItems[11].Text));
                         txtTotalQut.Text = Convert.ToString(Convert.ToDecimal(txtTotalQut.Text) + Convert.ToDecimal(LV.Items[i].SubItems[5].Text));
                         if (cmbGstInc.Text == "Including GST")
                         {
-                            q = (Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text));
+                            gross = (Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text));
 
-                            q2 = Math.Round((q / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
+                            netOfTax = Math.Round((gross / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
                             decimal FL = 0, FL1 = 0, FL2 = 0, FL3 = 0;
-                            decimal F2 = q2;
+                            decimal F2 = netOfTax;
                             FL = F2 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
-                            FL2 = q2 - FL;
+                            FL2 = netOfTax - FL;
                             FL1 = FL2 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             FL3 = Math.Round(FL2 - FL1, 2);
                             totalDiscount = Math.Round(FL + FL1, 2);
@@ -234,13 +234,13 @@ namespace TorleLix.TRANSACTION
                         }
                         else if (cmbGstInc.Text == "Excluding GST")
                         {
-                            q = (Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text));
+                            gross = (Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text));
 
-                            q2 = Math.Round((q / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
+                            netOfTax = Math.Round((gross / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
                             decimal FL = 0, FL1 = 0, FL2 = 0, FL3 = 0;
-                            decimal F2 = q;
+                            decimal F2 = gross;
                             FL = F2 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
-                            FL2 = q - FL;
+                            FL2 = gross - FL;
                             FL1 = FL2 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             FL3 = Math.Round(FL2 - FL1, 2);
                             totalDiscount = Math.Round(FL + FL1, 2);
@@ -276,7 +276,7 @@ namespace TorleLix.TRANSACTION
             if (txtTotalReceive.Text == "")
                 txtTotalReceive.Text = "0.00";
             txtTotalReceive.Text = "0";
-            decimal a11 = 0;
+            decimal received = 0;
             if (cmbBillType.Text == "GST")
             {
                 txtTotGst.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtTotGst.Text), 2));
@@ -306,10 +306,10 @@ namespace TorleLix.TRANSACTION
             }
             txtGrandTotal.Text = string.Format("{0:0.00}", Math.Round((GT1 - Unit), 0));
             txtRoundOff.Text = Convert.ToString(Convert.ToDecimal(txtGrandTotal.Text) - ss);
-            a11 = Convert.ToDecimal(txtByCash.Text) + Convert.ToDecimal(txtByCard.Text) + Convert.ToDecimal(txtAdvanceAmt.Text);
-            txtTotDue.Text = Convert.ToString(Convert.ToDecimal(txtGrandTotal.Text) - a11);
-            txtDueAmount.Text = Convert.ToString(Convert.ToDecimal(txtGrandTotal.Text) - a11);
-            txtTotalReceive.Text = Convert.ToString(a11);
+            received = Convert.ToDecimal(txtByCash.Text) + Convert.ToDecimal(txtByCard.Text) + Convert.ToDecimal(txtAdvanceAmt.Text);
+            txtTotDue.Text = Convert.ToString(Convert.ToDecimal(txtGrandTotal.Text) - received);
+            txtDueAmount.Text = Convert.ToString(Convert.ToDecimal(txtGrandTotal.Text) - received);
+            txtTotalReceive.Text = Convert.ToString(received);
         }
         #endregion
 
