@@ -403,7 +403,7 @@ namespace TorleLix.SIDE_DISPLAY
                         clsConnection.DE.txtDestContPerName.Text = LV.SelectedItems[0].SubItems[2].Text;
                         clsConnection.DE.txtDestAddrress.Text = LV.SelectedItems[0].SubItems[3].Text;
                         clsConnection.DE.txtDestConNo.Text = LV.SelectedItems[0].SubItems[4].Text;
-                        if (clsConnection.DE.c == 0)
+                        if (clsConnection.DE.saveState == 0)
                         {
                             clsConnection.DE.txtTruckNo.Focus();
                         }
@@ -462,7 +462,7 @@ namespace TorleLix.SIDE_DISPLAY
                     {
                         clsConnection.DE.txtBrokerId.Text = LV.SelectedItems[0].SubItems[1].Text;
                         clsConnection.DE.txtBrokerName.Text = LV.SelectedItems[0].SubItems[2].Text;
-                        if (clsConnection.DE.c != 0)
+                        if (clsConnection.DE.saveState != 0)
                         {
                             clsConnection.DE.txtAdvAmt.Focus();
                         }

@@ -15,10 +15,10 @@ namespace TorleLix.TRANSACTION
         public ValidateSoft objV = new ValidateSoft();
         public bool isOpened = false;
         DataSet ds = new DataSet();
-        // c: 0 after a save passed its checks, 1 in delivery entry, 2 after a failed check; read by EditSidedisplay.
-        // d: 0 for a normal entry, 1 in delivery entry, 2 after an update.
-        public int c = 0;
-        int d = 0;
+        // saveState: 0 after a save passed its checks, 1 in delivery entry, 2 after a failed check; read by EditSidedisplay.
+        // deliveryState: 0 for a normal entry, 1 in delivery entry, 2 after an update.
+        public int saveState = 0;
+        int deliveryState = 0;
         // Item columns joined for USP_DESPATCH by SaveData.
         string l1 = "", l2 = "", l3 = "", l4 = "", l5 = "", l6 = "", l7 = "";
         // The DL copy read by btnUpload_Click and sent by btnOk_Click.
@@ -53,8 +53,8 @@ namespace TorleLix.TRANSACTION
 
         /// <summary>
         /// Empties the form for the next despatch after a save or a delete: fields, item lines and
-        /// dates as the form opens, back in "Save" mode with the despatch search shown, and c and
-        /// d at 0, so the next save asks about delivery again.
+        /// dates as the form opens, back in "Save" mode with the despatch search shown, and saveState and
+        /// deliveryState at 0, so the next save asks about delivery again.
         /// </summary>
         public void RefreshAll()
         {
@@ -76,8 +76,8 @@ namespace TorleLix.TRANSACTION
             btnSave.Text = "Save";
             btnDelete.Enabled = false;
             pnlEdit.Visible = true;
-            c = 0;
-            d = 0;
+            saveState = 0;
+            deliveryState = 0;
         }
     }
 }

@@ -11,7 +11,7 @@ namespace TorleLix.TRANSACTION
 
         /// <summary>
         /// Validates the entry, then inserts or updates it through USP_DESPATCH. Prints the advance
-        /// voucher when the advance is above zero. Sets c for btnSave_Click; errors are shown, not
+        /// voucher when the advance is above zero. Sets saveState for btnSave_Click; errors are shown, not
         /// rethrown.
         /// </summary>
         public void SaveData()
@@ -23,20 +23,20 @@ namespace TorleLix.TRANSACTION
                 {
                     MessageBox.Show("Please Enter Origin Place");
                     txtOriginPlace.Focus();
-                    // c = 2 tells btnSave_Click that the entry failed its checks.
-                    c = 2;
+                    // saveState = 2 tells btnSave_Click that the entry failed its checks.
+                    saveState = 2;
                     return;
                 }
 
                 if (objV.CheckBlank("", txtTruckNo, txtRateTon, txtOriginPlace, txtDestPlace, txtdriver1, txtDLno1, txtTotFare))
                 {
-                    c = 2;
+                    saveState = 2;
                     return;
                 }
               
-                // c = 0 tells btnSave_Click that the field checks passed. It is set before the
-                // item-list check below, which sets c = 2 when it refuses the save.
-                c = 0;
+                // saveState = 0 tells btnSave_Click that the field checks passed. It is set before the
+                // item-list check below, which sets saveState = 2 when it refuses the save.
+                saveState = 0;
 
                 // Blank numeric fields are sent as "0" rather than as empty text.
                 if (txtTotFare.Text == "")
@@ -57,7 +57,7 @@ namespace TorleLix.TRANSACTION
                 if (LV.Items.Count == 0)
                 {
                     MessageBox.Show("Add Items To Listview..");
-                    c = 2;
+                    saveState = 2;
                     return;
                 }
 
@@ -360,10 +360,10 @@ namespace TorleLix.TRANSACTION
 
 
                     MessageBox.Show(OutPut, "Despatch", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    // Resetting the caption sends btnSave_Click into its "Save" branch with d = 2.
+                    // Resetting the caption sends btnSave_Click into its "Save" branch with deliveryState = 2.
                     // That branch clears the form and leaves delivery mode.
                     btnSave.Text = "Save";
-                    d = 2;
+                    deliveryState = 2;
                     InValidDelivery();
 
                     // On update the voucher is printed for the number already in txtmrno; the
@@ -453,7 +453,7 @@ namespace TorleLix.TRANSACTION
         }
 
         /// <summary>
-        /// Drives the delivery flow with c and d. d is 0 for a normal entry, 1 once the user chose
+        /// Drives the delivery flow with saveState and deliveryState. deliveryState is 0 for a normal entry, 1 once the user chose
         /// to enter delivery, and 2 after an update. Exceptions are swallowed here.
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
@@ -462,18 +462,18 @@ namespace TorleLix.TRANSACTION
             {
                 SaveData();
 
-                if (c == 0)
+                if (saveState == 0)
                 {
                     if (btnSave.Text == "Save")
                     {
-                        if (d == 0)
+                        if (deliveryState == 0)
                         {
                             if (DialogResult.Yes == MessageBox.Show("Do you want to delivery this despatch ?", "Despatch Entry", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                             {
-                                // c and d move to 1 and the form is not refreshed, so the saved
+                                // saveState and deliveryState move to 1 and the form is not refreshed, so the saved
                                 // despatch's fields stay on screen for the delivery entry.
-                                c++;
-                                d++;
+                                saveState++;
+                                deliveryState++;
                                 ValidDelivery();
                                 return;
                             }
@@ -496,7 +496,7 @@ namespace TorleLix.TRANSACTION
                 {
                     // If the save stopped at a check while in delivery mode, the form is still
                     // cleared and delivery mode ends.
-                    if (d == 1)
+                    if (deliveryState == 1)
                     {
                         RefreshAll();
                         InValidDelivery();
