@@ -231,9 +231,7 @@ namespace TorleLix.TRANSACTION
             if (Convert.ToDecimal(txtAdvAmt.Text) > 0)
             {
                 TorleLix.REPORT.frm_Report PR_ADV = new REPORT.frm_Report();
-                string STrSel;
-                STrSel = "";
-                STrSel = "{HD_PAYMENT_VOUCHER.Mr_No}='" + txtmrno.Text + "'";
+                string STrSel = "{HD_PAYMENT_VOUCHER.Mr_No}='" + txtmrno.Text + "'";
                 RPT_ADVANCE_PAYMENT Advance = new RPT_ADVANCE_PAYMENT();
                 PR_ADV.rptview.ReportSource = Advance;
                 Advance.RecordSelectionFormula = STrSel;
@@ -246,9 +244,7 @@ namespace TorleLix.TRANSACTION
             if (txtConsigneeCopy.Text != "")
             {
                 TorleLix.REPORT.frm_Report PR_ADV = new REPORT.frm_Report();
-                string STrSel;
-                STrSel = "";
-                STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text + "'";
+                string STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text + "'";
                 REPORT.Rpt_Despatch Despatch = new REPORT.Rpt_Despatch();
                 Despatch.SetParameterValue("Copy", txtConsigneeCopy.Text);
                 PR_ADV.rptview.ReportSource = Despatch;
@@ -260,9 +256,7 @@ namespace TorleLix.TRANSACTION
             if (txtConsignorCopy.Text != "")
             {
                 TorleLix.REPORT.frm_Report PR_ADV = new REPORT.frm_Report();
-                string STrSel;
-                STrSel = "";
-                STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text + "'";
+                string STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text + "'";
                 REPORT.Rpt_Despatch Despatch = new REPORT.Rpt_Despatch();
                 Despatch.SetParameterValue("Copy", txtConsignorCopy.Text);
                 PR_ADV.rptview.ReportSource = Despatch;
@@ -273,9 +267,7 @@ namespace TorleLix.TRANSACTION
             if (txtDriverCopy.Text != "")
             {
                 TorleLix.REPORT.frm_Report PR_ADV = new REPORT.frm_Report();
-                string STrSel;
-                STrSel = "";
-                STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text + "'";
+                string STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text + "'";
                 REPORT.Rpt_Despatch Despatch = new REPORT.Rpt_Despatch();
                 Despatch.SetParameterValue("Copy", txtDriverCopy.Text);
                 PR_ADV.rptview.ReportSource = Despatch;
@@ -286,9 +278,7 @@ namespace TorleLix.TRANSACTION
             if (txtOfficeCopy.Text != "")
             {
                 TorleLix.REPORT.frm_Report PR_ADV = new REPORT.frm_Report();
-                string STrSel;
-                STrSel = "";
-                STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text + "'";
+                string STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text + "'";
                 REPORT.Rpt_Despatch Despatch = new REPORT.Rpt_Despatch();
                 Despatch.SetParameterValue("Copy", txtOfficeCopy.Text);
                 PR_ADV.rptview.ReportSource = Despatch;
@@ -553,10 +543,9 @@ namespace TorleLix.TRANSACTION
                 {
                     System.IO.FileStream fs = new System.IO.FileStream(lblPath.Text, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                     System.IO.BinaryReader br = new System.IO.BinaryReader(fs);
-                    long fqqq = new System.IO.FileInfo(lblPath.Text).Length;
                     // The whole file is read into FileBytes in one call. The Int32 cast limits
                     // this to files under 2 GB.
-                    FileBytes = br.ReadBytes((Int32)fqqq);                                  
+                    FileBytes = br.ReadBytes((Int32)new System.IO.FileInfo(lblPath.Text).Length);                                  
                     fs.Close();                                                          
                     fs.Dispose();
                     br.Close();                                                              

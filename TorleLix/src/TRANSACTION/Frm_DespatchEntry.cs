@@ -233,10 +233,9 @@ namespace TorleLix.TRANSACTION
                         txtmrno.Text = Details[1];
 
                         frm_Report frmrpt = new frm_Report();
-                        string SelectionFormula = "";
                         // Apostrophes are doubled so the number stays one Crystal string literal,
                         // e.g. O'1 becomes 'O''1'.
-                        SelectionFormula = "{HD_PAYMENT_VOUCHER.Mr_No}='" + this.txtmrno.Text.Replace("'", "''") + "'";
+                        string SelectionFormula = "{HD_PAYMENT_VOUCHER.Mr_No}='" + this.txtmrno.Text.Replace("'", "''") + "'";
 
                         REPORT.RPT_ADVANCE_PAYMENT Advance_Payment_Rep = new REPORT.RPT_ADVANCE_PAYMENT();
 
@@ -371,8 +370,7 @@ namespace TorleLix.TRANSACTION
                     if (Convert.ToDecimal(txtAdvAmt.Text) > 0)
                     {
                         frm_Report frmrpt = new frm_Report();
-                        string SelectionFormula = "";
-                        SelectionFormula = "{HD_PAYMENT_VOUCHER.Mr_No}='" + this.txtmrno.Text.Replace("'", "''") + "'";
+                        string SelectionFormula = "{HD_PAYMENT_VOUCHER.Mr_No}='" + this.txtmrno.Text.Replace("'", "''") + "'";
 
                         REPORT.RPT_ADVANCE_PAYMENT Advance_Payment_Rep = new REPORT.RPT_ADVANCE_PAYMENT();
 

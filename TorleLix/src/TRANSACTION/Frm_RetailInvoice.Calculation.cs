@@ -506,8 +506,7 @@ namespace TorleLix.TRANSACTION
                             decimal per5 = 0;
                             decimal per6 = 0;
 
-                            decimal per7 = ggstt;
-                            per3 = per7 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
+                            per3 = ggstt * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
                             per5 = ggstt - per3;
                             per4 = per5 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             per6 = Math.Round(per5 - per4, 2);
@@ -528,8 +527,7 @@ namespace TorleLix.TRANSACTION
 
                             // Exclusive rates discount the plain qty * rate. For 200 with 10% and
                             // 5% that is 20 + 9 = 29.00.
-                            decimal per7 = per;
-                            per3 = per7 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
+                            per3 = per * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
                             per5 = per - per3;
                             per4 = per5 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             per6 = Math.Round(per5 - per4, 2);
@@ -563,8 +561,7 @@ namespace TorleLix.TRANSACTION
                             decimal per5 = 0;
                             decimal per6 = 0;
 
-                            decimal per7 = ggstt;
-                            per3 = per7 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
+                            per3 = ggstt * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
                             per5 = ggstt - per3;
                             per4 = per5 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             per6 = Math.Round(per5 - per4, 2);
@@ -581,8 +578,7 @@ namespace TorleLix.TRANSACTION
                             decimal per5 = 0;
                             decimal per6 = 0;
 
-                            decimal per7 = per;
-                            per3 = per7 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
+                            per3 = per * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
                             per5 = per - per3;
                             per4 = per5 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             per6 = Math.Round(per5 - per4, 2);

@@ -186,8 +186,7 @@ namespace TorleLix.TRANSACTION
                     {
                         frm_Report frm = new frm_Report();
                         rpt_Retails_Quavoro rpt = new rpt_Retails_Quavoro();
-                        string selection = "";
-                        selection = "{RETAIL.Sale_Bill_No}='" + txtEstimateNo.Text.Replace("'", "''") + "' and {RETAIL.Org_Code}=" + clsConnection.OrgId;
+                        string selection = "{RETAIL.Sale_Bill_No}='" + txtEstimateNo.Text.Replace("'", "''") + "' and {RETAIL.Org_Code}=" + clsConnection.OrgId;
                         rpt.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
                         frm.rptview.ReportSource = rpt;
                         rpt.RecordSelectionFormula = selection;
@@ -199,8 +198,7 @@ namespace TorleLix.TRANSACTION
                     {
                         frm_Report frm = new frm_Report();
                         RPT_SaleInvoice_A5_B2C_Quavoro rpt = new RPT_SaleInvoice_A5_B2C_Quavoro();
-                        string selection = "";
-                        selection = "{RETAIL.Sale_Bill_No}='" + txtEstimateNo.Text.Replace("'", "''") + "' and {RETAIL.Org_Code}=" + clsConnection.OrgId;
+                        string selection = "{RETAIL.Sale_Bill_No}='" + txtEstimateNo.Text.Replace("'", "''") + "' and {RETAIL.Org_Code}=" + clsConnection.OrgId;
                         rpt.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
                         frm.rptview.ReportSource = rpt;
                         rpt.RecordSelectionFormula = selection;

@@ -54,7 +54,6 @@ namespace TorleLix.TRANSACTION
                         if (txtDisAmt.Text == "") txtDisAmt.Text = "0";
 
                         decimal ii = 0, j = 0, k = 0, n = 0;
-                        ii = 0; j = 0; k = 0; n = 0;
 
                         decimal mm = Convert.ToDecimal(txtTotal.Text);
                         ii = ((mm) * Convert.ToDecimal(txtDisPer.Text)) / 100;
@@ -70,7 +69,6 @@ namespace TorleLix.TRANSACTION
                         if (txtDisAmt.Text == "") txtDisAmt.Text = "0";
 
                         decimal ii = 0, j = 0, k = 0, n = 0;
-                        ii = 0; j = 0; k = 0; n = 0;
 
                         txtTotal.Text = (Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
                         decimal mm = Convert.ToDecimal(txtTotal.Text);
@@ -115,7 +113,6 @@ namespace TorleLix.TRANSACTION
                         if (txtDisAmt.Text == "") txtDisAmt.Text = "0";
 
                         decimal ii = 0, j = 0, k = 0, n = 0;
-                        ii = 0; j = 0; k = 0; n = 0;
 
                         decimal mm = Convert.ToDecimal(txtTotal.Text);
                         ii = ((mm) * Convert.ToDecimal(txtDisPer.Text)) / 100;
@@ -131,7 +128,6 @@ namespace TorleLix.TRANSACTION
                         if (txtDisAmt.Text == "") txtDisAmt.Text = "0";
 
                         decimal ii = 0, j = 0, k = 0, n = 0;
-                        ii = 0; j = 0; k = 0; n = 0;
 
                         txtTotal.Text = (Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
 
@@ -176,7 +172,6 @@ namespace TorleLix.TRANSACTION
                         if (txtDisAmt.Text == "") txtDisAmt.Text = "0";
 
                         decimal ii = 0, j = 0, k = 0, n = 0;
-                        ii = 0; j = 0; k = 0; n = 0;
 
                         decimal mm = Convert.ToDecimal(txtTotal.Text);
                         ii = ((mm) * Convert.ToDecimal(txtDisPer.Text)) / 100;
@@ -192,7 +187,6 @@ namespace TorleLix.TRANSACTION
                         if (txtDisAmt.Text == "") txtDisAmt.Text = "0";
 
                         decimal ii = 0, j = 0, k = 0, n = 0;
-                        ii = 0; j = 0; k = 0; n = 0;
 
                         txtTotal.Text = (Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
                         decimal mm = Convert.ToDecimal(txtTotal.Text);
@@ -235,7 +229,6 @@ namespace TorleLix.TRANSACTION
                         if (txtDisAmt.Text == "") txtDisAmt.Text = "0";
 
                         decimal ii = 0, j = 0, k = 0, n = 0;
-                        ii = 0; j = 0; k = 0; n = 0;
 
                         decimal mm = Convert.ToDecimal(txtTotal.Text);
                         ii = ((mm) * Convert.ToDecimal(txtDisPer.Text)) / 100;
@@ -251,7 +244,6 @@ namespace TorleLix.TRANSACTION
                         if (txtDisAmt.Text == "") txtDisAmt.Text = "0";
 
                         decimal ii = 0, j = 0, k = 0, n = 0;
-                        ii = 0; j = 0; k = 0; n = 0;
 
                         txtTotal.Text = (Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
 

@@ -166,9 +166,8 @@ namespace TorleLix.TRANSACTION
                 {
                     for (int i = 0; i <= LV.Items.Count - 1; i++)
                     {
-                        decimal lineTotal = 0, lineTax = 0;
-                        lineTotal = Convert.ToDecimal(LV.Items[i].SubItems[11].Text);
-                        lineTax = lineTotal * Convert.ToDecimal(LV.Items[i].SubItems[10].Text) / 100;
+                        decimal lineTotal = Convert.ToDecimal(LV.Items[i].SubItems[11].Text);
+                        decimal lineTax = lineTotal * Convert.ToDecimal(LV.Items[i].SubItems[10].Text) / 100;
                         txtTotGst.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtTotGst.Text) + lineTax, 2));
                         txtTotalAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(LV.Items[i].SubItems[11].Text));
                         txtTotalQut.Text = Convert.ToString(Convert.ToDecimal(txtTotalQut.Text) + Convert.ToDecimal(LV.Items[i].SubItems[5].Text));
@@ -179,8 +178,7 @@ namespace TorleLix.TRANSACTION
                           
                             netOfTax = Math.Round((gross / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
                             decimal FL = 0, FL1 = 0, FL2 = 0, FL3 = 0;
-                            decimal F2 = netOfTax;
-                            FL = F2 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
+                            FL = netOfTax * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
                             FL2 = netOfTax - FL;
                             FL1 = FL2 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             FL3 = Math.Round(FL2 - FL1, 2);
@@ -193,8 +191,7 @@ namespace TorleLix.TRANSACTION
 
                             netOfTax = Math.Round((gross / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
                             decimal FL = 0, FL1 = 0, FL2 = 0, FL3 = 0;
-                            decimal F2 = gross;
-                            FL = F2 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
+                            FL = gross * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
                             FL2 = gross - FL;
                             FL1 = FL2 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             FL3 = Math.Round(FL2 - FL1, 2);
@@ -209,10 +206,9 @@ namespace TorleLix.TRANSACTION
                 {
                     for (int i = 0; i <= LV.Items.Count - 1; i++)
                     {
-                        decimal lineTotal = 0, lineTax = 0;
-                        lineTotal = Convert.ToDecimal(LV.Items[i].SubItems[11].Text);
+                        decimal lineTotal = Convert.ToDecimal(LV.Items[i].SubItems[11].Text);
 
-                        lineTax = lineTotal * Convert.ToDecimal(LV.Items[i].SubItems[10].Text) / 100;
+                        decimal lineTax = lineTotal * Convert.ToDecimal(LV.Items[i].SubItems[10].Text) / 100;
                         txtIGSTAmount.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtIGSTAmount.Text) + lineTax, 2));
 
 
@@ -224,8 +220,7 @@ namespace TorleLix.TRANSACTION
 
                             netOfTax = Math.Round((gross / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
                             decimal FL = 0, FL1 = 0, FL2 = 0, FL3 = 0;
-                            decimal F2 = netOfTax;
-                            FL = F2 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
+                            FL = netOfTax * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
                             FL2 = netOfTax - FL;
                             FL1 = FL2 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             FL3 = Math.Round(FL2 - FL1, 2);
@@ -238,8 +233,7 @@ namespace TorleLix.TRANSACTION
 
                             netOfTax = Math.Round((gross / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
                             decimal FL = 0, FL1 = 0, FL2 = 0, FL3 = 0;
-                            decimal F2 = gross;
-                            FL = F2 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
+                            FL = gross * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
                             FL2 = gross - FL;
                             FL1 = FL2 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             FL3 = Math.Round(FL2 - FL1, 2);
