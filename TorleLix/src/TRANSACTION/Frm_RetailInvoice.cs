@@ -66,8 +66,7 @@ namespace TorleLix.TRANSACTION
 
             #region Souda No
 
-            DataSet dsSOUDA = new DataSet();
-            dsSOUDA = obj.FillSoudano("frm_SaleSouda");
+            DataSet dsSOUDA = obj.FillSoudano("frm_SaleSouda");
             if (dsSOUDA.Tables[0].Rows.Count > 0)
             {
                 txtsoudano.Text = dsSOUDA.Tables[0].Rows[0]["Sale_Bill_No"].ToString();
@@ -77,8 +76,7 @@ namespace TorleLix.TRANSACTION
             #endregion
 
             #region Group
-            string GR1;
-            GR1 = "select Group_Id,Group_Name from MST_ITEM_GROUP where Org_Code='" + clsConnection.OrgId + "' ";
+            string GR1 = "select Group_Id,Group_Name from MST_ITEM_GROUP where Org_Code='" + clsConnection.OrgId + "' ";
             obj.FillCombobox(GR1, cmbGroup, "Group_Id", "Group_Name");
             #endregion
             txtChallanNo.Text = "0";

@@ -96,8 +96,7 @@ namespace TorleLix.TRANSACTION
             clsConnection.Saleinv.btnClose.Enabled = true;
 
             #region Sale Soudano Auto Generation
-            DataSet dsSouda = new DataSet();
-            dsSouda = obj.FillSoudano("frm_SaleSouda");
+            DataSet dsSouda = obj.FillSoudano("frm_SaleSouda");
             if (dsSouda.Tables[0].Rows.Count > 0)
             {
                 txtsoudano.Text = dsSouda.Tables[0].Rows[0]["Sale_Bill_No"].ToString();
@@ -112,8 +111,7 @@ namespace TorleLix.TRANSACTION
             #region Sms Sending Information
             try
             {
-                DataSet ds = new DataSet();
-                ds = obj.FillDataSet("SELECT URL,USERID,PASSWORD,Limit_SMS FROM SMSSENDING WHERE  Int_OrgId='" + clsConnection.OrgId + "'");
+                DataSet ds = obj.FillDataSet("SELECT URL,USERID,PASSWORD,Limit_SMS FROM SMSSENDING WHERE  Int_OrgId='" + clsConnection.OrgId + "'");
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     URL = ds.Tables[0].Rows[0][0].ToString();
@@ -132,8 +130,7 @@ namespace TorleLix.TRANSACTION
             }
             try
             {
-                DataSet ds = new DataSet();
-                ds = obj.FillDataSet("SELECT count(sms_id) FROM SMS_DETAILS WHERE Int_OrgId='" + clsConnection.OrgId + "'");
+                DataSet ds = obj.FillDataSet("SELECT count(sms_id) FROM SMS_DETAILS WHERE Int_OrgId='" + clsConnection.OrgId + "'");
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     smscount = ds.Tables[0].Rows[0][0].ToString();

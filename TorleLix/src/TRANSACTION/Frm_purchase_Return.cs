@@ -67,8 +67,7 @@ namespace TorleLix.TRANSACTION
             cmbPackingGst.Text = Convert.ToDecimal("0").ToString();
             cmbGstInc.SelectedIndex = 1;
             cmbBillType.SelectedIndex = 0;
-            DataSet soudaDs = new DataSet();
-            soudaDs = obj.FillSoudano("Frm_purchase_Return");
+            DataSet soudaDs = obj.FillSoudano("Frm_purchase_Return");
             if (soudaDs.Tables[0].Rows.Count > 0)
             {
                 txtsoudano.Text = soudaDs.Tables[0].Rows[0]["Purbill_No"].ToString();
