@@ -66,8 +66,7 @@ namespace TorleLix.TRANSACTION
 
             #region Souda No
 
-            DataSet dsSOUDA = new DataSet();
-            dsSOUDA = obj.FillSoudano("frm_SaleSouda");
+            DataSet dsSOUDA = obj.FillSoudano("frm_SaleSouda");
             if (dsSOUDA.Tables[0].Rows.Count > 0)
             {
                 txtsoudano.Text = dsSOUDA.Tables[0].Rows[0]["Sale_Bill_No"].ToString();
@@ -77,8 +76,7 @@ namespace TorleLix.TRANSACTION
             #endregion
 
             #region Group
-            string GR1;
-            GR1 = "select Group_Id,Group_Name from MST_ITEM_GROUP where Org_Code='" + clsConnection.OrgId + "' ";
+            string GR1 = "select Group_Id,Group_Name from MST_ITEM_GROUP where Org_Code='" + clsConnection.OrgId + "' ";
             obj.FillCombobox(GR1, cmbGroup, "Group_Id", "Group_Name");
             #endregion
             txtChallanNo.Text = "0";
@@ -209,7 +207,7 @@ namespace TorleLix.TRANSACTION
                         amt = decimal.Parse(txtMRate.Text) * Convert.ToDecimal(txtQty.Text);
                         dis = Math.Round(amt / (Convert.ToDecimal(txtStax.Text) + 100) * 100, 2);
                         txtTotal.Text = dis.ToString();
-                        txtSaleRate.Text = Convert.ToDecimal(Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
+                        txtSaleRate.Text = (Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
                         if (txtDisPer.Text == "")
                             txtDisPer.Text = "0";
                         if (txtDisAmt.Text == "")
@@ -239,7 +237,7 @@ namespace TorleLix.TRANSACTION
                         PurPrice = decimal.Parse(txtIncPurprice.Text) * Convert.ToDecimal(txtQty.Text);
                         amt = decimal.Parse(txtMRate.Text) * Convert.ToDecimal(txtQty.Text);
                         TotPurAmount = Math.Round(amt * Convert.ToDecimal(txtStax.Text) / 100, 2);
-                        txtProfit.Text = Convert.ToDecimal(amt - PurPrice).ToString("F");
+                        txtProfit.Text = (amt - PurPrice).ToString("F");
                     }
                     else if (cmbGstInc.Text == "Excluding GST")
                     {
@@ -248,7 +246,7 @@ namespace TorleLix.TRANSACTION
                         if (txtDisAmt.Text == "")
                             txtDisAmt.Text = "0";
 
-                        txtTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
+                        txtTotal.Text = (Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
                         Total = Convert.ToDecimal(txtTotal.Text);
                         DisAmount = Total * Convert.ToDecimal(txtDisPer.Text) / 100;
                         NetAmount = Convert.ToDecimal(txtTotal.Text) - DisAmount;
@@ -270,7 +268,7 @@ namespace TorleLix.TRANSACTION
                         PurPrice = decimal.Parse(txtIncPurprice.Text) * Convert.ToDecimal(txtQty.Text);
                         amt = decimal.Parse(txtMRate.Text) * Convert.ToDecimal(txtQty.Text);
                         TotPurAmount = Math.Round(amt * Convert.ToDecimal(txtStax.Text) / 100, 2);
-                        txtProfit.Text = Convert.ToDecimal(amt - PurPrice).ToString("F");
+                        txtProfit.Text = (amt - PurPrice).ToString("F");
                     }
                 }
             }

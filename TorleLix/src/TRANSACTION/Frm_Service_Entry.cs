@@ -96,8 +96,7 @@ namespace TorleLix.TRANSACTION
             clsConnection.Saleinv.btnClose.Enabled = true;
 
             #region Sale Soudano Auto Generation
-            DataSet dsSouda = new DataSet();
-            dsSouda = obj.FillSoudano("frm_SaleSouda");
+            DataSet dsSouda = obj.FillSoudano("frm_SaleSouda");
             if (dsSouda.Tables[0].Rows.Count > 0)
             {
                 txtsoudano.Text = dsSouda.Tables[0].Rows[0]["Sale_Bill_No"].ToString();
@@ -112,8 +111,7 @@ namespace TorleLix.TRANSACTION
             #region Sms Sending Information
             try
             {
-                DataSet ds = new DataSet();
-                ds = obj.FillDataSet("SELECT URL,USERID,PASSWORD,Limit_SMS FROM SMSSENDING WHERE  Int_OrgId='" + clsConnection.OrgId + "'");
+                DataSet ds = obj.FillDataSet("SELECT URL,USERID,PASSWORD,Limit_SMS FROM SMSSENDING WHERE  Int_OrgId='" + clsConnection.OrgId + "'");
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     URL = ds.Tables[0].Rows[0][0].ToString();
@@ -132,8 +130,7 @@ namespace TorleLix.TRANSACTION
             }
             try
             {
-                DataSet ds = new DataSet();
-                ds = obj.FillDataSet("SELECT count(sms_id) FROM SMS_DETAILS WHERE Int_OrgId='" + clsConnection.OrgId + "'");
+                DataSet ds = obj.FillDataSet("SELECT count(sms_id) FROM SMS_DETAILS WHERE Int_OrgId='" + clsConnection.OrgId + "'");
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     smscount = ds.Tables[0].Rows[0][0].ToString();
@@ -154,8 +151,8 @@ namespace TorleLix.TRANSACTION
             {
                 txtTotal.Text = Convert.ToString(0);
                 txtTotalAmount.Text = txtTotal.Text;
-                decimal q = 0;
-                decimal q2 = 0;
+                decimal gross = 0;
+                decimal netOfTax = 0;
                 txtTotGst.Text = "0";
                 txtIGSTAmount.Text = "0";
                 txtTotalQut.Text = "0";
@@ -166,37 +163,34 @@ namespace TorleLix.TRANSACTION
                 {
                     for (int i = 0; i <= LV.Items.Count - 1; i++)
                     {
-                        decimal A2 = 0, A3 = 0;
-                        A2 = Convert.ToDecimal(LV.Items[i].SubItems[11].Text);
-                        A3 = A2 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) / 100;
-                        txtTotGst.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtTotGst.Text) + A3, 2));
+                        decimal lineTotal = Convert.ToDecimal(LV.Items[i].SubItems[11].Text);
+                        decimal lineTax = lineTotal * Convert.ToDecimal(LV.Items[i].SubItems[10].Text) / 100;
+                        txtTotGst.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtTotGst.Text) + lineTax, 2));
                         txtTotalAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(LV.Items[i].SubItems[11].Text));
                         txtTotalQut.Text = Convert.ToString(Convert.ToDecimal(txtTotalQut.Text) + Convert.ToDecimal(LV.Items[i].SubItems[5].Text));
                         if (cmbGstInc.Text == "Including GST")
                         {
 
-                            q = (Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text));
+                            gross = (Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text));
                           
-                            q2 = Math.Round((q / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100)) * 100, 2);
+                            netOfTax = Math.Round((gross / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
                             decimal FL = 0, FL1 = 0, FL2 = 0, FL3 = 0;
-                            decimal F2 = Convert.ToDecimal(q2);
-                            FL = F2 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100;
-                            FL2 = Convert.ToDecimal(q2) - FL;
-                            FL1 = FL2 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100;
+                            FL = netOfTax * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
+                            FL2 = netOfTax - FL;
+                            FL1 = FL2 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             FL3 = Math.Round(FL2 - FL1, 2);
                             totalDiscount = Math.Round(FL + FL1, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
                         }
                         else if (cmbGstInc.Text == "Excluding GST")
                         {
-                            q = (Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text));
+                            gross = (Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text));
 
-                            q2 = Math.Round((q / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100)) * 100, 2);
+                            netOfTax = Math.Round((gross / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
                             decimal FL = 0, FL1 = 0, FL2 = 0, FL3 = 0;
-                            decimal F2 = Convert.ToDecimal(q);
-                            FL = F2 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100;
-                            FL2 = Convert.ToDecimal(q) - FL;
-                            FL1 = FL2 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100;
+                            FL = gross * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
+                            FL2 = gross - FL;
+                            FL1 = FL2 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             FL3 = Math.Round(FL2 - FL1, 2);
                             totalDiscount = Math.Round(FL + FL1, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
@@ -209,39 +203,36 @@ namespace TorleLix.TRANSACTION
                 {
                     for (int i = 0; i <= LV.Items.Count - 1; i++)
                     {
-                        decimal A2 = 0, A3 = 0;
-                        A2 = Convert.ToDecimal(LV.Items[i].SubItems[11].Text);
+                        decimal lineTotal = Convert.ToDecimal(LV.Items[i].SubItems[11].Text);
 
-                        A3 = A2 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) / 100;
-                        txtIGSTAmount.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtIGSTAmount.Text) + A3, 2));
+                        decimal lineTax = lineTotal * Convert.ToDecimal(LV.Items[i].SubItems[10].Text) / 100;
+                        txtIGSTAmount.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtIGSTAmount.Text) + lineTax, 2));
 
 
                         txtTotalAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(LV.Items[i].SubItems[11].Text));
                         txtTotalQut.Text = Convert.ToString(Convert.ToDecimal(txtTotalQut.Text) + Convert.ToDecimal(LV.Items[i].SubItems[5].Text));
                         if (cmbGstInc.Text == "Including GST")
                         {
-                            q = (Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text));
+                            gross = (Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text));
 
-                            q2 = Math.Round((q / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100)) * 100, 2);
+                            netOfTax = Math.Round((gross / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
                             decimal FL = 0, FL1 = 0, FL2 = 0, FL3 = 0;
-                            decimal F2 = Convert.ToDecimal(q2);
-                            FL = F2 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100;
-                            FL2 = Convert.ToDecimal(q2) - FL;
-                            FL1 = FL2 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100;
+                            FL = netOfTax * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
+                            FL2 = netOfTax - FL;
+                            FL1 = FL2 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             FL3 = Math.Round(FL2 - FL1, 2);
                             totalDiscount = Math.Round(FL + FL1, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
                         }
                         else if (cmbGstInc.Text == "Excluding GST")
                         {
-                            q = (Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text));
+                            gross = (Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text));
 
-                            q2 = Math.Round((q / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100)) * 100, 2);
+                            netOfTax = Math.Round((gross / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
                             decimal FL = 0, FL1 = 0, FL2 = 0, FL3 = 0;
-                            decimal F2 = Convert.ToDecimal(q);
-                            FL = F2 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100;
-                            FL2 = Convert.ToDecimal(q) - FL;
-                            FL1 = FL2 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100;
+                            FL = gross * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
+                            FL2 = gross - FL;
+                            FL1 = FL2 * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             FL3 = Math.Round(FL2 - FL1, 2);
                             totalDiscount = Math.Round(FL + FL1, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
@@ -276,7 +267,7 @@ namespace TorleLix.TRANSACTION
             if (txtTotalReceive.Text == "")
                 txtTotalReceive.Text = "0.00";
             txtTotalReceive.Text = "0";
-            decimal a11 = 0;
+            decimal received = 0;
             if (cmbBillType.Text == "GST")
             {
                 txtTotGst.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtTotGst.Text), 2));
@@ -304,12 +295,12 @@ namespace TorleLix.TRANSACTION
                 txtCGST.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtTotGst.Text) / 2, 2));
                 txtSGST.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtTotGst.Text) / 2, 2));
             }
-            txtGrandTotal.Text = Convert.ToString(string.Format("{0:0.00}", Math.Round((GT1 - Unit), 0)));
+            txtGrandTotal.Text = string.Format("{0:0.00}", Math.Round((GT1 - Unit), 0));
             txtRoundOff.Text = Convert.ToString(Convert.ToDecimal(txtGrandTotal.Text) - ss);
-            a11 = Convert.ToDecimal(Convert.ToDecimal(txtByCash.Text) + Convert.ToDecimal(txtByCard.Text) + Convert.ToDecimal(txtAdvanceAmt.Text));
-            txtTotDue.Text = Convert.ToString(Convert.ToDecimal(txtGrandTotal.Text) - Convert.ToDecimal(a11)).ToString();
-            txtDueAmount.Text = Convert.ToString(Convert.ToDecimal(txtGrandTotal.Text) - Convert.ToDecimal(a11)).ToString();
-            txtTotalReceive.Text = Convert.ToString(a11);
+            received = Convert.ToDecimal(txtByCash.Text) + Convert.ToDecimal(txtByCard.Text) + Convert.ToDecimal(txtAdvanceAmt.Text);
+            txtTotDue.Text = Convert.ToString(Convert.ToDecimal(txtGrandTotal.Text) - received);
+            txtDueAmount.Text = Convert.ToString(Convert.ToDecimal(txtGrandTotal.Text) - received);
+            txtTotalReceive.Text = Convert.ToString(received);
         }
         #endregion
 
