@@ -131,7 +131,7 @@ namespace TorleLix.TRANSACTION
             // party code on the sale.
             if (TxtCustCode.Text == "")
             {
-                String[] array =
+                String[] partyParamNames =
                     { 
                         "@action",
                         "@Int_PartyId",
@@ -152,9 +152,9 @@ namespace TorleLix.TRANSACTION
                         "@Party_Type"
                     };
 
-                // The values pair with array by position. The GSTN textbox goes into @Vc_PanNo,
+                // The values pair with partyParamNames by position. The GSTN textbox goes into @Vc_PanNo,
                 // and LedgCode is sent blank.
-                object[] array1 =
+                object[] partyParamValues =
                     {
                         "INS",
                         "0",
@@ -176,8 +176,8 @@ namespace TorleLix.TRANSACTION
                     };
                 const string ay = "USP_PARTY_MASTER";
                 const string bm1 = "@message";
-                string m = obj.ExecuteProcedure(ay, array, array1, bm1);
-                test = m.Split(':');
+                string partyReply = obj.ExecuteProcedure(ay, partyParamNames, partyParamValues, bm1);
+                test = partyReply.Split(':');
                 TxtCustCode.Text = test[1];
             }
             // A cash sale leaves nothing due. For any other account type, the whole grand total is
@@ -191,7 +191,7 @@ namespace TorleLix.TRANSACTION
                         txtDueAmount.Text = txtGrandTotal.Text;
                     }
 
-                    String[] a =
+                    String[] paramNames =
                         {
                              "@action",
                               "@partyname",
@@ -244,12 +244,12 @@ namespace TorleLix.TRANSACTION
                               "@Total"
                           };
 
-                    // Values pair with the names in a by position, so both arrays must change
+                    // Values pair with the names in paramNames by position, so both arrays must change
                     // together. l3 is built but never sent: the ten item parameters take l1, l2
                     // and l4 to l11 in order. The sale date is sent as MM/dd/yyyy, while the
                     // challan and PO dates are sent as their raw control text. Sale_Id is 0
                     // because the row does not exist yet.
-                    object[] a1 =
+                    object[] paramValues =
                         {
                                 "INS",
                                 txtCustomerName.Text,
@@ -306,9 +306,9 @@ namespace TorleLix.TRANSACTION
 
                     const string a2 = "USP_HD_SALE";
                     const string a3 = "@message";
-                    string m1 = obj.ExecuteProcedure(a2, a, a1, a3);
-                    MessageBox.Show(m1, "Sale Transaction", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    test = m1.Split(':');
+                    string reply = obj.ExecuteProcedure(a2, paramNames, paramValues, a3);
+                    MessageBox.Show(reply, "Sale Transaction", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    test = reply.Split(':');
                     // The stored procedure's reply is split on ':' and the part after the first
                     // colon becomes the bill number. Print runs next and selects by txtEstimateNo,
                     // so the bill must be set here. A reply with no colon throws, and the catch
@@ -338,7 +338,7 @@ namespace TorleLix.TRANSACTION
                         txtDueAmount.Text = txtGrandTotal.Text;
                     }
 
-                    String[] a =
+                    String[] paramNames =
                         {
                              "@action",
                               "@partyname",
@@ -392,9 +392,9 @@ namespace TorleLix.TRANSACTION
 
 
                     // "UP" updates the existing sale, which is found by txtSaleid. Unlike insert,
-                    // no org short name or financial year is sent, and the names in a are matched
+                    // no org short name or financial year is sent, and the names in paramNames are matched
                     // to these values by position.
-                    object[] a1 =
+                    object[] paramValues =
                         {
                                 "UP",
                                 txtCustomerName.Text,
@@ -451,10 +451,10 @@ namespace TorleLix.TRANSACTION
 
                     const string a2 = "USP_HD_SALE";
                     const string a3 = "@message";
-                    string m1 = obj.ExecuteProcedure(a2, a, a1, a3);
+                    string reply = obj.ExecuteProcedure(a2, paramNames, paramValues, a3);
                     // On update the bill number is left as typed, so Print selects by the same
                     // number.
-                    MessageBox.Show(m1, "Sale Transaction", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(reply, "Sale Transaction", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 }
                 // Print must run before Clear, because it reads txtEstimateNo to pick the bill.
@@ -626,15 +626,15 @@ namespace TorleLix.TRANSACTION
                     }
                     if (cmbGstInc.Text == "Including GST")
                     {
-                        decimal _rate;
-                        decimal _actualrate;
-                        _rate = decimal.Parse(txtMRate.Text) * Convert.ToDecimal(txtQty.Text);
+                        decimal grossAmount;
+                        decimal baseAmount;
+                        grossAmount = decimal.Parse(txtMRate.Text) * Convert.ToDecimal(txtQty.Text);
                         // Strips tax out of a tax-inclusive amount. For example, rate 118, qty 2
                         // and tax 18 give 236 / 118 * 100 = 200.00.
-                        _actualrate = _rate / (Convert.ToDecimal(txtStax.Text) + 100) * 100;
+                        baseAmount = grossAmount / (Convert.ToDecimal(txtStax.Text) + 100) * 100;
                         // The amount is rounded to 2 places before the discounts, so they apply to
                         // the rounded figure.
-                        txtTotal.Text = System.Math.Round(_actualrate, 2).ToString();
+                        txtTotal.Text = System.Math.Round(baseAmount, 2).ToString();
 
 
                         if (txtDisPer.Text == "") txtDisPer.Text = "0";
@@ -642,7 +642,7 @@ namespace TorleLix.TRANSACTION
                         decimal dper = 0;
                         decimal damt = 0;
                         decimal pamt = 0;
-                        decimal a = 0;
+                        decimal netAmount = 0;
                         decimal tot = Convert.ToDecimal(txtTotal.Text);
                         dper = (tot * Convert.ToDecimal(txtDisPer.Text)) / 100;
                         pamt = Convert.ToDecimal(txtTotal.Text) - dper;
@@ -650,8 +650,8 @@ namespace TorleLix.TRANSACTION
                         // after the first one. For example, 200 with DisPer 10 gives 180, and then
                         // DisAmt 5 gives 171.00.
                         damt = (pamt * Convert.ToDecimal(txtDisAmt.Text)) / 100;
-                        a = Math.Round(pamt - damt, 2);
-                        txtTotal.Text = a.ToString();
+                        netAmount = Math.Round(pamt - damt, 2);
+                        txtTotal.Text = netAmount.ToString();
                     }
                     else if (cmbGstInc.Text == "Excluding GST")
                     {
@@ -660,7 +660,7 @@ namespace TorleLix.TRANSACTION
                         decimal dper = 0;
                         decimal damt = 0;
                         decimal pamt = 0;
-                        decimal a = 0;
+                        decimal netAmount = 0;
 
                         // Without tax included, the base amount is rate times quantity, with two
                         // decimals. For example, 100 * 3 gives 300.00, which becomes 270 after 10%
@@ -670,8 +670,8 @@ namespace TorleLix.TRANSACTION
                         dper = (tot * Convert.ToDecimal(txtDisPer.Text)) / 100;
                         pamt = Convert.ToDecimal(txtTotal.Text) - dper;
                         damt = (pamt * Convert.ToDecimal(txtDisAmt.Text)) / 100;
-                        a = Math.Round(pamt - damt, 2);
-                        txtTotal.Text = a.ToString();
+                        netAmount = Math.Round(pamt - damt, 2);
+                        txtTotal.Text = netAmount.ToString();
                     }
                 }
             }
