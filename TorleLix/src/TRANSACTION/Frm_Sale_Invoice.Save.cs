@@ -117,12 +117,10 @@ namespace TorleLix.TRANSACTION
                 /*------------------- Insert and Update  -------------------*/
                 if (btnSave.Text == "&Save")
                 {
-                    int k = 0;
                     // An empty bill number is sent as "0" on insert. The bill number from the
                     // reply replaces it afterwards.
                     if (txtEstimateNo.Text == "")
                     {
-                        k = 0;
                         txtEstimateNo.Text = "0";
 
                     }
@@ -174,9 +172,7 @@ namespace TorleLix.TRANSACTION
                         "",
                         "Customer"
                     };
-                const string ay = "USP_PARTY_MASTER";
-                const string bm1 = "@message";
-                string partyReply = obj.ExecuteProcedure(ay, partyParamNames, partyParamValues, bm1);
+                string partyReply = obj.ExecuteProcedure("USP_PARTY_MASTER", partyParamNames, partyParamValues, "@message");
                 test = partyReply.Split(':');
                 TxtCustCode.Text = test[1];
             }
@@ -304,9 +300,7 @@ namespace TorleLix.TRANSACTION
                                 l11
                             };
 
-                    const string a2 = "USP_HD_SALE";
-                    const string a3 = "@message";
-                    string reply = obj.ExecuteProcedure(a2, paramNames, paramValues, a3);
+                    string reply = obj.ExecuteProcedure("USP_HD_SALE", paramNames, paramValues, "@message");
                     MessageBox.Show(reply, "Sale Transaction", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     test = reply.Split(':');
                     // The stored procedure's reply is split on ':' and the part after the first
@@ -449,9 +443,7 @@ namespace TorleLix.TRANSACTION
 
                             };
 
-                    const string a2 = "USP_HD_SALE";
-                    const string a3 = "@message";
-                    string reply = obj.ExecuteProcedure(a2, paramNames, paramValues, a3);
+                    string reply = obj.ExecuteProcedure("USP_HD_SALE", paramNames, paramValues, "@message");
                     // On update the bill number is left as typed, so Print selects by the same
                     // number.
                     MessageBox.Show(reply, "Sale Transaction", MessageBoxButtons.OK, MessageBoxIcon.Information);
