@@ -16,7 +16,7 @@ namespace TorleLix.TRANSACTION
         {
             try
             {
-                decimal total2 = 0;
+                decimal grandTotal = 0;
                 // With no rows, the packing percentage and grand total are left as they were.
                 if (this.LV.Items.Count > 0)
                 {
@@ -26,8 +26,8 @@ namespace TorleLix.TRANSACTION
                     this.cmbPackingGst.Text = Convert.ToDecimal(100 / Convert.ToDecimal(this.txtTotalAmount.Text) * Convert.ToDecimal(this.txtPacking.Text)).ToString("0.00");
                     // This grand total leaves out freight and other amounts, unlike the one in
                     // subgrand. Of GST and IGST, the one the bill type does not use is zero.
-                    total2 = Convert.ToDecimal(Convert.ToDecimal(this.txtTotalAmount.Text) + Convert.ToDecimal(this.txtTotGst.Text) + Convert.ToDecimal(this.txtIGSTAmount.Text) - Convert.ToDecimal(this.txtPacking.Text));
-                    this.txtGrandTotal.Text = total2.ToString();
+                    grandTotal = Convert.ToDecimal(Convert.ToDecimal(this.txtTotalAmount.Text) + Convert.ToDecimal(this.txtTotGst.Text) + Convert.ToDecimal(this.txtIGSTAmount.Text) - Convert.ToDecimal(this.txtPacking.Text));
+                    this.txtGrandTotal.Text = grandTotal.ToString();
                 }
             }
             catch (Exception exception)
@@ -41,10 +41,10 @@ namespace TorleLix.TRANSACTION
         /// </summary>
         public void subgrand()
         {
-            decimal igstAmount = 0;
+            decimal grossTotal = 0;
             decimal packing = 0;
-            decimal amount2 = 0;
-            decimal amount3 = 0;
+            decimal freightBase = 0;
+            decimal exactTotal = 0;
             this.txtCGST.Text = "0";
             this.txtSGST.Text = "0";
             if (this.cmbPackingGst.Text == "")
@@ -63,12 +63,12 @@ namespace TorleLix.TRANSACTION
             packing = Convert.ToDecimal(this.txtPacking.Text);
             // Both the GST and the IGST amounts are added whatever the bill type. The one not in
             // use must still hold a number.
-            amount2 = Convert.ToDecimal(this.txtTotalAmount.Text) + Convert.ToDecimal(this.txtOtherAmount.Text) + Convert.ToDecimal(this.txtTotGst.Text) + Convert.ToDecimal(this.txtIGSTAmount.Text) - Convert.ToDecimal(this.txtPacking.Text);
+            freightBase = Convert.ToDecimal(this.txtTotalAmount.Text) + Convert.ToDecimal(this.txtOtherAmount.Text) + Convert.ToDecimal(this.txtTotGst.Text) + Convert.ToDecimal(this.txtIGSTAmount.Text) - Convert.ToDecimal(this.txtPacking.Text);
             // Freight is the cmbFreigst percentage of the subtotal before freight, with packing
             // subtracted. For example, 1000 + 180 at 2 gives 23.60.
-            this.txtFreighst.Text = Convert.ToString(Math.Round(Convert.ToDecimal(amount2) * Convert.ToDecimal(this.cmbFreigst.Text) / new decimal(100), 2));
-            igstAmount = Convert.ToDecimal(this.txtTotalAmount.Text) + Convert.ToDecimal(this.txtOtherAmount.Text) + Convert.ToDecimal(this.txtFreighst.Text) + Convert.ToDecimal(this.txtTotGst.Text) + Convert.ToDecimal(this.txtIGSTAmount.Text);
-            amount3 = Math.Round(igstAmount - packing, 2);
+            this.txtFreighst.Text = Convert.ToString(Math.Round(Convert.ToDecimal(freightBase) * Convert.ToDecimal(this.cmbFreigst.Text) / new decimal(100), 2));
+            grossTotal = Convert.ToDecimal(this.txtTotalAmount.Text) + Convert.ToDecimal(this.txtOtherAmount.Text) + Convert.ToDecimal(this.txtFreighst.Text) + Convert.ToDecimal(this.txtTotGst.Text) + Convert.ToDecimal(this.txtIGSTAmount.Text);
+            exactTotal = Math.Round(grossTotal - packing, 2);
             // This compares text, so only the exact string "0" takes this branch. "0.00" goes to
             // the halving, which also gives zero.
             if (this.txtTotGst.Text == "0")
@@ -86,8 +86,8 @@ namespace TorleLix.TRANSACTION
             // The grand total is rounded to whole units, and midpoints go to even, so 1202.50
             // becomes 1202.00. txtRoundOff then holds the difference from the two-place total:
             // 1203.60 gives 1204.00 and 0.40.
-            this.txtGrandTotal.Text = Convert.ToString(string.Format("{0:0.00}", Math.Round(igstAmount - packing, 0)));
-            this.txtRoundOff.Text = Convert.ToString(Convert.ToDecimal(this.txtGrandTotal.Text) - amount3);
+            this.txtGrandTotal.Text = Convert.ToString(string.Format("{0:0.00}", Math.Round(grossTotal - packing, 0)));
+            this.txtRoundOff.Text = Convert.ToString(Convert.ToDecimal(this.txtGrandTotal.Text) - exactTotal);
         }
 
         /// <summary>
