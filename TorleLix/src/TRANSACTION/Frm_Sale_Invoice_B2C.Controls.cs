@@ -60,23 +60,23 @@ public static int ctr=0;
 
                     if (this.cmbGstInc.Text == "Including GST")
                     {
-                        decimal num = decimal.Parse(this.txtMRate.Text) * Convert.ToDecimal(this.txtQty.Text);
-                        decimal num2 = System.Math.Round(num / (Convert.ToDecimal(this.txtStax.Text) + 100) * 100, 2);
-                        this.txtTotal.Text = num2.ToString() + "";
+                        decimal grossAmount = decimal.Parse(this.txtMRate.Text) * Convert.ToDecimal(this.txtQty.Text);
+                        decimal baseAmount = System.Math.Round(grossAmount / (Convert.ToDecimal(this.txtStax.Text) + 100) * 100, 2);
+                        this.txtTotal.Text = baseAmount.ToString() + "";
                         if (this.txtDisPer.Text == "")
                             this.txtDisPer.Text = "0";
                         if (this.txtDisAmt.Text == "")
                             this.txtDisAmt.Text = "0";
-                        decimal num3 = 0;
-                        decimal num4 = 0;
-                        decimal num5 = 0;
-                        decimal num6 = 0;
-                        decimal num7 = Convert.ToDecimal(this.txtTotal.Text);
-                        num3 = (num7 * Convert.ToDecimal(this.txtDisPer.Text)) / 100;
-                        num5 = Convert.ToDecimal(this.txtTotal.Text) - num3;
-                        num4 = (num5 * Convert.ToDecimal(this.txtDisAmt.Text)) / 100;
-                        num6 = System.Math.Round((num5 - num4), 2);
-                        this.txtTotal.Text = num6.ToString() + "";
+                        decimal discount = 0;
+                        decimal extraDiscount = 0;
+                        decimal afterDiscount = 0;
+                        decimal netAmount = 0;
+                        decimal lineTotal = Convert.ToDecimal(this.txtTotal.Text);
+                        discount = (lineTotal * Convert.ToDecimal(this.txtDisPer.Text)) / 100;
+                        afterDiscount = Convert.ToDecimal(this.txtTotal.Text) - discount;
+                        extraDiscount = (afterDiscount * Convert.ToDecimal(this.txtDisAmt.Text)) / 100;
+                        netAmount = System.Math.Round((afterDiscount - extraDiscount), 2);
+                        this.txtTotal.Text = netAmount.ToString() + "";
                     }
                     else
                     {
@@ -86,17 +86,17 @@ public static int ctr=0;
                                 this.txtDisPer.Text = "0";
                             if (this.txtDisAmt.Text == "")
                                 this.txtDisAmt.Text = "0";
-                            decimal num3 = 0;
-                            decimal num4 = 0;
-                            decimal num5 = 0;
-                            decimal num6 = 0;
+                            decimal discount = 0;
+                            decimal extraDiscount = 0;
+                            decimal afterDiscount = 0;
+                            decimal netAmount = 0;
                             this.txtTotal.Text = System.Convert.ToDecimal(System.Convert.ToDecimal(this.txtMRate.Text) * Convert.ToDecimal(this.txtQty.Text)).ToString("F");
-                            decimal num7 = Convert.ToDecimal(this.txtTotal.Text);
-                            num3 = (num7 * Convert.ToDecimal(this.txtDisPer.Text)) / 100;
-                            num5 = Convert.ToDecimal(this.txtTotal.Text) - num3;
-                            num4 = (num5 * Convert.ToDecimal(this.txtDisAmt.Text)) / 100;
-                            num6 = System.Math.Round((num5 - num4), 2);
-                            this.txtTotal.Text = num6.ToString() + "";
+                            decimal lineTotal = Convert.ToDecimal(this.txtTotal.Text);
+                            discount = (lineTotal * Convert.ToDecimal(this.txtDisPer.Text)) / 100;
+                            afterDiscount = Convert.ToDecimal(this.txtTotal.Text) - discount;
+                            extraDiscount = (afterDiscount * Convert.ToDecimal(this.txtDisAmt.Text)) / 100;
+                            netAmount = System.Math.Round((afterDiscount - extraDiscount), 2);
+                            this.txtTotal.Text = netAmount.ToString() + "";
 
                         }
                     }
@@ -189,23 +189,23 @@ public static int ctr=0;
 
                     if (this.cmbGstInc.Text == "Including GST")
                     {
-                        decimal num = decimal.Parse(this.txtMRate.Text) * Convert.ToDecimal(this.txtQty.Text);
-                        decimal num2 = System.Math.Round(num / (Convert.ToDecimal(this.txtStax.Text) + 100) * 100, 2);
-                        this.txtTotal.Text = num2.ToString() + "";
+                        decimal grossAmount = decimal.Parse(this.txtMRate.Text) * Convert.ToDecimal(this.txtQty.Text);
+                        decimal baseAmount = System.Math.Round(grossAmount / (Convert.ToDecimal(this.txtStax.Text) + 100) * 100, 2);
+                        this.txtTotal.Text = baseAmount.ToString() + "";
                         if (this.txtDisPer.Text == "")
                             this.txtDisPer.Text = "0";
                         if (this.txtDisAmt.Text == "")
                             this.txtDisAmt.Text = "0";
-                        decimal num3 = 0;
-                        decimal num4 = 0;
-                        decimal num5 = 0;
-                        decimal num6 = 0;
-                        decimal num7 = Convert.ToDecimal(this.txtTotal.Text);
-                        num3 = (num7 * Convert.ToDecimal(this.txtDisPer.Text)) / 100;
-                        num5 = Convert.ToDecimal(this.txtTotal.Text) - num3;
-                        num4 = (num5 * Convert.ToDecimal(this.txtDisAmt.Text)) / 100;
-                        num6 = System.Math.Round((num5 - num4), 2);
-                        this.txtTotal.Text = num6.ToString() + "";
+                        decimal discount = 0;
+                        decimal extraDiscount = 0;
+                        decimal afterDiscount = 0;
+                        decimal netAmount = 0;
+                        decimal lineTotal = Convert.ToDecimal(this.txtTotal.Text);
+                        discount = (lineTotal * Convert.ToDecimal(this.txtDisPer.Text)) / 100;
+                        afterDiscount = Convert.ToDecimal(this.txtTotal.Text) - discount;
+                        extraDiscount = (afterDiscount * Convert.ToDecimal(this.txtDisAmt.Text)) / 100;
+                        netAmount = System.Math.Round((afterDiscount - extraDiscount), 2);
+                        this.txtTotal.Text = netAmount.ToString() + "";
                     }
                     else
                         if (this.cmbGstInc.Text == "Excluding GST")
@@ -216,17 +216,17 @@ public static int ctr=0;
                             this.txtDisPer.Text = "0";
                         if (this.txtDisAmt.Text == "")
                             this.txtDisAmt.Text = "0";
-                        decimal num3 = 0;
-                        decimal num4 = 0;
-                        decimal num5 = 0;
-                        decimal num6 = 0;
+                        decimal discount = 0;
+                        decimal extraDiscount = 0;
+                        decimal afterDiscount = 0;
+                        decimal netAmount = 0;
                         this.txtTotal.Text = System.Convert.ToDecimal(System.Convert.ToDecimal(this.txtMRate.Text) * Convert.ToDecimal(this.txtQty.Text)).ToString("F");
-                        decimal num7 = Convert.ToDecimal(this.txtTotal.Text);
-                        num3 = (num7 * Convert.ToDecimal(this.txtDisPer.Text)) / 100;
-                        num5 = Convert.ToDecimal(this.txtTotal.Text) - num3;
-                        num4 = (num5 * Convert.ToDecimal(this.txtDisAmt.Text)) / 100;
-                        num6 = System.Math.Round((num5 - num4), 2);
-                        this.txtTotal.Text = num6.ToString() + "";
+                        decimal lineTotal = Convert.ToDecimal(this.txtTotal.Text);
+                        discount = (lineTotal * Convert.ToDecimal(this.txtDisPer.Text)) / 100;
+                        afterDiscount = Convert.ToDecimal(this.txtTotal.Text) - discount;
+                        extraDiscount = (afterDiscount * Convert.ToDecimal(this.txtDisAmt.Text)) / 100;
+                        netAmount = System.Math.Round((afterDiscount - extraDiscount), 2);
+                        this.txtTotal.Text = netAmount.ToString() + "";
                     }
                 }
             }

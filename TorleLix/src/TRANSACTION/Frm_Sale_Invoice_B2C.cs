@@ -252,54 +252,54 @@ namespace TorleLix.TRANSACTION
                     }
                     if (cmbGstInc.Text == "Including GST")
                     {
-                        decimal Cost;
-                        Cost = decimal.Parse(txtMRate.Text) * Convert.ToDecimal(txtQty.Text);
+                        decimal grossAmount;
+                        grossAmount = decimal.Parse(txtMRate.Text) * Convert.ToDecimal(txtQty.Text);
                         // Including GST: the typed rate is treated as tax-inclusive, so the
-                        // pre-tax value is Cost * 100 / (tax% + 100), rounded to 2 places. For
+                        // pre-tax value is grossAmount * 100 / (tax% + 100), rounded to 2 places. For
                         // example, a rate of 590 for qty 2 at 18% tax gives 1180 * 100 / 118 =
                         // 1000.00.
-                        Decimal Tax = Math.Round((Cost / (Convert.ToDecimal(txtStax.Text) + 100)) * (Convert.ToDecimal(100)), 2);
-                        txtTotal.Text = Tax.ToString();
+                        Decimal baseAmount = Math.Round((grossAmount / (Convert.ToDecimal(txtStax.Text) + 100)) * (Convert.ToDecimal(100)), 2);
+                        txtTotal.Text = baseAmount.ToString();
                         if (txtDisPer.Text == "") txtDisPer.Text = "0";
-                        if (txtDisAmt.Text == "") txtDisAmt.Text = "0"; decimal a; decimal b; decimal c; decimal d; decimal e1;
+                        if (txtDisAmt.Text == "") txtDisAmt.Text = "0"; decimal discount; decimal extraDiscount; decimal afterDiscount; decimal netAmount; decimal lineTotal;
 
 
-                        a = new decimal(0);
-                        b = new decimal(0);
-                        c = new decimal(0);
-                        d = new decimal(0);
-                        e1 = Convert.ToDecimal(txtTotal.Text);
+                        discount = new decimal(0);
+                        extraDiscount = new decimal(0);
+                        afterDiscount = new decimal(0);
+                        netAmount = new decimal(0);
+                        lineTotal = Convert.ToDecimal(txtTotal.Text);
                         // The two discounts are chained. The percentage in txtDisPer comes off
                         // first, then the percentage in txtDisAmt comes off the remainder, not off
                         // the original value. For example, 1000 with 10% then 5% gives 1000 - 100
                         // = 900, then 900 - 45 = 855.00.
-                        a = (e1 * Convert.ToDecimal(txtDisPer.Text)) / 100;
-                        c = Convert.ToDecimal(txtTotal.Text) - a;
-                        b = (c * Convert.ToDecimal(txtDisAmt.Text)) / 100;
+                        discount = (lineTotal * Convert.ToDecimal(txtDisPer.Text)) / 100;
+                        afterDiscount = Convert.ToDecimal(txtTotal.Text) - discount;
+                        extraDiscount = (afterDiscount * Convert.ToDecimal(txtDisAmt.Text)) / 100;
                         // Only the final line value is rounded; the intermediate discount amounts
                         // keep full decimal precision.
-                        d = Math.Round(c - b, 2);
-                        txtTotal.Text = d.ToString();
+                        netAmount = Math.Round(afterDiscount - extraDiscount, 2);
+                        txtTotal.Text = netAmount.ToString();
                     }
                     else if (cmbGstInc.Text == "Excluding GST")
                     {
                         if (txtDisPer.Text == "") txtDisPer.Text = "0";
-                        if (txtDisAmt.Text == "") txtDisAmt.Text = "0"; decimal a; decimal b; decimal c; decimal d;
+                        if (txtDisAmt.Text == "") txtDisAmt.Text = "0"; decimal discount; decimal extraDiscount; decimal afterDiscount; decimal netAmount;
 
-                        a = new decimal(0);
-                        b = new decimal(0);
-                        c = new decimal(0);
-                        d = new decimal(0);
+                        discount = new decimal(0);
+                        extraDiscount = new decimal(0);
+                        afterDiscount = new decimal(0);
+                        netAmount = new decimal(0);
                         // Excluding GST: the typed rate is already pre-tax, so quantity times rate
                         // is the base before discounts. "F" formats it to two decimals before it
                         // is parsed back.
-                        txtTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F"); decimal e1;
-                        e1 = Convert.ToDecimal(txtTotal.Text);
-                        a = (e1 * Convert.ToDecimal(txtDisPer.Text)) / 100;
-                        c = Convert.ToDecimal(txtTotal.Text) - a;
-                        b = (c * Convert.ToDecimal(txtDisAmt.Text)) / 100;
-                        d = Math.Round(c - b, 2);
-                        txtTotal.Text = d.ToString();
+                        txtTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F"); decimal lineTotal;
+                        lineTotal = Convert.ToDecimal(txtTotal.Text);
+                        discount = (lineTotal * Convert.ToDecimal(txtDisPer.Text)) / 100;
+                        afterDiscount = Convert.ToDecimal(txtTotal.Text) - discount;
+                        extraDiscount = (afterDiscount * Convert.ToDecimal(txtDisAmt.Text)) / 100;
+                        netAmount = Math.Round(afterDiscount - extraDiscount, 2);
+                        txtTotal.Text = netAmount.ToString();
                     }
                 }
             }
@@ -338,53 +338,53 @@ namespace TorleLix.TRANSACTION
                     
                         if (cmbGstInc.Text == "Including GST")
                         {
-                            decimal Cost1 = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
+                            decimal grossAmount = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
                             // This is the same inclusive back-out as in txtDisPer_KeyPress, so the
                             // discount shown here matches the one used when the line was priced.
-                            decimal Tax1 = Math.Round((Cost1 / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100)) * (Convert.ToDecimal(100)), 2);
-                            decimal g1;
-                            decimal h2;
-                            decimal jg;
-                            decimal j17;
-                            decimal hk3;
-                            g1 = new decimal(0);
-                            h2 = new decimal(0);
-                            jg = new decimal(0);
-                            j17 = new decimal(0);
-                            hk3 = Convert.ToDecimal(Tax1);
-                            g1 = (hk3 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100);
-                            jg = Convert.ToDecimal(Tax1) - g1;
-                            h2 = (jg * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100);
-                            j17 = Math.Round(jg - h2, 2);
+                            decimal baseAmount = Math.Round((grossAmount / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100)) * (Convert.ToDecimal(100)), 2);
+                            decimal discount;
+                            decimal extraDiscount;
+                            decimal afterDiscount;
+                            decimal netAmount;
+                            decimal lineTotal;
+                            discount = new decimal(0);
+                            extraDiscount = new decimal(0);
+                            afterDiscount = new decimal(0);
+                            netAmount = new decimal(0);
+                            lineTotal = Convert.ToDecimal(baseAmount);
+                            discount = (lineTotal * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100);
+                            afterDiscount = Convert.ToDecimal(baseAmount) - discount;
+                            extraDiscount = (afterDiscount * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100);
+                            netAmount = Math.Round(afterDiscount - extraDiscount, 2);
                             // totalDiscount holds only the current row's rounded discount. The
                             // running sum is kept in txtTotDisAmount.
-                            totalDiscount = Math.Round(g1 + h2, 2);
+                            totalDiscount = Math.Round(discount + extraDiscount, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
                         }
                         else if (cmbGstInc.Text == "Excluding GST")
                         {
-                            decimal Cost1 = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
-                            // Tax1 is computed here, but the discount below is based on Cost1, the
+                            decimal grossAmount = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
+                            // baseAmount is computed here, but the discount below is based on grossAmount, the
                             // plain qty times rate.
-                            decimal Tax1 = Math.Round((Cost1 / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100)) * (Convert.ToDecimal(100)), 2);
-                            decimal g1;
-                            decimal h2;
-                            decimal jg;
-                            decimal j17;
-                            decimal hk3;
-                            g1 = new decimal(0);
-                            h2 = new decimal(0);
-                            jg = new decimal(0);
-                            j17 = new decimal(0);
+                            decimal baseAmount = Math.Round((grossAmount / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100)) * (Convert.ToDecimal(100)), 2);
+                            decimal discount;
+                            decimal extraDiscount;
+                            decimal afterDiscount;
+                            decimal netAmount;
+                            decimal lineTotal;
+                            discount = new decimal(0);
+                            extraDiscount = new decimal(0);
+                            afterDiscount = new decimal(0);
+                            netAmount = new decimal(0);
                             // With rate exclusive of GST, discounts come off qty times rate
                             // directly. For example, 2 * 500 = 1000 with 10% and 5% gives a
                             // discount of 100 + 45 = 145.00.
-                            hk3 = Convert.ToDecimal(Cost1);
-                            g1 = (hk3 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100);
-                            jg = Convert.ToDecimal(Cost1) - g1;
-                            h2 = (jg * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100);
-                            j17 = Math.Round(jg - h2, 2);
-                            totalDiscount = Math.Round(g1 + h2, 2);
+                            lineTotal = Convert.ToDecimal(grossAmount);
+                            discount = (lineTotal * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100);
+                            afterDiscount = Convert.ToDecimal(grossAmount) - discount;
+                            extraDiscount = (afterDiscount * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100);
+                            netAmount = Math.Round(afterDiscount - extraDiscount, 2);
+                            totalDiscount = Math.Round(discount + extraDiscount, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
                         }
           
@@ -402,44 +402,44 @@ namespace TorleLix.TRANSACTION
 
                         if (cmbGstInc.Text == "Including GST")
                         {
-                            decimal Cost1 = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
-                            decimal Tax1 = Math.Round((Cost1 / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100)) * (Convert.ToDecimal(100)), 2);
-                            decimal g1;
-                            decimal h2;
-                            decimal jg;
-                            decimal j17;
-                            decimal hk3;
-                            g1 = new decimal(0);
-                            h2 = new decimal(0);
-                            jg = new decimal(0);
-                            j17 = new decimal(0);
-                            hk3 = Convert.ToDecimal(Tax1);
-                            g1 = (hk3 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100);
-                            jg = Convert.ToDecimal(Tax1) - g1;
-                            h2 = (jg * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100);
-                            j17 = Math.Round(jg - h2, 2);
-                            totalDiscount = Math.Round(g1 + h2, 2);
+                            decimal grossAmount = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
+                            decimal baseAmount = Math.Round((grossAmount / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100)) * (Convert.ToDecimal(100)), 2);
+                            decimal discount;
+                            decimal extraDiscount;
+                            decimal afterDiscount;
+                            decimal netAmount;
+                            decimal lineTotal;
+                            discount = new decimal(0);
+                            extraDiscount = new decimal(0);
+                            afterDiscount = new decimal(0);
+                            netAmount = new decimal(0);
+                            lineTotal = Convert.ToDecimal(baseAmount);
+                            discount = (lineTotal * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100);
+                            afterDiscount = Convert.ToDecimal(baseAmount) - discount;
+                            extraDiscount = (afterDiscount * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100);
+                            netAmount = Math.Round(afterDiscount - extraDiscount, 2);
+                            totalDiscount = Math.Round(discount + extraDiscount, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
                         }
                         else if (cmbGstInc.Text == "Excluding GST")
                         {
-                            decimal Cost1 = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
-                            decimal Tax1 = Math.Round((Cost1 / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100)) * (Convert.ToDecimal(100)), 2);
-                            decimal g1;
-                            decimal h2;
-                            decimal jg;
-                            decimal j17;
-                            decimal hk3;
-                            g1 = new decimal(0);
-                            h2 = new decimal(0);
-                            jg = new decimal(0);
-                            j17 = new decimal(0);
-                            hk3 = Convert.ToDecimal(Cost1);
-                            g1 = (hk3 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100);
-                            jg = Convert.ToDecimal(Cost1) - g1;
-                            h2 = (jg * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100);
-                            j17 = Math.Round(jg - h2, 2);
-                            totalDiscount = Math.Round(g1 + h2, 2);
+                            decimal grossAmount = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
+                            decimal baseAmount = Math.Round((grossAmount / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100)) * (Convert.ToDecimal(100)), 2);
+                            decimal discount;
+                            decimal extraDiscount;
+                            decimal afterDiscount;
+                            decimal netAmount;
+                            decimal lineTotal;
+                            discount = new decimal(0);
+                            extraDiscount = new decimal(0);
+                            afterDiscount = new decimal(0);
+                            netAmount = new decimal(0);
+                            lineTotal = Convert.ToDecimal(grossAmount);
+                            discount = (lineTotal * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100);
+                            afterDiscount = Convert.ToDecimal(grossAmount) - discount;
+                            extraDiscount = (afterDiscount * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100);
+                            netAmount = Math.Round(afterDiscount - extraDiscount, 2);
+                            totalDiscount = Math.Round(discount + extraDiscount, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
                         }
                     }
@@ -457,22 +457,22 @@ namespace TorleLix.TRANSACTION
         public void subgrand()
         {
 
-            decimal a = 0; decimal b = 0; txtCGST.Text = "0"; txtSGST.Text = "0";
+            decimal totalWithTax = 0; decimal otherAmount = 0; txtCGST.Text = "0"; txtSGST.Text = "0";
             // Only one of txtTotGst and txtIGSTAmount is non-zero after grand(), so adding both
             // counts the tax once.
-            a = Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtTotGst.Text) +Convert.ToDecimal(txtIGSTAmount.Text);
-            b = Convert.ToDecimal(txtOtherAmount.Text);
-            decimal c = Math.Round(a + b, 2);
+            totalWithTax = Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtTotGst.Text) +Convert.ToDecimal(txtIGSTAmount.Text);
+            otherAmount = Convert.ToDecimal(txtOtherAmount.Text);
+            decimal exactTotal = Math.Round(totalWithTax + otherAmount, 2);
             // The CGST/SGST split is only shown for GST bills. When txtTotGst reads "0", as
             // grand() leaves it for IGST bills, both stay at zero.
             if (txtTotGst.Text == "0") { }
             else { txtCGST.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtTotGst.Text) / 2, 2)); txtSGST.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtTotGst.Text) / 2, 2)); }
             // The grand total is rounded to a whole amount but still shown with two decimals. For
             // example, 1234.56 shows as 1235.00.
-            txtGrandTotal.Text = string.Format("{0:0.00}", Math.Round(a + b, 0));
+            txtGrandTotal.Text = string.Format("{0:0.00}", Math.Round(totalWithTax + otherAmount, 0));
             // The round-off is the rounded total minus the exact total, so it can be negative. For
             // example, 1235.00 - 1234.56 = 0.44, and 1234.40 rounds to 1234.00, giving -0.40.
-            txtRoundOff.Text = Convert.ToString(Convert.ToDecimal(txtGrandTotal.Text)-c);
+            txtRoundOff.Text = Convert.ToString(Convert.ToDecimal(txtGrandTotal.Text)-exactTotal);
             // The amount due is the rounded grand total. No previous due is added here.
             txtDueAmount.Text = Convert.ToString(Convert.ToDecimal(txtGrandTotal.Text));
         }
