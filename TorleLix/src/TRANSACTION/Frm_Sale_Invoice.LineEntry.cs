@@ -26,7 +26,7 @@ namespace TorleLix.TRANSACTION
                     this.cmbPackingGst.Text = Convert.ToDecimal(100 / Convert.ToDecimal(this.txtTotalAmount.Text) * Convert.ToDecimal(this.txtPacking.Text)).ToString("0.00");
                     // This grand total leaves out freight and other amounts, unlike the one in
                     // subgrand. Of GST and IGST, the one the bill type does not use is zero.
-                    grandTotal = Convert.ToDecimal(Convert.ToDecimal(this.txtTotalAmount.Text) + Convert.ToDecimal(this.txtTotGst.Text) + Convert.ToDecimal(this.txtIGSTAmount.Text) - Convert.ToDecimal(this.txtPacking.Text));
+                    grandTotal = Convert.ToDecimal(this.txtTotalAmount.Text) + Convert.ToDecimal(this.txtTotGst.Text) + Convert.ToDecimal(this.txtIGSTAmount.Text) - Convert.ToDecimal(this.txtPacking.Text);
                     this.txtGrandTotal.Text = grandTotal.ToString();
                 }
             }
@@ -66,7 +66,7 @@ namespace TorleLix.TRANSACTION
             freightBase = Convert.ToDecimal(this.txtTotalAmount.Text) + Convert.ToDecimal(this.txtOtherAmount.Text) + Convert.ToDecimal(this.txtTotGst.Text) + Convert.ToDecimal(this.txtIGSTAmount.Text) - Convert.ToDecimal(this.txtPacking.Text);
             // Freight is the cmbFreigst percentage of the subtotal before freight, with packing
             // subtracted. For example, 1000 + 180 at 2 gives 23.60.
-            this.txtFreighst.Text = Convert.ToString(Math.Round(Convert.ToDecimal(freightBase) * Convert.ToDecimal(this.cmbFreigst.Text) / new decimal(100), 2));
+            this.txtFreighst.Text = Convert.ToString(Math.Round(freightBase * Convert.ToDecimal(this.cmbFreigst.Text) / 100, 2));
             grossTotal = Convert.ToDecimal(this.txtTotalAmount.Text) + Convert.ToDecimal(this.txtOtherAmount.Text) + Convert.ToDecimal(this.txtFreighst.Text) + Convert.ToDecimal(this.txtTotGst.Text) + Convert.ToDecimal(this.txtIGSTAmount.Text);
             exactTotal = Math.Round(grossTotal - packing, 2);
             // This compares text, so only the exact string "0" takes this branch. "0.00" goes to
@@ -86,7 +86,7 @@ namespace TorleLix.TRANSACTION
             // The grand total is rounded to whole units, and midpoints go to even, so 1202.50
             // becomes 1202.00. txtRoundOff then holds the difference from the two-place total:
             // 1203.60 gives 1204.00 and 0.40.
-            this.txtGrandTotal.Text = Convert.ToString(string.Format("{0:0.00}", Math.Round(grossTotal - packing, 0)));
+            this.txtGrandTotal.Text = string.Format("{0:0.00}", Math.Round(grossTotal - packing, 0));
             this.txtRoundOff.Text = Convert.ToString(Convert.ToDecimal(this.txtGrandTotal.Text) - exactTotal);
         }
 

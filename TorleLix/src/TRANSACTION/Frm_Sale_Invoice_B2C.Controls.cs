@@ -62,7 +62,7 @@ public static int ctr=0;
                     {
                         decimal grossAmount = decimal.Parse(this.txtMRate.Text) * Convert.ToDecimal(this.txtQty.Text);
                         decimal baseAmount = System.Math.Round(grossAmount / (Convert.ToDecimal(this.txtStax.Text) + 100) * 100, 2);
-                        this.txtTotal.Text = baseAmount.ToString() + "";
+                        this.txtTotal.Text = baseAmount.ToString();
                         if (this.txtDisPer.Text == "")
                             this.txtDisPer.Text = "0";
                         if (this.txtDisAmt.Text == "")
@@ -76,7 +76,7 @@ public static int ctr=0;
                         afterDiscount = Convert.ToDecimal(this.txtTotal.Text) - discount;
                         extraDiscount = (afterDiscount * Convert.ToDecimal(this.txtDisAmt.Text)) / 100;
                         netAmount = System.Math.Round((afterDiscount - extraDiscount), 2);
-                        this.txtTotal.Text = netAmount.ToString() + "";
+                        this.txtTotal.Text = netAmount.ToString();
                     }
                     else
                     {
@@ -96,7 +96,7 @@ public static int ctr=0;
                             afterDiscount = Convert.ToDecimal(this.txtTotal.Text) - discount;
                             extraDiscount = (afterDiscount * Convert.ToDecimal(this.txtDisAmt.Text)) / 100;
                             netAmount = System.Math.Round((afterDiscount - extraDiscount), 2);
-                            this.txtTotal.Text = netAmount.ToString() + "";
+                            this.txtTotal.Text = netAmount.ToString();
 
                         }
                     }
@@ -191,7 +191,7 @@ public static int ctr=0;
                     {
                         decimal grossAmount = decimal.Parse(this.txtMRate.Text) * Convert.ToDecimal(this.txtQty.Text);
                         decimal baseAmount = System.Math.Round(grossAmount / (Convert.ToDecimal(this.txtStax.Text) + 100) * 100, 2);
-                        this.txtTotal.Text = baseAmount.ToString() + "";
+                        this.txtTotal.Text = baseAmount.ToString();
                         if (this.txtDisPer.Text == "")
                             this.txtDisPer.Text = "0";
                         if (this.txtDisAmt.Text == "")
@@ -205,7 +205,7 @@ public static int ctr=0;
                         afterDiscount = Convert.ToDecimal(this.txtTotal.Text) - discount;
                         extraDiscount = (afterDiscount * Convert.ToDecimal(this.txtDisAmt.Text)) / 100;
                         netAmount = System.Math.Round((afterDiscount - extraDiscount), 2);
-                        this.txtTotal.Text = netAmount.ToString() + "";
+                        this.txtTotal.Text = netAmount.ToString();
                     }
                     else
                         if (this.cmbGstInc.Text == "Excluding GST")
@@ -226,7 +226,7 @@ public static int ctr=0;
                         afterDiscount = Convert.ToDecimal(this.txtTotal.Text) - discount;
                         extraDiscount = (afterDiscount * Convert.ToDecimal(this.txtDisAmt.Text)) / 100;
                         netAmount = System.Math.Round((afterDiscount - extraDiscount), 2);
-                        this.txtTotal.Text = netAmount.ToString() + "";
+                        this.txtTotal.Text = netAmount.ToString();
                     }
                 }
             }

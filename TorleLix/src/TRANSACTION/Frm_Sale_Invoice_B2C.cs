@@ -258,7 +258,7 @@ namespace TorleLix.TRANSACTION
                         // pre-tax value is grossAmount * 100 / (tax% + 100), rounded to 2 places. For
                         // example, a rate of 590 for qty 2 at 18% tax gives 1180 * 100 / 118 =
                         // 1000.00.
-                        Decimal baseAmount = Math.Round((grossAmount / (Convert.ToDecimal(txtStax.Text) + 100)) * (Convert.ToDecimal(100)), 2);
+                        Decimal baseAmount = Math.Round((grossAmount / (Convert.ToDecimal(txtStax.Text) + 100)) * 100, 2);
                         txtTotal.Text = baseAmount.ToString();
                         if (txtDisPer.Text == "") txtDisPer.Text = "0";
                         if (txtDisAmt.Text == "") txtDisAmt.Text = "0"; decimal discount; decimal extraDiscount; decimal afterDiscount; decimal netAmount; decimal lineTotal;
@@ -293,7 +293,7 @@ namespace TorleLix.TRANSACTION
                         // Excluding GST: the typed rate is already pre-tax, so quantity times rate
                         // is the base before discounts. "F" formats it to two decimals before it
                         // is parsed back.
-                        txtTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F"); decimal lineTotal;
+                        txtTotal.Text = (Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F"); decimal lineTotal;
                         lineTotal = Convert.ToDecimal(txtTotal.Text);
                         discount = (lineTotal * Convert.ToDecimal(txtDisPer.Text)) / 100;
                         afterDiscount = Convert.ToDecimal(txtTotal.Text) - discount;
@@ -341,7 +341,7 @@ namespace TorleLix.TRANSACTION
                             decimal grossAmount = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
                             // This is the same inclusive back-out as in txtDisPer_KeyPress, so the
                             // discount shown here matches the one used when the line was priced.
-                            decimal baseAmount = Math.Round((grossAmount / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100)) * (Convert.ToDecimal(100)), 2);
+                            decimal baseAmount = Math.Round((grossAmount / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
                             decimal discount;
                             decimal extraDiscount;
                             decimal afterDiscount;
@@ -351,10 +351,10 @@ namespace TorleLix.TRANSACTION
                             extraDiscount = new decimal(0);
                             afterDiscount = new decimal(0);
                             netAmount = new decimal(0);
-                            lineTotal = Convert.ToDecimal(baseAmount);
-                            discount = (lineTotal * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100);
-                            afterDiscount = Convert.ToDecimal(baseAmount) - discount;
-                            extraDiscount = (afterDiscount * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100);
+                            lineTotal = baseAmount;
+                            discount = (lineTotal * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100);
+                            afterDiscount = baseAmount - discount;
+                            extraDiscount = (afterDiscount * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100);
                             netAmount = Math.Round(afterDiscount - extraDiscount, 2);
                             // totalDiscount holds only the current row's rounded discount. The
                             // running sum is kept in txtTotDisAmount.
@@ -366,7 +366,7 @@ namespace TorleLix.TRANSACTION
                             decimal grossAmount = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
                             // baseAmount is computed here, but the discount below is based on grossAmount, the
                             // plain qty times rate.
-                            decimal baseAmount = Math.Round((grossAmount / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100)) * (Convert.ToDecimal(100)), 2);
+                            decimal baseAmount = Math.Round((grossAmount / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
                             decimal discount;
                             decimal extraDiscount;
                             decimal afterDiscount;
@@ -379,10 +379,10 @@ namespace TorleLix.TRANSACTION
                             // With rate exclusive of GST, discounts come off qty times rate
                             // directly. For example, 2 * 500 = 1000 with 10% and 5% gives a
                             // discount of 100 + 45 = 145.00.
-                            lineTotal = Convert.ToDecimal(grossAmount);
-                            discount = (lineTotal * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100);
-                            afterDiscount = Convert.ToDecimal(grossAmount) - discount;
-                            extraDiscount = (afterDiscount * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100);
+                            lineTotal = grossAmount;
+                            discount = (lineTotal * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100);
+                            afterDiscount = grossAmount - discount;
+                            extraDiscount = (afterDiscount * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100);
                             netAmount = Math.Round(afterDiscount - extraDiscount, 2);
                             totalDiscount = Math.Round(discount + extraDiscount, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
@@ -403,7 +403,7 @@ namespace TorleLix.TRANSACTION
                         if (cmbGstInc.Text == "Including GST")
                         {
                             decimal grossAmount = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
-                            decimal baseAmount = Math.Round((grossAmount / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100)) * (Convert.ToDecimal(100)), 2);
+                            decimal baseAmount = Math.Round((grossAmount / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
                             decimal discount;
                             decimal extraDiscount;
                             decimal afterDiscount;
@@ -413,10 +413,10 @@ namespace TorleLix.TRANSACTION
                             extraDiscount = new decimal(0);
                             afterDiscount = new decimal(0);
                             netAmount = new decimal(0);
-                            lineTotal = Convert.ToDecimal(baseAmount);
-                            discount = (lineTotal * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100);
-                            afterDiscount = Convert.ToDecimal(baseAmount) - discount;
-                            extraDiscount = (afterDiscount * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100);
+                            lineTotal = baseAmount;
+                            discount = (lineTotal * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100);
+                            afterDiscount = baseAmount - discount;
+                            extraDiscount = (afterDiscount * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100);
                             netAmount = Math.Round(afterDiscount - extraDiscount, 2);
                             totalDiscount = Math.Round(discount + extraDiscount, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
@@ -424,7 +424,7 @@ namespace TorleLix.TRANSACTION
                         else if (cmbGstInc.Text == "Excluding GST")
                         {
                             decimal grossAmount = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
-                            decimal baseAmount = Math.Round((grossAmount / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100)) * (Convert.ToDecimal(100)), 2);
+                            decimal baseAmount = Math.Round((grossAmount / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
                             decimal discount;
                             decimal extraDiscount;
                             decimal afterDiscount;
@@ -434,10 +434,10 @@ namespace TorleLix.TRANSACTION
                             extraDiscount = new decimal(0);
                             afterDiscount = new decimal(0);
                             netAmount = new decimal(0);
-                            lineTotal = Convert.ToDecimal(grossAmount);
-                            discount = (lineTotal * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100);
-                            afterDiscount = Convert.ToDecimal(grossAmount) - discount;
-                            extraDiscount = (afterDiscount * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100);
+                            lineTotal = grossAmount;
+                            discount = (lineTotal * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100);
+                            afterDiscount = grossAmount - discount;
+                            extraDiscount = (afterDiscount * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100);
                             netAmount = Math.Round(afterDiscount - extraDiscount, 2);
                             totalDiscount = Math.Round(discount + extraDiscount, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);

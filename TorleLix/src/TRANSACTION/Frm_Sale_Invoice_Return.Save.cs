@@ -41,11 +41,11 @@ namespace TorleLix.TRANSACTION
 
             // Freight is the cmbFreigst percentage of that base, rounded to 2 places. For example,
             // a base of 1000 at 5 gives 50.00.
-            txtFreighst.Text = Convert.ToString(Math.Round((Convert.ToDecimal(freightBase) * Convert.ToDecimal(cmbFreigst.Text)) / Convert.ToDecimal(100), 2));
+            txtFreighst.Text = Convert.ToString(Math.Round((freightBase * Convert.ToDecimal(cmbFreigst.Text)) / 100, 2));
             grossTotal = Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtOtherAmount.Text) + Convert.ToDecimal(txtFreighst.Text) + Convert.ToDecimal(txtTotGst.Text) + Convert.ToDecimal(txtIGSTAmount.Text);
             // This is the exact total to 2 places; line 51 rounds the same figure to a whole
             // number, and the gap between the two becomes the round-off.
-            exactTotal = Math.Round(Convert.ToDecimal(grossTotal) - Convert.ToDecimal(packing), 2);
+            exactTotal = Math.Round(grossTotal - packing, 2);
             if (txtTotGst.Text == "0")
             {
                 txtCGST.Text = "0";
@@ -61,7 +61,7 @@ namespace TorleLix.TRANSACTION
             }
             // Math.Round with no digits rounds to a whole amount, and a midpoint goes to the even
             // number. For example, 1000.50 becomes 1000.00 and 1001.50 becomes 1002.00.
-            txtGrandTotal.Text = Convert.ToString(string.Format("{0:0.00}", Math.Round(Convert.ToDecimal(grossTotal) - Convert.ToDecimal(packing))));
+            txtGrandTotal.Text = string.Format("{0:0.00}", Math.Round(grossTotal - packing));
             // The round-off is signed, grand total minus exact total. For example, an exact
             // 1000.40 gives a grand total of 1000.00 and a round-off of -0.40.
             txtRoundOff.Text = Convert.ToString(Convert.ToDecimal(txtGrandTotal.Text) - exactTotal);

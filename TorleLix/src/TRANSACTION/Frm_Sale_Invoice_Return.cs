@@ -585,10 +585,10 @@ namespace TorleLix.TRANSACTION
                     // gives (100 / 1000) × 50 = 5.00. A blank discount counts as zero, and so does
                     // the percent of a zero total amount.
                     if (txtPacking.Text == "") txtPacking.Text = "0";
-                    cmbPackingGst.Text = Convert.ToDecimal(txtTotalAmount.Text) == 0 ? "0.00" : Convert.ToDecimal((100 / Convert.ToDecimal(txtTotalAmount.Text)) * Convert.ToDecimal(txtPacking.Text)).ToString("0.00");
+                    cmbPackingGst.Text = Convert.ToDecimal(txtTotalAmount.Text) == 0 ? "0.00" : ((100 / Convert.ToDecimal(txtTotalAmount.Text)) * Convert.ToDecimal(txtPacking.Text)).ToString("0.00");
                     // The trade discount is subtracted. Grand total = total amount + GST + IGST −
                     // discount, so 1000 + 180 − 50 = 1130; one of the two taxes is zero.
-                    decimal grand4 = Convert.ToDecimal(Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtTotGst.Text) + Convert.ToDecimal(txtIGSTAmount.Text) - Convert.ToDecimal(txtPacking.Text));
+                    decimal grand4 = Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtTotGst.Text) + Convert.ToDecimal(txtIGSTAmount.Text) - Convert.ToDecimal(txtPacking.Text);
                     txtGrandTotal.Text = grand4.ToString();
                 }
             }
