@@ -16,7 +16,6 @@ namespace TorleLix.TRANSACTION
         {
             try
             {
-                decimal grandTotal = 0;
                 // With no rows, the packing percentage and grand total are left as they were.
                 if (this.LV.Items.Count > 0)
                 {
@@ -26,7 +25,7 @@ namespace TorleLix.TRANSACTION
                     this.cmbPackingGst.Text = Convert.ToDecimal(100 / Convert.ToDecimal(this.txtTotalAmount.Text) * Convert.ToDecimal(this.txtPacking.Text)).ToString("0.00");
                     // This grand total leaves out freight and other amounts, unlike the one in
                     // subgrand. Of GST and IGST, the one the bill type does not use is zero.
-                    grandTotal = Convert.ToDecimal(this.txtTotalAmount.Text) + Convert.ToDecimal(this.txtTotGst.Text) + Convert.ToDecimal(this.txtIGSTAmount.Text) - Convert.ToDecimal(this.txtPacking.Text);
+                    decimal grandTotal = Convert.ToDecimal(this.txtTotalAmount.Text) + Convert.ToDecimal(this.txtTotGst.Text) + Convert.ToDecimal(this.txtIGSTAmount.Text) - Convert.ToDecimal(this.txtPacking.Text);
                     this.txtGrandTotal.Text = grandTotal.ToString();
                 }
             }
@@ -41,10 +40,7 @@ namespace TorleLix.TRANSACTION
         /// </summary>
         public void subgrand()
         {
-            decimal grossTotal = 0;
             decimal packing = 0;
-            decimal freightBase = 0;
-            decimal exactTotal = 0;
             this.txtCGST.Text = "0";
             this.txtSGST.Text = "0";
             if (this.cmbPackingGst.Text == "")
@@ -63,12 +59,12 @@ namespace TorleLix.TRANSACTION
             packing = Convert.ToDecimal(this.txtPacking.Text);
             // Both the GST and the IGST amounts are added whatever the bill type. The one not in
             // use must still hold a number.
-            freightBase = Convert.ToDecimal(this.txtTotalAmount.Text) + Convert.ToDecimal(this.txtOtherAmount.Text) + Convert.ToDecimal(this.txtTotGst.Text) + Convert.ToDecimal(this.txtIGSTAmount.Text) - Convert.ToDecimal(this.txtPacking.Text);
+            decimal freightBase = Convert.ToDecimal(this.txtTotalAmount.Text) + Convert.ToDecimal(this.txtOtherAmount.Text) + Convert.ToDecimal(this.txtTotGst.Text) + Convert.ToDecimal(this.txtIGSTAmount.Text) - Convert.ToDecimal(this.txtPacking.Text);
             // Freight is the cmbFreigst percentage of the subtotal before freight, with packing
             // subtracted. For example, 1000 + 180 at 2 gives 23.60.
             this.txtFreighst.Text = Convert.ToString(Math.Round(freightBase * Convert.ToDecimal(this.cmbFreigst.Text) / 100, 2));
-            grossTotal = Convert.ToDecimal(this.txtTotalAmount.Text) + Convert.ToDecimal(this.txtOtherAmount.Text) + Convert.ToDecimal(this.txtFreighst.Text) + Convert.ToDecimal(this.txtTotGst.Text) + Convert.ToDecimal(this.txtIGSTAmount.Text);
-            exactTotal = Math.Round(grossTotal - packing, 2);
+            decimal grossTotal = Convert.ToDecimal(this.txtTotalAmount.Text) + Convert.ToDecimal(this.txtOtherAmount.Text) + Convert.ToDecimal(this.txtFreighst.Text) + Convert.ToDecimal(this.txtTotGst.Text) + Convert.ToDecimal(this.txtIGSTAmount.Text);
+            decimal exactTotal = Math.Round(grossTotal - packing, 2);
             // This compares text, so only the exact string "0" takes this branch. "0.00" goes to
             // the halving, which also gives zero.
             if (this.txtTotGst.Text == "0")

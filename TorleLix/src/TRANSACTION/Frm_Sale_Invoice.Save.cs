@@ -618,12 +618,10 @@ namespace TorleLix.TRANSACTION
                     }
                     if (cmbGstInc.Text == "Including GST")
                     {
-                        decimal grossAmount;
-                        decimal baseAmount;
-                        grossAmount = decimal.Parse(txtMRate.Text) * Convert.ToDecimal(txtQty.Text);
+                        decimal grossAmount = decimal.Parse(txtMRate.Text) * Convert.ToDecimal(txtQty.Text);
                         // Strips tax out of a tax-inclusive amount. For example, rate 118, qty 2
                         // and tax 18 give 236 / 118 * 100 = 200.00.
-                        baseAmount = grossAmount / (Convert.ToDecimal(txtStax.Text) + 100) * 100;
+                        decimal baseAmount = grossAmount / (Convert.ToDecimal(txtStax.Text) + 100) * 100;
                         // The amount is rounded to 2 places before the discounts, so they apply to
                         // the rounded figure.
                         txtTotal.Text = System.Math.Round(baseAmount, 2).ToString();

@@ -67,15 +67,11 @@ public static int ctr=0;
                             this.txtDisPer.Text = "0";
                         if (this.txtDisAmt.Text == "")
                             this.txtDisAmt.Text = "0";
-                        decimal discount = 0;
-                        decimal extraDiscount = 0;
-                        decimal afterDiscount = 0;
-                        decimal netAmount = 0;
                         decimal lineTotal = Convert.ToDecimal(this.txtTotal.Text);
-                        discount = (lineTotal * Convert.ToDecimal(this.txtDisPer.Text)) / 100;
-                        afterDiscount = Convert.ToDecimal(this.txtTotal.Text) - discount;
-                        extraDiscount = (afterDiscount * Convert.ToDecimal(this.txtDisAmt.Text)) / 100;
-                        netAmount = System.Math.Round((afterDiscount - extraDiscount), 2);
+                        decimal discount = (lineTotal * Convert.ToDecimal(this.txtDisPer.Text)) / 100;
+                        decimal afterDiscount = Convert.ToDecimal(this.txtTotal.Text) - discount;
+                        decimal extraDiscount = (afterDiscount * Convert.ToDecimal(this.txtDisAmt.Text)) / 100;
+                        decimal netAmount = System.Math.Round((afterDiscount - extraDiscount), 2);
                         this.txtTotal.Text = netAmount.ToString();
                     }
                     else
@@ -86,16 +82,12 @@ public static int ctr=0;
                                 this.txtDisPer.Text = "0";
                             if (this.txtDisAmt.Text == "")
                                 this.txtDisAmt.Text = "0";
-                            decimal discount = 0;
-                            decimal extraDiscount = 0;
-                            decimal afterDiscount = 0;
-                            decimal netAmount = 0;
                             this.txtTotal.Text = System.Convert.ToDecimal(System.Convert.ToDecimal(this.txtMRate.Text) * Convert.ToDecimal(this.txtQty.Text)).ToString("F");
                             decimal lineTotal = Convert.ToDecimal(this.txtTotal.Text);
-                            discount = (lineTotal * Convert.ToDecimal(this.txtDisPer.Text)) / 100;
-                            afterDiscount = Convert.ToDecimal(this.txtTotal.Text) - discount;
-                            extraDiscount = (afterDiscount * Convert.ToDecimal(this.txtDisAmt.Text)) / 100;
-                            netAmount = System.Math.Round((afterDiscount - extraDiscount), 2);
+                            decimal discount = (lineTotal * Convert.ToDecimal(this.txtDisPer.Text)) / 100;
+                            decimal afterDiscount = Convert.ToDecimal(this.txtTotal.Text) - discount;
+                            decimal extraDiscount = (afterDiscount * Convert.ToDecimal(this.txtDisAmt.Text)) / 100;
+                            decimal netAmount = System.Math.Round((afterDiscount - extraDiscount), 2);
                             this.txtTotal.Text = netAmount.ToString();
 
                         }
@@ -196,15 +188,11 @@ public static int ctr=0;
                             this.txtDisPer.Text = "0";
                         if (this.txtDisAmt.Text == "")
                             this.txtDisAmt.Text = "0";
-                        decimal discount = 0;
-                        decimal extraDiscount = 0;
-                        decimal afterDiscount = 0;
-                        decimal netAmount = 0;
                         decimal lineTotal = Convert.ToDecimal(this.txtTotal.Text);
-                        discount = (lineTotal * Convert.ToDecimal(this.txtDisPer.Text)) / 100;
-                        afterDiscount = Convert.ToDecimal(this.txtTotal.Text) - discount;
-                        extraDiscount = (afterDiscount * Convert.ToDecimal(this.txtDisAmt.Text)) / 100;
-                        netAmount = System.Math.Round((afterDiscount - extraDiscount), 2);
+                        decimal discount = (lineTotal * Convert.ToDecimal(this.txtDisPer.Text)) / 100;
+                        decimal afterDiscount = Convert.ToDecimal(this.txtTotal.Text) - discount;
+                        decimal extraDiscount = (afterDiscount * Convert.ToDecimal(this.txtDisAmt.Text)) / 100;
+                        decimal netAmount = System.Math.Round((afterDiscount - extraDiscount), 2);
                         this.txtTotal.Text = netAmount.ToString();
                     }
                     else
@@ -216,16 +204,12 @@ public static int ctr=0;
                             this.txtDisPer.Text = "0";
                         if (this.txtDisAmt.Text == "")
                             this.txtDisAmt.Text = "0";
-                        decimal discount = 0;
-                        decimal extraDiscount = 0;
-                        decimal afterDiscount = 0;
-                        decimal netAmount = 0;
                         this.txtTotal.Text = System.Convert.ToDecimal(System.Convert.ToDecimal(this.txtMRate.Text) * Convert.ToDecimal(this.txtQty.Text)).ToString("F");
                         decimal lineTotal = Convert.ToDecimal(this.txtTotal.Text);
-                        discount = (lineTotal * Convert.ToDecimal(this.txtDisPer.Text)) / 100;
-                        afterDiscount = Convert.ToDecimal(this.txtTotal.Text) - discount;
-                        extraDiscount = (afterDiscount * Convert.ToDecimal(this.txtDisAmt.Text)) / 100;
-                        netAmount = System.Math.Round((afterDiscount - extraDiscount), 2);
+                        decimal discount = (lineTotal * Convert.ToDecimal(this.txtDisPer.Text)) / 100;
+                        decimal afterDiscount = Convert.ToDecimal(this.txtTotal.Text) - discount;
+                        decimal extraDiscount = (afterDiscount * Convert.ToDecimal(this.txtDisAmt.Text)) / 100;
+                        decimal netAmount = System.Math.Round((afterDiscount - extraDiscount), 2);
                         this.txtTotal.Text = netAmount.ToString();
                     }
                 }

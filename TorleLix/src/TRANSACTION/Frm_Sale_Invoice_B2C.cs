@@ -252,8 +252,7 @@ namespace TorleLix.TRANSACTION
                     }
                     if (cmbGstInc.Text == "Including GST")
                     {
-                        decimal grossAmount;
-                        grossAmount = decimal.Parse(txtMRate.Text) * Convert.ToDecimal(txtQty.Text);
+                        decimal grossAmount = decimal.Parse(txtMRate.Text) * Convert.ToDecimal(txtQty.Text);
                         // Including GST: the typed rate is treated as tax-inclusive, so the
                         // pre-tax value is grossAmount * 100 / (tax% + 100), rounded to 2 places. For
                         // example, a rate of 590 for qty 2 at 18% tax gives 1180 * 100 / 118 =
@@ -261,44 +260,36 @@ namespace TorleLix.TRANSACTION
                         Decimal baseAmount = Math.Round((grossAmount / (Convert.ToDecimal(txtStax.Text) + 100)) * 100, 2);
                         txtTotal.Text = baseAmount.ToString();
                         if (txtDisPer.Text == "") txtDisPer.Text = "0";
-                        if (txtDisAmt.Text == "") txtDisAmt.Text = "0"; decimal discount; decimal extraDiscount; decimal afterDiscount; decimal netAmount; decimal lineTotal;
+                        if (txtDisAmt.Text == "") txtDisAmt.Text = "0";
 
 
-                        discount = new decimal(0);
-                        extraDiscount = new decimal(0);
-                        afterDiscount = new decimal(0);
-                        netAmount = new decimal(0);
-                        lineTotal = Convert.ToDecimal(txtTotal.Text);
+                        decimal lineTotal = Convert.ToDecimal(txtTotal.Text);
                         // The two discounts are chained. The percentage in txtDisPer comes off
                         // first, then the percentage in txtDisAmt comes off the remainder, not off
                         // the original value. For example, 1000 with 10% then 5% gives 1000 - 100
                         // = 900, then 900 - 45 = 855.00.
-                        discount = (lineTotal * Convert.ToDecimal(txtDisPer.Text)) / 100;
-                        afterDiscount = Convert.ToDecimal(txtTotal.Text) - discount;
-                        extraDiscount = (afterDiscount * Convert.ToDecimal(txtDisAmt.Text)) / 100;
+                        decimal discount = (lineTotal * Convert.ToDecimal(txtDisPer.Text)) / 100;
+                        decimal afterDiscount = Convert.ToDecimal(txtTotal.Text) - discount;
+                        decimal extraDiscount = (afterDiscount * Convert.ToDecimal(txtDisAmt.Text)) / 100;
                         // Only the final line value is rounded; the intermediate discount amounts
                         // keep full decimal precision.
-                        netAmount = Math.Round(afterDiscount - extraDiscount, 2);
+                        decimal netAmount = Math.Round(afterDiscount - extraDiscount, 2);
                         txtTotal.Text = netAmount.ToString();
                     }
                     else if (cmbGstInc.Text == "Excluding GST")
                     {
                         if (txtDisPer.Text == "") txtDisPer.Text = "0";
-                        if (txtDisAmt.Text == "") txtDisAmt.Text = "0"; decimal discount; decimal extraDiscount; decimal afterDiscount; decimal netAmount;
+                        if (txtDisAmt.Text == "") txtDisAmt.Text = "0";
 
-                        discount = new decimal(0);
-                        extraDiscount = new decimal(0);
-                        afterDiscount = new decimal(0);
-                        netAmount = new decimal(0);
                         // Excluding GST: the typed rate is already pre-tax, so quantity times rate
                         // is the base before discounts. "F" formats it to two decimals before it
                         // is parsed back.
-                        txtTotal.Text = (Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F"); decimal lineTotal;
-                        lineTotal = Convert.ToDecimal(txtTotal.Text);
-                        discount = (lineTotal * Convert.ToDecimal(txtDisPer.Text)) / 100;
-                        afterDiscount = Convert.ToDecimal(txtTotal.Text) - discount;
-                        extraDiscount = (afterDiscount * Convert.ToDecimal(txtDisAmt.Text)) / 100;
-                        netAmount = Math.Round(afterDiscount - extraDiscount, 2);
+                        txtTotal.Text = (Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
+                        decimal lineTotal = Convert.ToDecimal(txtTotal.Text);
+                        decimal discount = (lineTotal * Convert.ToDecimal(txtDisPer.Text)) / 100;
+                        decimal afterDiscount = Convert.ToDecimal(txtTotal.Text) - discount;
+                        decimal extraDiscount = (afterDiscount * Convert.ToDecimal(txtDisAmt.Text)) / 100;
+                        decimal netAmount = Math.Round(afterDiscount - extraDiscount, 2);
                         txtTotal.Text = netAmount.ToString();
                     }
                 }
@@ -342,20 +333,10 @@ namespace TorleLix.TRANSACTION
                             // This is the same inclusive back-out as in txtDisPer_KeyPress, so the
                             // discount shown here matches the one used when the line was priced.
                             decimal baseAmount = Math.Round((grossAmount / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
-                            decimal discount;
-                            decimal extraDiscount;
-                            decimal afterDiscount;
-                            decimal netAmount;
-                            decimal lineTotal;
-                            discount = new decimal(0);
-                            extraDiscount = new decimal(0);
-                            afterDiscount = new decimal(0);
-                            netAmount = new decimal(0);
-                            lineTotal = baseAmount;
-                            discount = (lineTotal * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100);
-                            afterDiscount = baseAmount - discount;
-                            extraDiscount = (afterDiscount * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100);
-                            netAmount = Math.Round(afterDiscount - extraDiscount, 2);
+                            decimal discount = (baseAmount * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100);
+                            decimal afterDiscount = baseAmount - discount;
+                            decimal extraDiscount = (afterDiscount * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100);
+                            decimal netAmount = Math.Round(afterDiscount - extraDiscount, 2);
                             // totalDiscount holds only the current row's rounded discount. The
                             // running sum is kept in txtTotDisAmount.
                             totalDiscount = Math.Round(discount + extraDiscount, 2);
@@ -367,23 +348,13 @@ namespace TorleLix.TRANSACTION
                             // baseAmount is computed here, but the discount below is based on grossAmount, the
                             // plain qty times rate.
                             decimal baseAmount = Math.Round((grossAmount / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
-                            decimal discount;
-                            decimal extraDiscount;
-                            decimal afterDiscount;
-                            decimal netAmount;
-                            decimal lineTotal;
-                            discount = new decimal(0);
-                            extraDiscount = new decimal(0);
-                            afterDiscount = new decimal(0);
-                            netAmount = new decimal(0);
                             // With rate exclusive of GST, discounts come off qty times rate
                             // directly. For example, 2 * 500 = 1000 with 10% and 5% gives a
                             // discount of 100 + 45 = 145.00.
-                            lineTotal = grossAmount;
-                            discount = (lineTotal * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100);
-                            afterDiscount = grossAmount - discount;
-                            extraDiscount = (afterDiscount * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100);
-                            netAmount = Math.Round(afterDiscount - extraDiscount, 2);
+                            decimal discount = (grossAmount * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100);
+                            decimal afterDiscount = grossAmount - discount;
+                            decimal extraDiscount = (afterDiscount * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100);
+                            decimal netAmount = Math.Round(afterDiscount - extraDiscount, 2);
                             totalDiscount = Math.Round(discount + extraDiscount, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
                         }
@@ -404,20 +375,10 @@ namespace TorleLix.TRANSACTION
                         {
                             decimal grossAmount = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
                             decimal baseAmount = Math.Round((grossAmount / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
-                            decimal discount;
-                            decimal extraDiscount;
-                            decimal afterDiscount;
-                            decimal netAmount;
-                            decimal lineTotal;
-                            discount = new decimal(0);
-                            extraDiscount = new decimal(0);
-                            afterDiscount = new decimal(0);
-                            netAmount = new decimal(0);
-                            lineTotal = baseAmount;
-                            discount = (lineTotal * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100);
-                            afterDiscount = baseAmount - discount;
-                            extraDiscount = (afterDiscount * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100);
-                            netAmount = Math.Round(afterDiscount - extraDiscount, 2);
+                            decimal discount = (baseAmount * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100);
+                            decimal afterDiscount = baseAmount - discount;
+                            decimal extraDiscount = (afterDiscount * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100);
+                            decimal netAmount = Math.Round(afterDiscount - extraDiscount, 2);
                             totalDiscount = Math.Round(discount + extraDiscount, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
                         }
@@ -425,20 +386,10 @@ namespace TorleLix.TRANSACTION
                         {
                             decimal grossAmount = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
                             decimal baseAmount = Math.Round((grossAmount / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100)) * 100, 2);
-                            decimal discount;
-                            decimal extraDiscount;
-                            decimal afterDiscount;
-                            decimal netAmount;
-                            decimal lineTotal;
-                            discount = new decimal(0);
-                            extraDiscount = new decimal(0);
-                            afterDiscount = new decimal(0);
-                            netAmount = new decimal(0);
-                            lineTotal = grossAmount;
-                            discount = (lineTotal * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100);
-                            afterDiscount = grossAmount - discount;
-                            extraDiscount = (afterDiscount * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100);
-                            netAmount = Math.Round(afterDiscount - extraDiscount, 2);
+                            decimal discount = (grossAmount * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100);
+                            decimal afterDiscount = grossAmount - discount;
+                            decimal extraDiscount = (afterDiscount * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100);
+                            decimal netAmount = Math.Round(afterDiscount - extraDiscount, 2);
                             totalDiscount = Math.Round(discount + extraDiscount, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
                         }

@@ -12,8 +12,6 @@ namespace TorleLix.TRANSACTION
         /// </summary>
         public void subgrand() 
         {
-            decimal exactTotal;
-            decimal packing, freightBase,grossTotal;
             txtCGST.Text = "0";
             txtSGST.Text = "0";
 
@@ -33,19 +31,19 @@ namespace TorleLix.TRANSACTION
                 txtIGSTAmount.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtIGSTAmount.Text), 2));
             }
 
-            packing = Convert.ToDecimal(txtPacking.Text);
+            decimal packing = Convert.ToDecimal(txtPacking.Text);
             // Packing is taken out of the freight base, so freight is charged only on items, other
             // charges and tax. For example, 900 items, 100 other, 0 tax and 50 packing give a base
             // of 950.
-            freightBase = Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtOtherAmount.Text) + Convert.ToDecimal(txtTotGst.Text) + Convert.ToDecimal(txtIGSTAmount.Text) - Convert.ToDecimal(txtPacking.Text);
+            decimal freightBase = Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtOtherAmount.Text) + Convert.ToDecimal(txtTotGst.Text) + Convert.ToDecimal(txtIGSTAmount.Text) - Convert.ToDecimal(txtPacking.Text);
 
             // Freight is the cmbFreigst percentage of that base, rounded to 2 places. For example,
             // a base of 1000 at 5 gives 50.00.
             txtFreighst.Text = Convert.ToString(Math.Round((freightBase * Convert.ToDecimal(cmbFreigst.Text)) / 100, 2));
-            grossTotal = Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtOtherAmount.Text) + Convert.ToDecimal(txtFreighst.Text) + Convert.ToDecimal(txtTotGst.Text) + Convert.ToDecimal(txtIGSTAmount.Text);
+            decimal grossTotal = Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtOtherAmount.Text) + Convert.ToDecimal(txtFreighst.Text) + Convert.ToDecimal(txtTotGst.Text) + Convert.ToDecimal(txtIGSTAmount.Text);
             // This is the exact total to 2 places; line 51 rounds the same figure to a whole
             // number, and the gap between the two becomes the round-off.
-            exactTotal = Math.Round(grossTotal - packing, 2);
+            decimal exactTotal = Math.Round(grossTotal - packing, 2);
             if (txtTotGst.Text == "0")
             {
                 txtCGST.Text = "0";
