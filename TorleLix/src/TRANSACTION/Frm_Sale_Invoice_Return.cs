@@ -91,8 +91,8 @@ namespace TorleLix.TRANSACTION
             // not on this form.
             clsConnection.Saleinv.btnClose.Enabled = true;
 
-            string ss = "select Group_Id,Group_Name from MST_ITEM_GROUP where Org_Code='" + clsConnection.OrgId + "' ";
-            obj.FillCombobox(ss, cmbGroup, "Group_Id", "Group_Name");
+            string query = "select Group_Id,Group_Name from MST_ITEM_GROUP where Org_Code='" + clsConnection.OrgId + "' ";
+            obj.FillCombobox(query, cmbGroup, "Group_Id", "Group_Name");
             // The combo defaults are set after the group combo is filled. Setting cmbbillmode sets
             // txtChallanNo to "0" through its change handler, and the line below sets it again.
             cmbBillType.SelectedIndex = 0;
@@ -395,24 +395,24 @@ namespace TorleLix.TRANSACTION
                         txtDisPer.Text = "0";
                     if (txtDisAmt.Text == "")
                         txtDisAmt.Text = "0";
-                    decimal ss = 0;
-                    decimal aa = 0;
-                    decimal bb = 0;
-                    decimal last = 0;
+                    decimal discount = 0;
+                    decimal extraDiscount = 0;
+                    decimal afterDiscount = 0;
+                    decimal netAmount = 0;
 
 
                     // The line total is rebuilt from rate × qty before the discounts, so pressing
                     // Enter again does not discount an already discounted total.
                     txtTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
-                    decimal totald = Convert.ToDecimal(txtTotal.Text);
+                    decimal lineTotal = Convert.ToDecimal(txtTotal.Text);
                     // Two discounts apply one after the other. txtDisPer comes first, then
                     // txtDisAmt is also taken as a percentage of the remainder. Rate 100, qty 3,
                     // 10% then 5%: 300 → 270 → 256.50.
-                    ss = totald * Convert.ToDecimal(txtDisPer.Text) / 100;
-                    bb = Convert.ToDecimal(txtTotal.Text) - ss;
-                    aa = (bb * Convert.ToDecimal(txtDisAmt.Text) / 100);
-                    last = Math.Round(bb - aa, 2);
-                    txtTotal.Text = last.ToString();
+                    discount = lineTotal * Convert.ToDecimal(txtDisPer.Text) / 100;
+                    afterDiscount = Convert.ToDecimal(txtTotal.Text) - discount;
+                    extraDiscount = (afterDiscount * Convert.ToDecimal(txtDisAmt.Text) / 100);
+                    netAmount = Math.Round(afterDiscount - extraDiscount, 2);
+                    txtTotal.Text = netAmount.ToString();
                 }
             }
             catch (Exception)
@@ -588,8 +588,8 @@ namespace TorleLix.TRANSACTION
                     cmbPackingGst.Text = Convert.ToDecimal(txtTotalAmount.Text) == 0 ? "0.00" : ((100 / Convert.ToDecimal(txtTotalAmount.Text)) * Convert.ToDecimal(txtPacking.Text)).ToString("0.00");
                     // The trade discount is subtracted. Grand total = total amount + GST + IGST −
                     // discount, so 1000 + 180 − 50 = 1130; one of the two taxes is zero.
-                    decimal grand4 = Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtTotGst.Text) + Convert.ToDecimal(txtIGSTAmount.Text) - Convert.ToDecimal(txtPacking.Text);
-                    txtGrandTotal.Text = grand4.ToString();
+                    decimal grandTotal = Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtTotGst.Text) + Convert.ToDecimal(txtIGSTAmount.Text) - Convert.ToDecimal(txtPacking.Text);
+                    txtGrandTotal.Text = grandTotal.ToString();
                 }
             }
             catch (Exception ex)
