@@ -395,10 +395,6 @@ namespace TorleLix.TRANSACTION
                         txtDisPer.Text = "0";
                     if (txtDisAmt.Text == "")
                         txtDisAmt.Text = "0";
-                    decimal discount = 0;
-                    decimal extraDiscount = 0;
-                    decimal afterDiscount = 0;
-                    decimal netAmount = 0;
 
 
                     // The line total is rebuilt from rate × qty before the discounts, so pressing
@@ -408,10 +404,10 @@ namespace TorleLix.TRANSACTION
                     // Two discounts apply one after the other. txtDisPer comes first, then
                     // txtDisAmt is also taken as a percentage of the remainder. Rate 100, qty 3,
                     // 10% then 5%: 300 → 270 → 256.50.
-                    discount = lineTotal * Convert.ToDecimal(txtDisPer.Text) / 100;
-                    afterDiscount = Convert.ToDecimal(txtTotal.Text) - discount;
-                    extraDiscount = (afterDiscount * Convert.ToDecimal(txtDisAmt.Text) / 100);
-                    netAmount = Math.Round(afterDiscount - extraDiscount, 2);
+                    decimal discount = lineTotal * Convert.ToDecimal(txtDisPer.Text) / 100;
+                    decimal afterDiscount = Convert.ToDecimal(txtTotal.Text) - discount;
+                    decimal extraDiscount = (afterDiscount * Convert.ToDecimal(txtDisAmt.Text) / 100);
+                    decimal netAmount = Math.Round(afterDiscount - extraDiscount, 2);
                     txtTotal.Text = netAmount.ToString();
                 }
             }
