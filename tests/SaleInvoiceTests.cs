@@ -283,7 +283,7 @@ namespace TorleLix.Tests
                 same.Checked = false;
                 Assert.Equal("", f.txtConsinerName.Text + f.txtConsinerAddress.Text + f.txtConsinerPh.Text);
                 f.DtChallanDate.Value = f.DtPodate.Value = new DateTime(2026, 5, 1);
-                Click("button1");
+                Click("btnClearDates");
                 Assert.Equal(new[] { DateTime.Today, DateTime.Today }, new[] { f.DtChallanDate.Value.Date, f.DtPodate.Value.Date });
             });
         }

@@ -169,7 +169,7 @@ namespace TorleLix.TRANSACTION
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnClearDates_Click(object sender, EventArgs e)
         {
             DtChallanDate.Text = "";
             DtPodate.Text = "";

@@ -62,7 +62,7 @@ namespace TorleLix.TRANSACTION
             this.txtPoNo = new System.Windows.Forms.TextBox();
             this.label19 = new System.Windows.Forms.Label();
             this.DtPodate = new TorleLix.DatePicker();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnClearDates = new System.Windows.Forms.Button();
             this.llclose = new System.Windows.Forms.LinkLabel();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.ckbox = new System.Windows.Forms.CheckBox();
@@ -246,7 +246,7 @@ namespace TorleLix.TRANSACTION
             this.panel1.Controls.Add(this.txtPoNo);
             this.panel1.Controls.Add(this.label19);
             this.panel1.Controls.Add(this.DtPodate);
-            this.panel1.Controls.Add(this.button1);
+            this.panel1.Controls.Add(this.btnClearDates);
             this.panel1.Controls.Add(this.llclose);
             this.panel1.Location = new System.Drawing.Point(0, 0);
             this.panel1.Name = "panel1";
@@ -588,15 +588,15 @@ namespace TorleLix.TRANSACTION
             this.DtPodate.TabIndex = 15;
             this.DtPodate.KeyUp += new System.Windows.Forms.KeyEventHandler(this.DtPodate_KeyUp);
             // 
-            // button1
+            // btnClearDates
             // 
-            this.button1.Location = new System.Drawing.Point(444, 110);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(100, 24);
-            this.button1.TabIndex = 16;
-            this.button1.Text = "Clear Dates";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnClearDates.Location = new System.Drawing.Point(444, 110);
+            this.btnClearDates.Name = "btnClearDates";
+            this.btnClearDates.Size = new System.Drawing.Size(100, 24);
+            this.btnClearDates.TabIndex = 16;
+            this.btnClearDates.Text = "Clear Dates";
+            this.btnClearDates.UseVisualStyleBackColor = true;
+            this.btnClearDates.Click += new System.EventHandler(this.btnClearDates_Click);
             // 
             // llclose
             // 
@@ -1891,7 +1891,7 @@ namespace TorleLix.TRANSACTION
         public System.Windows.Forms.TextBox txtPoNo;
         private System.Windows.Forms.Label label19;
         public System.Windows.Forms.DateTimePicker DtPodate;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnClearDates;
         private System.Windows.Forms.LinkLabel llclose;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.CheckBox ckbox;
