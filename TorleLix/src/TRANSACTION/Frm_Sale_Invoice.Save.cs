@@ -481,7 +481,7 @@ namespace TorleLix.TRANSACTION
                         // Apostrophes are doubled so the bill number stays inside the quoted
                         // literal of the selection formula. The organisation filter keeps bills
                         // with the same number in other organisations out of the report.
-                        sele = "{Sale.Sale_Bill_No}='" + txtEstimateNo.Text.ToString().Replace("'", "''") + "' and {Sale.Org_Code}=" + clsConnection.OrgId + "";
+                        sele = "{Sale.Sale_Bill_No}='" + txtEstimateNo.Text.Replace("'", "''") + "' and {Sale.Org_Code}=" + clsConnection.OrgId;
 
                         // The report's connection is pointed at the current server and database
                         // before it is shown, so it reads the data this form just saved.
@@ -500,7 +500,7 @@ namespace TorleLix.TRANSACTION
                         RPT_SaleInvoice_A5Draladex rptdoc = new RPT_SaleInvoice_A5Draladex();
                         rptdoc.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
                         string sele = "";
-                        sele = "{Sale.Sale_Bill_No}='" + txtEstimateNo.Text.ToString().Replace("'", "''") + "' and {Sale.Org_Code}=" + clsConnection.OrgId + "";
+                        sele = "{Sale.Sale_Bill_No}='" + txtEstimateNo.Text.Replace("'", "''") + "' and {Sale.Org_Code}=" + clsConnection.OrgId;
 
 
 
