@@ -266,7 +266,7 @@ namespace TorleLix.TRANSACTION
                 l8 = ""; l9 = ""; l10 = ""; l11 = "";
                 for (EvtId = 0; EvtId <= LV.Items.Count - 1; EvtId++)
                 {
-                    if ((((((((((l1 == "" & l2 == "" & l3 == "" & l4 == "" & l5 == "" & l6 == "" & l7 == "" & l8 == "" & l9 == "" & l10 == "" & l11 == ""))))))))))
+                    if (l1 == "" & l2 == "" & l3 == "" & l4 == "" & l5 == "" & l6 == "" & l7 == "" & l8 == "" & l9 == "" & l10 == "" & l11 == "")
                     {
                         // The first row starts each list and every later row is appended after a
                         // comma. Position n in every list therefore belongs to the same row.
