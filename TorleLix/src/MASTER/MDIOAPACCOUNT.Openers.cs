@@ -5,9 +5,9 @@ using TorleLix.DAL;
 namespace TorleLix.MASTER
 {
     /// <summary>
-    /// The menu buttons the designer wires to handlers the first commit lacks. Where a keyboard
-    /// shortcut or a clsConnection field shows which screen a button names, it opens that screen
-    /// as the other menu buttons do; the others have nothing in the code to do and stay empty.
+    /// The click handlers of the remaining menu buttons. Where a keyboard shortcut or a
+    /// clsConnection field shows which screen a button names, it opens that screen as the other
+    /// menu buttons do; the others have nothing in the code to do and stay empty.
     /// </summary>
     public partial class MDIOAPACCOUNT : Form
     {

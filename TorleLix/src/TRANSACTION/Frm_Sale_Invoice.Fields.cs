@@ -1,7 +1,7 @@
 namespace TorleLix.TRANSACTION
 {
     /// <summary>
-    /// Fields the form's code uses but declares nowhere.
+    /// The item columns the save joins, the reply of a stored procedure and the SMS settings.
     /// </summary>
     public partial class Frm_Sale_Invoice
     {

@@ -1,7 +1,7 @@
 namespace TorleLix.TRANSACTION
 {
     /// <summary>
-    /// Fields the form's code uses but declares nowhere.
+    /// The item columns and the stored procedure call the save builds, and its reply.
     /// </summary>
     public partial class Frm_Sale_Invoice_B2C
     {

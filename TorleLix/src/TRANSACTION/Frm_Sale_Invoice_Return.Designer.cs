@@ -1735,7 +1735,7 @@ namespace TorleLix.TRANSACTION
         private System.Windows.Forms.TextBox txtDueamt;
         private System.Windows.Forms.TextBox PurRate;
 
-        // Used by the code and declared nowhere else.
+        // The Act flag, the line index, the item columns joined for the save and the stored procedure's reply.
         private bool Act = false;
         public static int ctr = 0;
         public string l1 = "", l2 = "", l3 = "", l4 = "", l5 = "", l6 = "", l7 = "", l8 = "", l9 = "", l10 = "";
