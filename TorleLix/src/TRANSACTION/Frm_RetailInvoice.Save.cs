@@ -69,8 +69,7 @@ namespace TorleLix.TRANSACTION
                     {
                         string[] paramname1 = { "@action", "@Int_PartyId", "@Vc_PartyCode", "@Vc_Partyshort", "@Vc_PartyName", "@Vc_Address", "@Vc_PhoneOff", "@Vc_PhoneRes", "@Vc_ContactPerson", "@Vc_FaxNo", "@Vc_MobNo", "@Vc_Email", "@Vc_PanNo", "@Int_CreatedBy", "@Int_OrgId", "@LedgCode", "@Party_Type" };
                         object[] paramvalue1 = { "INS", "0", TxtCustCode.Text, "", txtCustomerName.Text, txtAddress.Text, "", "", "", "", txtMobileNo.Text, txtEmail.Text, txtGSTN.Text, clsConnection.Userid, clsConnection.OrgId, "", "Customer" };
-                        string PAICTR = "USP_PARTY_MASTER"; string outparmname1 = "@message";
-                        string partyReply = obj.ExecuteProcedure(PAICTR, paramname1, paramvalue1, outparmname1);
+                        string partyReply = obj.ExecuteProcedure("USP_PARTY_MASTER", paramname1, paramvalue1, "@message");
                         test = partyReply.Split(':');
                         TxtCustCode.Text = test[1];
                     }
@@ -107,8 +106,7 @@ namespace TorleLix.TRANSACTION
                                          };
 
 
-                    string PINSCTR = "USP_HD_RETAIL"; string outparmname = "@message";
-                    string reply = obj.ExecuteProcedure(PINSCTR, paramnamePUR, paramvalPUR, outparmname);
+                    string reply = obj.ExecuteProcedure("USP_HD_RETAIL", paramnamePUR, paramvalPUR, "@message");
 
                     MessageBox.Show(reply, "Sale Transaction", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     test = reply.Split(':');
@@ -161,8 +159,7 @@ namespace TorleLix.TRANSACTION
                                          };
 
 
-                    string PINSCTR1 = "USP_HD_RETAIL"; string outparmname1 = "@message";
-                    string reply = obj.ExecuteProcedure(PINSCTR1, paramnamePUR1, paramvalPUR1, outparmname1);
+                    string reply = obj.ExecuteProcedure("USP_HD_RETAIL", paramnamePUR1, paramvalPUR1, "@message");
 
                     MessageBox.Show(reply, "Sale Transaction", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
@@ -235,9 +232,7 @@ namespace TorleLix.TRANSACTION
 
 
 
-                    string INSCTR = "USP_HD_RETAIL"; string outparmname = "@message";
-
-                    string reply = obj.ExecuteProcedure(INSCTR, paramname, paramval, outparmname);
+                    string reply = obj.ExecuteProcedure("USP_HD_RETAIL", paramname, paramval, "@message");
 
                     MessageBox.Show(reply, "Estimate Transaction", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     Clear();
