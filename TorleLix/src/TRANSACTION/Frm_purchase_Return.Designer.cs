@@ -297,7 +297,7 @@ namespace TorleLix.TRANSACTION
             this.llclose.TabIndex = 14;
             this.llclose.TabStop = true;
             this.llclose.Text = "Close";
-            this.llclose.Click += new System.EventHandler(this.llclose_Click_1);
+            this.llclose.Click += new System.EventHandler(this.llclose_Click);
             // 
             // lblSupplierName
             // 
@@ -1244,7 +1244,7 @@ namespace TorleLix.TRANSACTION
             this.btnClose.TabIndex = 111;
             this.btnClose.Text = "Close";
             this.btnClose.UseVisualStyleBackColor = true;
-            this.btnClose.Click += new System.EventHandler(this.btnClose_Click_1);
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // Frm_purchase_Return
             // 

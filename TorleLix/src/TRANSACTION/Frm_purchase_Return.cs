@@ -280,14 +280,14 @@ namespace TorleLix.TRANSACTION
             }
         }
 
-        private void btnClose_Click_1(object sender, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
             isOpened = false;
             clsConnection.MDIR.lblFormName.Text = "";
             this.Close();
         }
 
-        private void llclose_Click_1(object sender, EventArgs e)
+        private void llclose_Click(object sender, EventArgs e)
         {
             isOpened = false;
             clsConnection.MDIR.lblFormName.Text = "";
