@@ -303,7 +303,7 @@ namespace TorleLix.TRANSACTION
                     else if (cmbGstInc.Text == "Including GST")
                     {
 
-                        decimal AmountWithTax = decimal.Parse(txtMRate.Text.ToString()) * Convert.ToDecimal(txtQty.Text);
+                        decimal AmountWithTax = decimal.Parse(txtMRate.Text) * Convert.ToDecimal(txtQty.Text);
 
                         // Backs the tax out of a GST-inclusive amount by dividing by (rate + 100)
                         // and multiplying by 100, so 118 at 18% gives 100.00. The pre-tax value,
@@ -368,7 +368,7 @@ namespace TorleLix.TRANSACTION
 
                         // Excluding GST, the line total is rate times quantity. It is formatted
                         // with "F" and read back before the discounts are applied.
-                        txtTotal.Text = (Convert.ToDecimal(Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text))).ToString("F");
+                        txtTotal.Text = (Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
                         dblTNetAmount = Convert.ToDecimal(txtTotal.Text);
 
                         //---mtc -descount-

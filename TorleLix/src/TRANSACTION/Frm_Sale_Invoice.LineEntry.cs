@@ -287,7 +287,7 @@ namespace TorleLix.TRANSACTION
                         decimal netAmount = 0;
                         // "F" with no precision takes its decimal count from the current culture's
                         // NumberDecimalDigits.
-                        this.txtTotal.Text = Convert.ToDecimal(Convert.ToDecimal(this.txtMRate.Text) * Convert.ToDecimal(this.txtQty.Text)).ToString("F");
+                        this.txtTotal.Text = (Convert.ToDecimal(this.txtMRate.Text) * Convert.ToDecimal(this.txtQty.Text)).ToString("F");
                         decimal lineTotal = Convert.ToDecimal(this.txtTotal.Text);
                         discount = lineTotal * Convert.ToDecimal(this.txtDisPer.Text) / new decimal(100);
                         afterDiscount = Convert.ToDecimal(this.txtTotal.Text) - discount;

@@ -655,7 +655,7 @@ namespace TorleLix.TRANSACTION
                         // Without tax included, the base amount is rate times quantity, with two
                         // decimals. For example, 100 * 3 gives 300.00, which becomes 270 after 10%
                         // and 256.50 after a further 5%.
-                        txtTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
+                        txtTotal.Text = (Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
                         decimal tot = Convert.ToDecimal(txtTotal.Text);
                         dper = (tot * Convert.ToDecimal(txtDisPer.Text)) / 100;
                         pamt = Convert.ToDecimal(txtTotal.Text) - dper;

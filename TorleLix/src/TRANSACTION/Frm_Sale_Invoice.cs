@@ -431,7 +431,7 @@ namespace TorleLix.TRANSACTION
                         decimal GRAND = 0;
                         // "F" formats with two decimals in the current culture. The value is then
                         // parsed back as the discount base.
-                        txtTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
+                        txtTotal.Text = (Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
                         decimal dis1 = Convert.ToDecimal(txtTotal.Text);
                         CASH = dis1 * Convert.ToDecimal(txtDisPer.Text) / 100;
                         DAMT = Convert.ToDecimal(txtTotal.Text) - CASH;

@@ -82,7 +82,7 @@ public static int ctr=0;
                                 this.txtDisPer.Text = "0";
                             if (this.txtDisAmt.Text == "")
                                 this.txtDisAmt.Text = "0";
-                            this.txtTotal.Text = System.Convert.ToDecimal(System.Convert.ToDecimal(this.txtMRate.Text) * Convert.ToDecimal(this.txtQty.Text)).ToString("F");
+                            this.txtTotal.Text = (Convert.ToDecimal(this.txtMRate.Text) * Convert.ToDecimal(this.txtQty.Text)).ToString("F");
                             decimal lineTotal = Convert.ToDecimal(this.txtTotal.Text);
                             decimal discount = (lineTotal * Convert.ToDecimal(this.txtDisPer.Text)) / 100;
                             decimal afterDiscount = Convert.ToDecimal(this.txtTotal.Text) - discount;
@@ -204,7 +204,7 @@ public static int ctr=0;
                             this.txtDisPer.Text = "0";
                         if (this.txtDisAmt.Text == "")
                             this.txtDisAmt.Text = "0";
-                        this.txtTotal.Text = System.Convert.ToDecimal(System.Convert.ToDecimal(this.txtMRate.Text) * Convert.ToDecimal(this.txtQty.Text)).ToString("F");
+                        this.txtTotal.Text = (Convert.ToDecimal(this.txtMRate.Text) * Convert.ToDecimal(this.txtQty.Text)).ToString("F");
                         decimal lineTotal = Convert.ToDecimal(this.txtTotal.Text);
                         decimal discount = (lineTotal * Convert.ToDecimal(this.txtDisPer.Text)) / 100;
                         decimal afterDiscount = Convert.ToDecimal(this.txtTotal.Text) - discount;

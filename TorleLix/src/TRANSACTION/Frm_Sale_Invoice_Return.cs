@@ -399,7 +399,7 @@ namespace TorleLix.TRANSACTION
 
                     // The line total is rebuilt from rate × qty before the discounts, so pressing
                     // Enter again does not discount an already discounted total.
-                    txtTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
+                    txtTotal.Text = (Convert.ToDecimal(txtMRate.Text) * Convert.ToDecimal(txtQty.Text)).ToString("F");
                     decimal lineTotal = Convert.ToDecimal(txtTotal.Text);
                     // Two discounts apply one after the other. txtDisPer comes first, then
                     // txtDisAmt is also taken as a percentage of the remainder. Rate 100, qty 3,
