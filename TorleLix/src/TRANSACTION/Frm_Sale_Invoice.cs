@@ -483,7 +483,7 @@ namespace TorleLix.TRANSACTION
                         decimal gstamt = Convert.ToDecimal(LV.Items[i].SubItems[11].Text);
                         // Tax is the taxable amount times the rate. For example 1000 at 18 gives
                         // 180. The running total is rounded to two places after each row.
-                        decimal TOTAMT = gstamt * Convert.ToDecimal((Convert.ToDecimal(LV.Items[i].SubItems[10].Text))) / 100;
+                        decimal TOTAMT = gstamt * Convert.ToDecimal(LV.Items[i].SubItems[10].Text) / 100;
                         txtTotGst.Text = Convert.ToString(System.Math.Round(Convert.ToDecimal(txtTotGst.Text) + TOTAMT, 2));
                         txtTotalAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(LV.Items[i].SubItems[11].Text));
                         txtTotalQut.Text = Convert.ToString(Convert.ToDecimal(txtTotalQut.Text) + Convert.ToDecimal(LV.Items[i].SubItems[5].Text));
@@ -493,7 +493,7 @@ namespace TorleLix.TRANSACTION
                             // by (100 + tax%) and multiplied by 100. For example 2 × 590 at 18% is
                             // 1180 / 118 × 100 = 1000.
                             decimal Amt = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
-                            decimal Total = System.Math.Round((Amt / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100) * 100), 2);
+                            decimal Total = System.Math.Round((Amt / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100) * 100), 2);
                             decimal PER = 0; decimal CASH = 0; decimal BASIC = 0; decimal DAMT = 0;
                             decimal GRAND = 0;
                             decimal dis1 = Convert.ToDecimal(Total);
@@ -501,9 +501,9 @@ namespace TorleLix.TRANSACTION
                             // left after the first. For example 1000 at 10% gives 100 off, leaving
                             // 900. Then 5% of 900 gives 45 off, so the line nets 855 and the
                             // discount is 145.
-                            CASH = dis1 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100;
+                            CASH = dis1 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
                             DAMT = Convert.ToDecimal(Total) - CASH;
-                            BASIC = DAMT * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100;
+                            BASIC = DAMT * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             GRAND = System.Math.Round(DAMT - BASIC, 2);
                             // totalDiscount is a field that is overwritten per row. After the loop
                             // it holds only the last row's discount; the sum lives in
@@ -515,16 +515,16 @@ namespace TorleLix.TRANSACTION
                         else if (cmbGstInc.Text == "Excluding GST")
                         {
                             decimal Amt = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
-                            decimal Total = System.Math.Round((Amt / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100) * 100), 2);
+                            decimal Total = System.Math.Round((Amt / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100) * 100), 2);
                             decimal PER = 0; decimal CASH = 0; decimal BASIC = 0; decimal DAMT = 0;
                             decimal GRAND = 0;
                             // Excluding GST: the discounts apply to the gross qty × rate with no
                             // tax backed out. The Total computed just above is not used by this
                             // branch.
                             decimal dis1 = Convert.ToDecimal(Amt);
-                            CASH = dis1 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100;
+                            CASH = dis1 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
                             DAMT = Convert.ToDecimal(Amt) - CASH;
-                            BASIC = DAMT * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100;
+                            BASIC = DAMT * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             GRAND = System.Math.Round(DAMT - BASIC, 2);
                             totalDiscount = Math.Round(CASH + BASIC, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
@@ -540,20 +540,20 @@ namespace TorleLix.TRANSACTION
                     for (int i = 0; i <= LV.Items.Count - 1; i++)
                     {
                         decimal gstamt = Convert.ToDecimal(LV.Items[i].SubItems[11].Text);
-                        decimal TOTAMT = gstamt * Convert.ToDecimal((Convert.ToDecimal(LV.Items[i].SubItems[10].Text))) / 100;
+                        decimal TOTAMT = gstamt * Convert.ToDecimal(LV.Items[i].SubItems[10].Text) / 100;
                         txtIGSTAmount.Text = Convert.ToString(System.Math.Round(Convert.ToDecimal(txtIGSTAmount.Text) + TOTAMT, 2));
                         txtTotalAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(LV.Items[i].SubItems[11].Text));
                         txtTotalQut.Text = Convert.ToString(Convert.ToDecimal(txtTotalQut.Text) + Convert.ToDecimal(LV.Items[i].SubItems[5].Text));
                         if (cmbGstInc.Text == "Including GST")
                         {
                             decimal Amt = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
-                            decimal Total = System.Math.Round((Amt / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100) * 100), 2);
+                            decimal Total = System.Math.Round((Amt / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100) * 100), 2);
                             decimal PER = 0; decimal CASH = 0; decimal BASIC = 0; decimal DAMT = 0;
                             decimal GRAND = 0;
                             decimal dis1 = Convert.ToDecimal(Total);
-                            CASH = dis1 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100;
+                            CASH = dis1 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
                             DAMT = Convert.ToDecimal(Total) - CASH;
-                            BASIC = DAMT * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100;
+                            BASIC = DAMT * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             GRAND = System.Math.Round(DAMT - BASIC, 2);
                             totalDiscount = Math.Round(CASH + BASIC, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
@@ -562,13 +562,13 @@ namespace TorleLix.TRANSACTION
                         else if (cmbGstInc.Text == "Excluding GST")
                         {
                             decimal Amt = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) * Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
-                            decimal Total = System.Math.Round((Amt / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[10].Text)) + 100) * 100), 2);
+                            decimal Total = System.Math.Round((Amt / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100) * 100), 2);
                             decimal PER = 0; decimal CASH = 0; decimal BASIC = 0; decimal DAMT = 0;
                             decimal GRAND = 0;
                             decimal dis1 = Convert.ToDecimal(Amt);
-                            CASH = dis1 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[8].Text)) / 100;
+                            CASH = dis1 * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
                             DAMT = Convert.ToDecimal(Amt) - CASH;
-                            BASIC = DAMT * Convert.ToDecimal(Convert.ToDecimal(LV.Items[i].SubItems[9].Text)) / 100;
+                            BASIC = DAMT * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             GRAND = System.Math.Round(DAMT - BASIC, 2);
                             totalDiscount = Math.Round(CASH + BASIC, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
