@@ -231,7 +231,6 @@ namespace TorleLix.TRANSACTION
                 int EvtId;
                 String[] paramname;
                 Object[] paramvalue;
-                String strsql,returnres;
                 Decimal dueamt = 0;
                 Decimal grandtot=0;
                 // Read-only users cannot save. Update also checks for read-write rights further
@@ -346,15 +345,12 @@ namespace TorleLix.TRANSACTION
                     cmbPackingGst.Text,txtPacking.Text,cmbFreigst.Text,txtFreighst.Text,0
                     ,l1,l2,l4,l5,l6,l7,l8,l9,l10,l11};
 
-                    strsql = "USP_HD_SALE_RETURN";
-                    returnres = "@message";
-
-                    returnres = obj.ExecuteProcedure(strsql, paramname, paramvalue, returnres);
-                    System.Windows.Forms.MessageBox.Show(returnres, "Sale Return Transaction", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    string reply = obj.ExecuteProcedure("USP_HD_SALE_RETURN", paramname, paramvalue, "@message");
+                    System.Windows.Forms.MessageBox.Show(reply, "Sale Return Transaction", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     // The message is expected to hold the new number after a colon, and that
                     // number is shown as the bill number for printing.
-                    test = returnres.Split(new char[] { ':' });
+                    test = reply.Split(new char[] { ':' });
                     txtEstimateNo.Text = test[1];
 
 
@@ -426,11 +422,8 @@ namespace TorleLix.TRANSACTION
                     cmbPackingGst.Text,txtPacking.Text,cmbFreigst.Text,txtFreighst.Text,txtSaleid.Text,
                     l1,l2,l4,l5,l6,l7,l8,l9,l10,l11};
 
-                    strsql = "USP_HD_SALE_RETURN";
-                    returnres = "@message";
-
-                    returnres = obj.ExecuteProcedure(strsql, paramname, paramvalue, returnres);
-                    System.Windows.Forms.MessageBox.Show(returnres, "Sale Return Transaction", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    string reply = obj.ExecuteProcedure("USP_HD_SALE_RETURN", paramname, paramvalue, "@message");
+                    System.Windows.Forms.MessageBox.Show(reply, "Sale Return Transaction", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 }
                 // The return is printed before the form is cleared, because printing reads the
