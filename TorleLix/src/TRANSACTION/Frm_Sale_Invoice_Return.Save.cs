@@ -228,7 +228,6 @@ namespace TorleLix.TRANSACTION
         {
             try
             {
-                int EvtId;
                 String[] paramname;
                 Object[] paramvalue;
                 Decimal dueamt = 0;
@@ -263,38 +262,38 @@ namespace TorleLix.TRANSACTION
                 // procedure gets one comma-joined string per column.
                 l1 = ""; l2 = ""; l3 = ""; l4 = ""; l5 = ""; l6 = ""; l7 = "";
                 l8 = ""; l9 = ""; l10 = ""; l11 = "";
-                for (EvtId = 0; EvtId <= LV.Items.Count - 1; EvtId++)
+                for (int i = 0; i <= LV.Items.Count - 1; i++)
                 {
                     if (l1 == "" & l2 == "" & l3 == "" & l4 == "" & l5 == "" & l6 == "" & l7 == "" & l8 == "" & l9 == "" & l10 == "" & l11 == "")
                     {
                         // The first row starts each list and every later row is appended after a
                         // comma. Position n in every list therefore belongs to the same row.
-                        l1 = LV.Items[EvtId].SubItems[1].Text;
-                        l2 = LV.Items[EvtId].SubItems[2].Text;
-                        l3 = LV.Items[EvtId].SubItems[3].Text;
-                        l4 = LV.Items[EvtId].SubItems[4].Text;
-                        l5 = LV.Items[EvtId].SubItems[5].Text;
-                        l6 = LV.Items[EvtId].SubItems[6].Text;
-                        l7 = LV.Items[EvtId].SubItems[7].Text;
-                        l8 = LV.Items[EvtId].SubItems[8].Text;
-                        l9 = LV.Items[EvtId].SubItems[9].Text;
-                        l10 = LV.Items[EvtId].SubItems[10].Text;
-                        l11 = LV.Items[EvtId].SubItems[11].Text;
+                        l1 = LV.Items[i].SubItems[1].Text;
+                        l2 = LV.Items[i].SubItems[2].Text;
+                        l3 = LV.Items[i].SubItems[3].Text;
+                        l4 = LV.Items[i].SubItems[4].Text;
+                        l5 = LV.Items[i].SubItems[5].Text;
+                        l6 = LV.Items[i].SubItems[6].Text;
+                        l7 = LV.Items[i].SubItems[7].Text;
+                        l8 = LV.Items[i].SubItems[8].Text;
+                        l9 = LV.Items[i].SubItems[9].Text;
+                        l10 = LV.Items[i].SubItems[10].Text;
+                        l11 = LV.Items[i].SubItems[11].Text;
                         
                     }
                     else
                     {
-                        l1 = l1 + "," + LV.Items[EvtId].SubItems[1].Text;
-                        l2 = l2 + "," + LV.Items[EvtId].SubItems[2].Text;
-                        l3 = l3 + "," + LV.Items[EvtId].SubItems[3].Text;
-                        l4 = l4 + "," + LV.Items[EvtId].SubItems[4].Text;
-                        l5 = l5 + "," + LV.Items[EvtId].SubItems[5].Text;
-                        l6 = l6 + "," + LV.Items[EvtId].SubItems[6].Text;
-                        l7 = l7 + "," + LV.Items[EvtId].SubItems[7].Text;
-                        l8 = l8 + "," + LV.Items[EvtId].SubItems[8].Text;
-                        l9 = l9 + "," + LV.Items[EvtId].SubItems[9].Text;
-                        l10 = l10 + "," + LV.Items[EvtId].SubItems[10].Text;
-                        l11 = l11 + "," + LV.Items[EvtId].SubItems[11].Text;
+                        l1 = l1 + "," + LV.Items[i].SubItems[1].Text;
+                        l2 = l2 + "," + LV.Items[i].SubItems[2].Text;
+                        l3 = l3 + "," + LV.Items[i].SubItems[3].Text;
+                        l4 = l4 + "," + LV.Items[i].SubItems[4].Text;
+                        l5 = l5 + "," + LV.Items[i].SubItems[5].Text;
+                        l6 = l6 + "," + LV.Items[i].SubItems[6].Text;
+                        l7 = l7 + "," + LV.Items[i].SubItems[7].Text;
+                        l8 = l8 + "," + LV.Items[i].SubItems[8].Text;
+                        l9 = l9 + "," + LV.Items[i].SubItems[9].Text;
+                        l10 = l10 + "," + LV.Items[i].SubItems[10].Text;
+                        l11 = l11 + "," + LV.Items[i].SubItems[11].Text;
                        
                     }
                 }
@@ -304,10 +303,8 @@ namespace TorleLix.TRANSACTION
                 {
 
                  
-                    EvtId = 0;
                     if (txtEstimateNo.Text == "")
                     {
-                        EvtId = 0;
                         txtEstimateNo.Text = "0";
                     }
                     if (TxtCustCode.Text == "")
