@@ -445,7 +445,7 @@ namespace TorleLix.TRANSACTION
                     for (int aa = 0; aa <= LV.Items.Count - 1; aa++)
                     {
                         decimal lineTotal = Convert.ToDecimal(LV.Items[aa].SubItems[11].Text);
-                        decimal lineTax = lineTotal * Convert.ToDecimal(Convert.ToDecimal(LV.Items[aa].SubItems[10].Text)) / 100;
+                        decimal lineTax = lineTotal * Convert.ToDecimal(LV.Items[aa].SubItems[10].Text) / 100;
                         // Rounding happens on the running total at each step, so the result can
                         // differ by a paisa from rounding the sum once.
                         txtTotGst.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtTotGst.Text) + lineTax, 2));
@@ -460,18 +460,18 @@ namespace TorleLix.TRANSACTION
                             // then apply to 200.00.
                             decimal divvalues =
                                 Math.Round(
-                                    (totalValue / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[aa].SubItems[10].Text)) + 100) * 100), 2);
+                                    (totalValue / (Convert.ToDecimal(LV.Items[aa].SubItems[10].Text) + 100) * 100), 2);
                             decimal firstDiscount = 0;
                             decimal secondDiscount = 0;
                             decimal afterFirstDiscount = 0;
                             decimal final = 0;
-                            decimal totalnew1 = Convert.ToDecimal(divvalues);
+                            decimal totalnew1 = divvalues;
                             // Discounts compound: the second percentage applies to what is left
                             // after the first. At 10% then 5% on 200, the first is 20 and the
                             // second is 9 (5% of 180), so 29 in all.
-                            firstDiscount = totalnew1 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[aa].SubItems[8].Text)) / 100;
-                            afterFirstDiscount = Convert.ToDecimal(divvalues) - firstDiscount;
-                            secondDiscount = afterFirstDiscount * Convert.ToDecimal(Convert.ToDecimal(LV.Items[aa].SubItems[9].Text)) / 100;
+                            firstDiscount = totalnew1 * Convert.ToDecimal(LV.Items[aa].SubItems[8].Text) / 100;
+                            afterFirstDiscount = divvalues - firstDiscount;
+                            secondDiscount = afterFirstDiscount * Convert.ToDecimal(LV.Items[aa].SubItems[9].Text) / 100;
                             final = Math.Round(afterFirstDiscount - secondDiscount, 2);
                             // This is a field, so it keeps only the last row's discount after the
                             // loop. The running sum is in txtTotDisAmount.
@@ -484,17 +484,17 @@ namespace TorleLix.TRANSACTION
                                          Convert.ToDecimal(LV.Items[aa].SubItems[6].Text);
                             decimal divvalues =
                                 Math.Round(
-                                    (totalValue / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[aa].SubItems[10].Text)) + 100) * 100), 2);
+                                    (totalValue / (Convert.ToDecimal(LV.Items[aa].SubItems[10].Text) + 100) * 100), 2);
                             decimal firstDiscount = 0;
                             decimal secondDiscount = 0;
                             decimal afterFirstDiscount = 0;
                             decimal final = 0;
                             // For "Excluding GST" the discounts apply to qty × rate as it stands.
                             // divvalues and final are computed but never read in this branch.
-                            decimal totalnew1 = Convert.ToDecimal(totalValue);
-                            firstDiscount = totalnew1 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[aa].SubItems[8].Text)) / 100;
-                            afterFirstDiscount = Convert.ToDecimal(totalValue) - firstDiscount;
-                            secondDiscount = afterFirstDiscount * Convert.ToDecimal(Convert.ToDecimal(LV.Items[aa].SubItems[9].Text)) / 100;
+                            decimal totalnew1 = totalValue;
+                            firstDiscount = totalnew1 * Convert.ToDecimal(LV.Items[aa].SubItems[8].Text) / 100;
+                            afterFirstDiscount = totalValue - firstDiscount;
+                            secondDiscount = afterFirstDiscount * Convert.ToDecimal(LV.Items[aa].SubItems[9].Text) / 100;
                             final = Math.Round(afterFirstDiscount - secondDiscount, 2);
                             totalDiscount = Math.Round(firstDiscount + secondDiscount, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
@@ -509,7 +509,7 @@ namespace TorleLix.TRANSACTION
                     for (int aa = 0; aa <= LV.Items.Count - 1; aa++)
                     {
                         decimal lineTotal = Convert.ToDecimal(LV.Items[aa].SubItems[11].Text);
-                        decimal lineTax = lineTotal * Convert.ToDecimal(Convert.ToDecimal(LV.Items[aa].SubItems[10].Text)) / 100;
+                        decimal lineTax = lineTotal * Convert.ToDecimal(LV.Items[aa].SubItems[10].Text) / 100;
                         txtIGSTAmount.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtIGSTAmount.Text) + lineTax, 2));
                         txtTotalAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(LV.Items[aa].SubItems[11].Text));
                         txtTotalQut.Text = Convert.ToString(Convert.ToDecimal(txtTotalQut.Text) + Convert.ToDecimal(LV.Items[aa].SubItems[5].Text));
@@ -519,15 +519,15 @@ namespace TorleLix.TRANSACTION
                                          Convert.ToDecimal(LV.Items[aa].SubItems[6].Text);
                             decimal divvalues =
                                 Math.Round(
-                                    (totalValue / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[aa].SubItems[10].Text)) + 100) * 100), 2);
+                                    (totalValue / (Convert.ToDecimal(LV.Items[aa].SubItems[10].Text) + 100) * 100), 2);
                             decimal firstDiscount = 0;
                             decimal secondDiscount = 0;
                             decimal afterFirstDiscount = 0;
                             decimal final = 0;
-                            decimal totalnew1 = Convert.ToDecimal(divvalues);
-                            firstDiscount = totalnew1 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[aa].SubItems[8].Text)) / 100;
-                            afterFirstDiscount = Convert.ToDecimal(divvalues) - firstDiscount;
-                            secondDiscount = afterFirstDiscount * Convert.ToDecimal(Convert.ToDecimal(LV.Items[aa].SubItems[9].Text)) / 100;
+                            decimal totalnew1 = divvalues;
+                            firstDiscount = totalnew1 * Convert.ToDecimal(LV.Items[aa].SubItems[8].Text) / 100;
+                            afterFirstDiscount = divvalues - firstDiscount;
+                            secondDiscount = afterFirstDiscount * Convert.ToDecimal(LV.Items[aa].SubItems[9].Text) / 100;
                             final = Math.Round(afterFirstDiscount - secondDiscount, 2);
                             totalDiscount = Math.Round(firstDiscount + secondDiscount, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
@@ -538,15 +538,15 @@ namespace TorleLix.TRANSACTION
                                          Convert.ToDecimal(LV.Items[aa].SubItems[6].Text);
                             decimal divvalues =
                                 Math.Round(
-                                    (totalValue / (Convert.ToDecimal(Convert.ToDecimal(LV.Items[aa].SubItems[10].Text)) + 100) * 100), 2);
+                                    (totalValue / (Convert.ToDecimal(LV.Items[aa].SubItems[10].Text) + 100) * 100), 2);
                             decimal firstDiscount = 0;
                             decimal secondDiscount = 0;
                             decimal afterFirstDiscount = 0;
                             decimal final = 0;
-                            decimal totalnew1 = Convert.ToDecimal(totalValue);
-                            firstDiscount = totalnew1 * Convert.ToDecimal(Convert.ToDecimal(LV.Items[aa].SubItems[8].Text)) / 100;
-                            afterFirstDiscount = Convert.ToDecimal(totalValue) - firstDiscount;
-                            secondDiscount = afterFirstDiscount * Convert.ToDecimal(Convert.ToDecimal(LV.Items[aa].SubItems[9].Text)) / 100;
+                            decimal totalnew1 = totalValue;
+                            firstDiscount = totalnew1 * Convert.ToDecimal(LV.Items[aa].SubItems[8].Text) / 100;
+                            afterFirstDiscount = totalValue - firstDiscount;
+                            secondDiscount = afterFirstDiscount * Convert.ToDecimal(LV.Items[aa].SubItems[9].Text) / 100;
                             final = Math.Round(afterFirstDiscount - secondDiscount, 2);
                             totalDiscount = Math.Round(firstDiscount + secondDiscount, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
