@@ -442,36 +442,36 @@ namespace TorleLix.TRANSACTION
                     // Per row: sub-item 5 is quantity, 6 is rate, 8 and 9 are the two discount
                     // percentages, 10 is the tax percentage and 11 is the line total. Tax is taken
                     // on the line total, not on the discounted base.
-                    for (int aa = 0; aa <= LV.Items.Count - 1; aa++)
+                    for (int i = 0; i <= LV.Items.Count - 1; i++)
                     {
-                        decimal lineTotal = Convert.ToDecimal(LV.Items[aa].SubItems[11].Text);
-                        decimal lineTax = lineTotal * Convert.ToDecimal(LV.Items[aa].SubItems[10].Text) / 100;
+                        decimal lineTotal = Convert.ToDecimal(LV.Items[i].SubItems[11].Text);
+                        decimal lineTax = lineTotal * Convert.ToDecimal(LV.Items[i].SubItems[10].Text) / 100;
                         // Rounding happens on the running total at each step, so the result can
                         // differ by a paisa from rounding the sum once.
                         txtTotGst.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtTotGst.Text) + lineTax, 2));
-                        txtTotalAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(LV.Items[aa].SubItems[11].Text));
-                        txtTotalQut.Text = Convert.ToString(Convert.ToDecimal(txtTotalQut.Text) + Convert.ToDecimal(LV.Items[aa].SubItems[5].Text));
+                        txtTotalAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(LV.Items[i].SubItems[11].Text));
+                        txtTotalQut.Text = Convert.ToString(Convert.ToDecimal(txtTotalQut.Text) + Convert.ToDecimal(LV.Items[i].SubItems[5].Text));
                         if (cmbGstInc.Text == "Including GST")
                         {
-                            totalValue = Convert.ToDecimal(LV.Items[aa].SubItems[5].Text) *
-                                         Convert.ToDecimal(LV.Items[aa].SubItems[6].Text);
+                            totalValue = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) *
+                                         Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
                             // For "Including GST" the tax is backed out of qty × rate. With qty 2,
                             // rate 118 and 18% tax, 236 / 118 × 100 = 200.00, and both discounts
                             // then apply to 200.00.
-                            decimal divvalues =
+                            decimal baseAmount =
                                 Math.Round(
-                                    (totalValue / (Convert.ToDecimal(LV.Items[aa].SubItems[10].Text) + 100) * 100), 2);
+                                    (totalValue / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100) * 100), 2);
                             decimal firstDiscount = 0;
                             decimal secondDiscount = 0;
                             decimal afterFirstDiscount = 0;
                             decimal final = 0;
-                            decimal totalnew1 = divvalues;
+                            decimal discountBase = baseAmount;
                             // Discounts compound: the second percentage applies to what is left
                             // after the first. At 10% then 5% on 200, the first is 20 and the
                             // second is 9 (5% of 180), so 29 in all.
-                            firstDiscount = totalnew1 * Convert.ToDecimal(LV.Items[aa].SubItems[8].Text) / 100;
-                            afterFirstDiscount = divvalues - firstDiscount;
-                            secondDiscount = afterFirstDiscount * Convert.ToDecimal(LV.Items[aa].SubItems[9].Text) / 100;
+                            firstDiscount = discountBase * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
+                            afterFirstDiscount = baseAmount - firstDiscount;
+                            secondDiscount = afterFirstDiscount * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             final = Math.Round(afterFirstDiscount - secondDiscount, 2);
                             // This is a field, so it keeps only the last row's discount after the
                             // loop. The running sum is in txtTotDisAmount.
@@ -480,21 +480,21 @@ namespace TorleLix.TRANSACTION
                         }
                         else if (cmbGstInc.Text == "Excluding GST")
                         {
-                            totalValue = Convert.ToDecimal(LV.Items[aa].SubItems[5].Text) *
-                                         Convert.ToDecimal(LV.Items[aa].SubItems[6].Text);
-                            decimal divvalues =
+                            totalValue = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) *
+                                         Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
+                            decimal baseAmount =
                                 Math.Round(
-                                    (totalValue / (Convert.ToDecimal(LV.Items[aa].SubItems[10].Text) + 100) * 100), 2);
+                                    (totalValue / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100) * 100), 2);
                             decimal firstDiscount = 0;
                             decimal secondDiscount = 0;
                             decimal afterFirstDiscount = 0;
                             decimal final = 0;
                             // For "Excluding GST" the discounts apply to qty × rate as it stands.
-                            // divvalues and final are computed but never read in this branch.
-                            decimal totalnew1 = totalValue;
-                            firstDiscount = totalnew1 * Convert.ToDecimal(LV.Items[aa].SubItems[8].Text) / 100;
+                            // baseAmount and final are computed but never read in this branch.
+                            decimal discountBase = totalValue;
+                            firstDiscount = discountBase * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
                             afterFirstDiscount = totalValue - firstDiscount;
-                            secondDiscount = afterFirstDiscount * Convert.ToDecimal(LV.Items[aa].SubItems[9].Text) / 100;
+                            secondDiscount = afterFirstDiscount * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             final = Math.Round(afterFirstDiscount - secondDiscount, 2);
                             totalDiscount = Math.Round(firstDiscount + secondDiscount, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
@@ -506,47 +506,47 @@ namespace TorleLix.TRANSACTION
                 }
                 else if (cmbBillType.Text == "IGST")
                 {
-                    for (int aa = 0; aa <= LV.Items.Count - 1; aa++)
+                    for (int i = 0; i <= LV.Items.Count - 1; i++)
                     {
-                        decimal lineTotal = Convert.ToDecimal(LV.Items[aa].SubItems[11].Text);
-                        decimal lineTax = lineTotal * Convert.ToDecimal(LV.Items[aa].SubItems[10].Text) / 100;
+                        decimal lineTotal = Convert.ToDecimal(LV.Items[i].SubItems[11].Text);
+                        decimal lineTax = lineTotal * Convert.ToDecimal(LV.Items[i].SubItems[10].Text) / 100;
                         txtIGSTAmount.Text = Convert.ToString(Math.Round(Convert.ToDecimal(txtIGSTAmount.Text) + lineTax, 2));
-                        txtTotalAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(LV.Items[aa].SubItems[11].Text));
-                        txtTotalQut.Text = Convert.ToString(Convert.ToDecimal(txtTotalQut.Text) + Convert.ToDecimal(LV.Items[aa].SubItems[5].Text));
+                        txtTotalAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(LV.Items[i].SubItems[11].Text));
+                        txtTotalQut.Text = Convert.ToString(Convert.ToDecimal(txtTotalQut.Text) + Convert.ToDecimal(LV.Items[i].SubItems[5].Text));
                         if (cmbGstInc.Text == "Including GST")
                         {
-                            totalValue = Convert.ToDecimal(LV.Items[aa].SubItems[5].Text) *
-                                         Convert.ToDecimal(LV.Items[aa].SubItems[6].Text);
-                            decimal divvalues =
+                            totalValue = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) *
+                                         Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
+                            decimal baseAmount =
                                 Math.Round(
-                                    (totalValue / (Convert.ToDecimal(LV.Items[aa].SubItems[10].Text) + 100) * 100), 2);
+                                    (totalValue / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100) * 100), 2);
                             decimal firstDiscount = 0;
                             decimal secondDiscount = 0;
                             decimal afterFirstDiscount = 0;
                             decimal final = 0;
-                            decimal totalnew1 = divvalues;
-                            firstDiscount = totalnew1 * Convert.ToDecimal(LV.Items[aa].SubItems[8].Text) / 100;
-                            afterFirstDiscount = divvalues - firstDiscount;
-                            secondDiscount = afterFirstDiscount * Convert.ToDecimal(LV.Items[aa].SubItems[9].Text) / 100;
+                            decimal discountBase = baseAmount;
+                            firstDiscount = discountBase * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
+                            afterFirstDiscount = baseAmount - firstDiscount;
+                            secondDiscount = afterFirstDiscount * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             final = Math.Round(afterFirstDiscount - secondDiscount, 2);
                             totalDiscount = Math.Round(firstDiscount + secondDiscount, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
                         }
                         else if (cmbGstInc.Text == "Excluding GST")
                         {
-                            totalValue = Convert.ToDecimal(LV.Items[aa].SubItems[5].Text) *
-                                         Convert.ToDecimal(LV.Items[aa].SubItems[6].Text);
-                            decimal divvalues =
+                            totalValue = Convert.ToDecimal(LV.Items[i].SubItems[5].Text) *
+                                         Convert.ToDecimal(LV.Items[i].SubItems[6].Text);
+                            decimal baseAmount =
                                 Math.Round(
-                                    (totalValue / (Convert.ToDecimal(LV.Items[aa].SubItems[10].Text) + 100) * 100), 2);
+                                    (totalValue / (Convert.ToDecimal(LV.Items[i].SubItems[10].Text) + 100) * 100), 2);
                             decimal firstDiscount = 0;
                             decimal secondDiscount = 0;
                             decimal afterFirstDiscount = 0;
                             decimal final = 0;
-                            decimal totalnew1 = totalValue;
-                            firstDiscount = totalnew1 * Convert.ToDecimal(LV.Items[aa].SubItems[8].Text) / 100;
+                            decimal discountBase = totalValue;
+                            firstDiscount = discountBase * Convert.ToDecimal(LV.Items[i].SubItems[8].Text) / 100;
                             afterFirstDiscount = totalValue - firstDiscount;
-                            secondDiscount = afterFirstDiscount * Convert.ToDecimal(LV.Items[aa].SubItems[9].Text) / 100;
+                            secondDiscount = afterFirstDiscount * Convert.ToDecimal(LV.Items[i].SubItems[9].Text) / 100;
                             final = Math.Round(afterFirstDiscount - secondDiscount, 2);
                             totalDiscount = Math.Round(firstDiscount + secondDiscount, 2);
                             txtTotDisAmount.Text = Convert.ToString(Convert.ToDecimal(txtTotDisAmount.Text) + totalDiscount);
