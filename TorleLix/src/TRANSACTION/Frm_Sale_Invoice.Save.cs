@@ -531,8 +531,8 @@ namespace TorleLix.TRANSACTION
         {
             if (e.KeyChar == '\r')
             {
-                EditSidedisplay aa = new EditSidedisplay();
-                aa.lblSideDisplay.Text = "Sale Bill No";
+                EditSidedisplay frm = new EditSidedisplay();
+                frm.lblSideDisplay.Text = "Sale Bill No";
                 // Apostrophes are doubled so the typed text stays inside the SQL string literals.
                 // One search term is matched against the party name, mobile number and bill
                 // number. Only rows with Dflag 0 in this organisation are listed, newest sale id
@@ -541,19 +541,19 @@ namespace TorleLix.TRANSACTION
                 obj.RetrieveDataListView(
                       "select S.Sale_Bill_No,convert(varchar(20),S.Sale_Date,103),C.Vc_PartyName,C.Vc_MobNo from Sale S,Mst_Party C where S.Org_Code='" + clsConnection.OrgId + "' and S.Org_Code=C.Int_OrgId AND S.Dflag=0 AND S.Vc_PartyCode=C.LedgCode AND (C.Vc_PartyName "
                       + " like '%" + search + "%' or C.Vc_MobNo  like '%" + search + "%' or S.Sale_Bill_No  like '%" + search + "%') "
-                      + " ORDER BY S.Org_Code,S.Sale_Id DESC ", aa.LV, 4);
+                      + " ORDER BY S.Org_Code,S.Sale_Id DESC ", frm.LV, 4);
                 clsConnection.status = 66;
 
                 // When nothing matches, no side display is shown.
-                if (aa.LV.Items.Count > 0)
+                if (frm.LV.Items.Count > 0)
                 {
-                    aa.LV.Columns[1].Width = 150;
-                    aa.LV.Columns[2].Width = 130;
-                    aa.LV.Columns[3].Width = 190;
-                    aa.LV.Columns[4].Width = 100;
-                    aa.Show();
-                    aa.LV.Items[0].Selected = true;
-                    aa.LV.Focus();
+                    frm.LV.Columns[1].Width = 150;
+                    frm.LV.Columns[2].Width = 130;
+                    frm.LV.Columns[3].Width = 190;
+                    frm.LV.Columns[4].Width = 100;
+                    frm.Show();
+                    frm.LV.Items[0].Selected = true;
+                    frm.LV.Focus();
                 }
             }
         }
