@@ -230,12 +230,12 @@ namespace TorleLix.TRANSACTION
             // selected by the voucher number in txtmrno.
             if (Convert.ToDecimal(txtAdvAmt.Text) > 0)
             {
-                TorleLix.REPORT.frm_Report PR_ADV = new REPORT.frm_Report();
+                TorleLix.REPORT.frm_Report reportWindow = new REPORT.frm_Report();
                 string STrSel = "{HD_PAYMENT_VOUCHER.Mr_No}='" + txtmrno.Text + "'";
                 RPT_ADVANCE_PAYMENT Advance = new RPT_ADVANCE_PAYMENT();
-                PR_ADV.rptview.ReportSource = Advance;
+                reportWindow.rptview.ReportSource = Advance;
                 Advance.RecordSelectionFormula = STrSel;
-                PR_ADV.Show();
+                reportWindow.Show();
             }
 
             // Each copy box that is not empty opens its own report window, with that box's text as
@@ -243,47 +243,47 @@ namespace TorleLix.TRANSACTION
             // advance.
             if (txtConsigneeCopy.Text != "")
             {
-                TorleLix.REPORT.frm_Report PR_ADV = new REPORT.frm_Report();
+                TorleLix.REPORT.frm_Report reportWindow = new REPORT.frm_Report();
                 string STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text + "'";
                 REPORT.Rpt_Despatch Despatch = new REPORT.Rpt_Despatch();
                 Despatch.SetParameterValue("Copy", txtConsigneeCopy.Text);
-                PR_ADV.rptview.ReportSource = Despatch;
+                reportWindow.rptview.ReportSource = Despatch;
                 Despatch.RecordSelectionFormula = STrSel;
-                PR_ADV.Show();
+                reportWindow.Show();
             }
 
 
             if (txtConsignorCopy.Text != "")
             {
-                TorleLix.REPORT.frm_Report PR_ADV = new REPORT.frm_Report();
+                TorleLix.REPORT.frm_Report reportWindow = new REPORT.frm_Report();
                 string STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text + "'";
                 REPORT.Rpt_Despatch Despatch = new REPORT.Rpt_Despatch();
                 Despatch.SetParameterValue("Copy", txtConsignorCopy.Text);
-                PR_ADV.rptview.ReportSource = Despatch;
+                reportWindow.rptview.ReportSource = Despatch;
                 Despatch.RecordSelectionFormula = STrSel;
-                PR_ADV.Show();
+                reportWindow.Show();
             }
 
             if (txtDriverCopy.Text != "")
             {
-                TorleLix.REPORT.frm_Report PR_ADV = new REPORT.frm_Report();
+                TorleLix.REPORT.frm_Report reportWindow = new REPORT.frm_Report();
                 string STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text + "'";
                 REPORT.Rpt_Despatch Despatch = new REPORT.Rpt_Despatch();
                 Despatch.SetParameterValue("Copy", txtDriverCopy.Text);
-                PR_ADV.rptview.ReportSource = Despatch;
+                reportWindow.rptview.ReportSource = Despatch;
                 Despatch.RecordSelectionFormula = STrSel;
-                PR_ADV.Show();
+                reportWindow.Show();
             }
 
             if (txtOfficeCopy.Text != "")
             {
-                TorleLix.REPORT.frm_Report PR_ADV = new REPORT.frm_Report();
+                TorleLix.REPORT.frm_Report reportWindow = new REPORT.frm_Report();
                 string STrSel = "{HD_DESPATCH.D_No}='" + txtDespatchNo.Text + "'";
                 REPORT.Rpt_Despatch Despatch = new REPORT.Rpt_Despatch();
                 Despatch.SetParameterValue("Copy", txtOfficeCopy.Text);
-                PR_ADV.rptview.ReportSource = Despatch;
+                reportWindow.rptview.ReportSource = Despatch;
                 Despatch.RecordSelectionFormula = STrSel;
-                PR_ADV.Show();
+                reportWindow.Show();
             }
         }
 
