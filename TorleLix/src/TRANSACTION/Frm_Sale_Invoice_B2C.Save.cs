@@ -606,17 +606,17 @@ namespace TorleLix.TRANSACTION
                 // The flag makes the next Enter in txtTotal overwrite this row instead of
                 // appending a new one.
                 LVEdit = true;
-                txtItemCode.Text = System.Convert.ToString(LV.SelectedItems[0].SubItems[1].Text);
-                txtItemModuleNo.Text = System.Convert.ToString(LV.SelectedItems[0].SubItems[2].Text);
-                txtItemName.Text = System.Convert.ToString(LV.SelectedItems[0].SubItems[3].Text);
-                txthsnno.Text = System.Convert.ToString(LV.SelectedItems[0].SubItems[4].Text);
-                txtQty.Text = System.Convert.ToString(LV.SelectedItems[0].SubItems[5].Text);
-                txtMRate.Text = System.Convert.ToString(LV.SelectedItems[0].SubItems[6].Text);
-                txtSaleRate.Text = System.Convert.ToString(LV.SelectedItems[0].SubItems[7].Text);
-                txtDisPer.Text = System.Convert.ToString(LV.SelectedItems[0].SubItems[8].Text);
-                txtDisAmt.Text = System.Convert.ToString(LV.SelectedItems[0].SubItems[9].Text);
-                txtStax.Text = System.Convert.ToString(LV.SelectedItems[0].SubItems[10].Text);
-                txtTotal.Text = System.Convert.ToString(LV.SelectedItems[0].SubItems[11].Text);
+                txtItemCode.Text = LV.SelectedItems[0].SubItems[1].Text;
+                txtItemModuleNo.Text = LV.SelectedItems[0].SubItems[2].Text;
+                txtItemName.Text = LV.SelectedItems[0].SubItems[3].Text;
+                txthsnno.Text = LV.SelectedItems[0].SubItems[4].Text;
+                txtQty.Text = LV.SelectedItems[0].SubItems[5].Text;
+                txtMRate.Text = LV.SelectedItems[0].SubItems[6].Text;
+                txtSaleRate.Text = LV.SelectedItems[0].SubItems[7].Text;
+                txtDisPer.Text = LV.SelectedItems[0].SubItems[8].Text;
+                txtDisAmt.Text = LV.SelectedItems[0].SubItems[9].Text;
+                txtStax.Text = LV.SelectedItems[0].SubItems[10].Text;
+                txtTotal.Text = LV.SelectedItems[0].SubItems[11].Text;
 
                 txtQty.Focus();
                 // The selected index is kept so that the edit writes back to the same row.
