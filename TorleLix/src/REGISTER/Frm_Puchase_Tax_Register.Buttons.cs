@@ -39,12 +39,12 @@ namespace TorleLix.REGISTER
                     // Each total is re-parsed from its own text box on every row, so the boxes
                     // must hold plain numbers in the current culture. Convert.ToDecimal turns a
                     // null cell into 0 but throws on DBNull or non-numeric text.
-                    tottaxble28per.Text = Convert.ToDecimal(Convert.ToDecimal(tottaxble28per.Text) + Convert.ToDecimal(GV.Rows[i].Cells[8].Value)).ToString();
-                    txtTot28perTax.Text = Convert.ToDecimal(Convert.ToDecimal(txtTot28perTax.Text) + Convert.ToDecimal(GV.Rows[i].Cells[9].Value)).ToString();
-                    txtTotCGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotCGST.Text) + Convert.ToDecimal(GV.Rows[i].Cells[10].Value)).ToString();
-                    txtTotSGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotSGST.Text) + Convert.ToDecimal(GV.Rows[i].Cells[11].Value)).ToString();
-                    txtTotIGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotIGST.Text) + Convert.ToDecimal(GV.Rows[i].Cells[13].Value)).ToString();
-                    txtGrandTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtGrandTotal.Text) + Convert.ToDecimal(GV.Rows[i].Cells[20].Value)).ToString();
+                    tottaxble28per.Text = (Convert.ToDecimal(tottaxble28per.Text) + Convert.ToDecimal(GV.Rows[i].Cells[8].Value)).ToString();
+                    txtTot28perTax.Text = (Convert.ToDecimal(txtTot28perTax.Text) + Convert.ToDecimal(GV.Rows[i].Cells[9].Value)).ToString();
+                    txtTotCGST.Text = (Convert.ToDecimal(txtTotCGST.Text) + Convert.ToDecimal(GV.Rows[i].Cells[10].Value)).ToString();
+                    txtTotSGST.Text = (Convert.ToDecimal(txtTotSGST.Text) + Convert.ToDecimal(GV.Rows[i].Cells[11].Value)).ToString();
+                    txtTotIGST.Text = (Convert.ToDecimal(txtTotIGST.Text) + Convert.ToDecimal(GV.Rows[i].Cells[13].Value)).ToString();
+                    txtGrandTotal.Text = (Convert.ToDecimal(txtGrandTotal.Text) + Convert.ToDecimal(GV.Rows[i].Cells[20].Value)).ToString();
                 }
             }
         }

@@ -235,21 +235,21 @@ namespace TorleLix.REGISTER
                     // cell of 200.25 becomes "300.75". A DBNull cell makes Convert.ToDecimal
                     // throw, and the exception ends the summing part way through. When that
                     // happens the earlier boxes hold partial sums.
-                    tottaxble5per.Text = Convert.ToDecimal(Convert.ToDecimal(tottaxble5per.Text) + Convert.ToDecimal(GV.Rows[i].Cells[8].Value)).ToString(); 
-                      txtTot5perTax.Text = Convert.ToDecimal(Convert.ToDecimal(txtTot5perTax.Text) + Convert.ToDecimal(GV.Rows[i].Cells[9].Value)).ToString();
-                      tottaxble12per.Text = Convert.ToDecimal(Convert.ToDecimal(tottaxble12per.Text) + Convert.ToDecimal(GV.Rows[i].Cells[10].Value)).ToString(); 
-                      txtTot12perTax.Text = Convert.ToDecimal(Convert.ToDecimal(txtTot12perTax.Text) + Convert.ToDecimal(GV.Rows[i].Cells[11].Value)).ToString();
-                      tottaxble18per.Text = Convert.ToDecimal(Convert.ToDecimal(tottaxble18per.Text) + Convert.ToDecimal(GV.Rows[i].Cells[12].Value)).ToString(); 
-                      txtTot18perTax.Text = Convert.ToDecimal(Convert.ToDecimal(txtTot18perTax.Text) + Convert.ToDecimal(GV.Rows[i].Cells[13].Value)).ToString();
-                      tottaxble28per.Text = Convert.ToDecimal(Convert.ToDecimal(tottaxble28per.Text) + Convert.ToDecimal(GV.Rows[i].Cells[14].Value)).ToString(); 
-                      txtTot28perTax.Text = Convert.ToDecimal(Convert.ToDecimal(txtTot28perTax.Text) + Convert.ToDecimal(GV.Rows[i].Cells[15].Value)).ToString();
-                      txtTotCGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotCGST.Text) + Convert.ToDecimal(GV.Rows[i].Cells[16].Value)).ToString();
-                      txtTotSGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotSGST.Text) + Convert.ToDecimal(GV.Rows[i].Cells[17].Value)).ToString();
+                    tottaxble5per.Text = (Convert.ToDecimal(tottaxble5per.Text) + Convert.ToDecimal(GV.Rows[i].Cells[8].Value)).ToString(); 
+                      txtTot5perTax.Text = (Convert.ToDecimal(txtTot5perTax.Text) + Convert.ToDecimal(GV.Rows[i].Cells[9].Value)).ToString();
+                      tottaxble12per.Text = (Convert.ToDecimal(tottaxble12per.Text) + Convert.ToDecimal(GV.Rows[i].Cells[10].Value)).ToString(); 
+                      txtTot12perTax.Text = (Convert.ToDecimal(txtTot12perTax.Text) + Convert.ToDecimal(GV.Rows[i].Cells[11].Value)).ToString();
+                      tottaxble18per.Text = (Convert.ToDecimal(tottaxble18per.Text) + Convert.ToDecimal(GV.Rows[i].Cells[12].Value)).ToString(); 
+                      txtTot18perTax.Text = (Convert.ToDecimal(txtTot18perTax.Text) + Convert.ToDecimal(GV.Rows[i].Cells[13].Value)).ToString();
+                      tottaxble28per.Text = (Convert.ToDecimal(tottaxble28per.Text) + Convert.ToDecimal(GV.Rows[i].Cells[14].Value)).ToString(); 
+                      txtTot28perTax.Text = (Convert.ToDecimal(txtTot28perTax.Text) + Convert.ToDecimal(GV.Rows[i].Cells[15].Value)).ToString();
+                      txtTotCGST.Text = (Convert.ToDecimal(txtTotCGST.Text) + Convert.ToDecimal(GV.Rows[i].Cells[16].Value)).ToString();
+                      txtTotSGST.Text = (Convert.ToDecimal(txtTotSGST.Text) + Convert.ToDecimal(GV.Rows[i].Cells[17].Value)).ToString();
                       // IGST is summed from column 19, the IGST tax amount, and not from column
                       // 18, the IGST taxable amount.
-                      txtTotIGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotIGST.Text) +Convert.ToDecimal(GV.Rows[i].Cells[19].Value)).ToString();
+                      txtTotIGST.Text = (Convert.ToDecimal(txtTotIGST.Text) +Convert.ToDecimal(GV.Rows[i].Cells[19].Value)).ToString();
                       // The grand total comes from column 26, the last column in the SELECT.
-                      txtGrandTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtGrandTotal.Text) +Convert.ToDecimal(GV.Rows[i].Cells[26].Value)).ToString();
+                      txtGrandTotal.Text = (Convert.ToDecimal(txtGrandTotal.Text) +Convert.ToDecimal(GV.Rows[i].Cells[26].Value)).ToString();
                 }
             }
         }
@@ -318,7 +318,7 @@ namespace TorleLix.REGISTER
             {
                 for (int i = 0; i < GV.Rows.Count; i++)
                 {
-                    txtGrandTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtGrandTotal.Text) +
+                    txtGrandTotal.Text = (Convert.ToDecimal(txtGrandTotal.Text) +
                        Convert.ToDecimal(GV.Rows[i].Cells[11].Value)).ToString();
                 }
             }
@@ -347,17 +347,17 @@ namespace TorleLix.REGISTER
             {
                 for (int i = 0; i < GV.Rows.Count; i++)
                 {
-                    tottaxble5per.Text = Convert.ToDecimal(Convert.ToDecimal(tottaxble5per.Text) +
+                    tottaxble5per.Text = (Convert.ToDecimal(tottaxble5per.Text) +
                        Convert.ToDecimal(GV.Rows[i].Cells[8].Value)).ToString();
-                    txtTot5perTax.Text = Convert.ToDecimal(Convert.ToDecimal(txtTot5perTax.Text) +
+                    txtTot5perTax.Text = (Convert.ToDecimal(txtTot5perTax.Text) +
                       Convert.ToDecimal(GV.Rows[i].Cells[9].Value)).ToString();
-                    txtTotCGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotCGST.Text) +
+                    txtTotCGST.Text = (Convert.ToDecimal(txtTotCGST.Text) +
                        Convert.ToDecimal(GV.Rows[i].Cells[10].Value)).ToString();
-                    txtTotSGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotSGST.Text) +
+                    txtTotSGST.Text = (Convert.ToDecimal(txtTotSGST.Text) +
                        Convert.ToDecimal(GV.Rows[i].Cells[11].Value)).ToString();
-                    txtTotIGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotIGST.Text) +
+                    txtTotIGST.Text = (Convert.ToDecimal(txtTotIGST.Text) +
                        Convert.ToDecimal(GV.Rows[i].Cells[13].Value)).ToString();
-                    txtGrandTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtGrandTotal.Text) +
+                    txtGrandTotal.Text = (Convert.ToDecimal(txtGrandTotal.Text) +
                        Convert.ToDecimal(GV.Rows[i].Cells[20].Value)).ToString();
                 }
             }
@@ -385,17 +385,17 @@ namespace TorleLix.REGISTER
             {
                 for (int i = 0; i < GV.Rows.Count; i++)
                 {
-                    tottaxble12per.Text = Convert.ToDecimal(Convert.ToDecimal(tottaxble12per.Text) +
+                    tottaxble12per.Text = (Convert.ToDecimal(tottaxble12per.Text) +
                        Convert.ToDecimal(GV.Rows[i].Cells[8].Value)).ToString();
-                    txtTot12perTax.Text = Convert.ToDecimal(Convert.ToDecimal(txtTot12perTax.Text) +
+                    txtTot12perTax.Text = (Convert.ToDecimal(txtTot12perTax.Text) +
                       Convert.ToDecimal(GV.Rows[i].Cells[9].Value)).ToString();
-                    txtTotCGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotCGST.Text) +
+                    txtTotCGST.Text = (Convert.ToDecimal(txtTotCGST.Text) +
                        Convert.ToDecimal(GV.Rows[i].Cells[10].Value)).ToString();
-                    txtTotSGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotSGST.Text) +
+                    txtTotSGST.Text = (Convert.ToDecimal(txtTotSGST.Text) +
                        Convert.ToDecimal(GV.Rows[i].Cells[11].Value)).ToString();
-                    txtTotIGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotIGST.Text) +
+                    txtTotIGST.Text = (Convert.ToDecimal(txtTotIGST.Text) +
                        Convert.ToDecimal(GV.Rows[i].Cells[13].Value)).ToString();
-                    txtGrandTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtGrandTotal.Text) +
+                    txtGrandTotal.Text = (Convert.ToDecimal(txtGrandTotal.Text) +
                        Convert.ToDecimal(GV.Rows[i].Cells[20].Value)).ToString();
                 }
             }
@@ -423,17 +423,17 @@ namespace TorleLix.REGISTER
             {
                 for (int i = 0; i < GV.Rows.Count; i++)
                 {
-                    tottaxble18per.Text = Convert.ToDecimal(Convert.ToDecimal(tottaxble18per.Text) +
+                    tottaxble18per.Text = (Convert.ToDecimal(tottaxble18per.Text) +
                        Convert.ToDecimal(GV.Rows[i].Cells[8].Value)).ToString();
-                    txtTot18perTax.Text = Convert.ToDecimal(Convert.ToDecimal(txtTot18perTax.Text) +
+                    txtTot18perTax.Text = (Convert.ToDecimal(txtTot18perTax.Text) +
                       Convert.ToDecimal(GV.Rows[i].Cells[9].Value)).ToString();
-                    txtTotCGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotCGST.Text) +
+                    txtTotCGST.Text = (Convert.ToDecimal(txtTotCGST.Text) +
                        Convert.ToDecimal(GV.Rows[i].Cells[10].Value)).ToString();
-                    txtTotSGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotSGST.Text) +
+                    txtTotSGST.Text = (Convert.ToDecimal(txtTotSGST.Text) +
                        Convert.ToDecimal(GV.Rows[i].Cells[11].Value)).ToString();
-                    txtTotIGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotIGST.Text) +
+                    txtTotIGST.Text = (Convert.ToDecimal(txtTotIGST.Text) +
                        Convert.ToDecimal(GV.Rows[i].Cells[13].Value)).ToString();
-                    txtGrandTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtGrandTotal.Text) +
+                    txtGrandTotal.Text = (Convert.ToDecimal(txtGrandTotal.Text) +
                        Convert.ToDecimal(GV.Rows[i].Cells[20].Value)).ToString();
                 }
             }
