@@ -52,13 +52,12 @@ namespace TorleLix.REGISTER
                             // a slab share that class. Only the selection formula tells local,
                             // inter-state and all apart.
                             rpt_purchase_GSTWISE0_register rpt = new rpt_purchase_GSTWISE0_register();
-                            string recordSelectionFormula = "";
                             // The "0" slab keeps only rows where all four slab taxable columns are
                             // zero. "ALL" adds no condition on TaxableIGST_Per, so local and
                             // inter-state rows both pass. Every formula also limits rows to the
                             // current organisation and to ReceiveDate within the picked range,
                             // with both ends included.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}=0 AND  {Report_PurchaseGST_Tax.TaxableGST_12_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
+                            string recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}=0 AND  {Report_PurchaseGST_Tax.TaxableGST_12_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             // Only the first data source connection is pointed at the configured
                             // server, database and login. The report must keep its tables on that
@@ -83,10 +82,9 @@ namespace TorleLix.REGISTER
                         if (cmbGSTType.Text == "GST")
                         {
                             rpt_purchase_GSTWISE0_register rpt = new rpt_purchase_GSTWISE0_register();
-                            string recordSelectionFormula = "";
                             // "GST" adds TaxableIGST_Per = 0, so only purchases with no
                             // inter-state taxable amount are listed.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}=0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}=0 AND  {Report_PurchaseGST_Tax.TaxableGST_12_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
+                            string recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}=0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}=0 AND  {Report_PurchaseGST_Tax.TaxableGST_12_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
@@ -99,10 +97,9 @@ namespace TorleLix.REGISTER
                         if (cmbGSTType.Text == "IGST")
                         {
                             rpt_purchase_GSTWISE0_register rpt = new rpt_purchase_GSTWISE0_register();
-                            string recordSelectionFormula = "";
                             // "IGST" adds TaxableIGST_Per <> 0, so only purchases with an
                             // inter-state taxable amount are listed.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}=0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}<>0 AND  {Report_PurchaseGST_Tax.TaxableGST_12_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
+                            string recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}=0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}<>0 AND  {Report_PurchaseGST_Tax.TaxableGST_12_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
@@ -121,10 +118,9 @@ namespace TorleLix.REGISTER
                         {
 
                             rpt_purchase_GSTWISE5_register rpt = new rpt_purchase_GSTWISE5_register();
-                            string recordSelectionFormula = "";
                             // The 5 slab needs a nonzero 5% taxable amount, whatever the other slabs
                             // hold, so a purchase that spans two slabs appears in both registers.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
+                            string recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
@@ -137,10 +133,9 @@ namespace TorleLix.REGISTER
                         if (cmbGSTType.Text == "GST")
                         {
                             rpt_purchase_GSTWISE5_register rpt = new rpt_purchase_GSTWISE5_register();
-                            string recordSelectionFormula = "";
                             // Local-only variant of the 5 slab: the IGST taxable amount must also
                             // be zero.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
+                            string recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}=0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
@@ -153,10 +148,9 @@ namespace TorleLix.REGISTER
                         if (cmbGSTType.Text == "IGST")
                         {
                             rpt_purchase_GSTWISE5_register rpt = new rpt_purchase_GSTWISE5_register();
-                            string recordSelectionFormula = "";
                             // Inter-state variant of the 5 slab: both the 5% and the IGST taxable
                             // amounts must be nonzero.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
+                            string recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_5_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableIGST_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
@@ -172,9 +166,8 @@ namespace TorleLix.REGISTER
                         {
 
                             rpt_purchase_GSTWISE12_register rpt = new rpt_purchase_GSTWISE12_register();
-                            string recordSelectionFormula = "";
                             // The 12 slab needs a nonzero 12% taxable amount.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_12_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
+                            string recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_12_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
@@ -187,10 +180,9 @@ namespace TorleLix.REGISTER
                         if (cmbGSTType.Text == "GST")
                         {
                             rpt_purchase_GSTWISE12_register rpt = new rpt_purchase_GSTWISE12_register();
-                            string recordSelectionFormula = "";
                             // Local-only variant of the 12 slab: the IGST taxable amount must be
                             // zero.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableIGST_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_12_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
+                            string recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableIGST_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_12_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
@@ -203,10 +195,9 @@ namespace TorleLix.REGISTER
                         if (cmbGSTType.Text == "IGST")
                         {
                             rpt_purchase_GSTWISE12_register rpt = new rpt_purchase_GSTWISE12_register();
-                            string recordSelectionFormula = "";
                             // Inter-state variant of the 12 slab: both the 12% and the IGST
                             // taxable amounts must be nonzero.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableIGST_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableGST_12_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
+                            string recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableIGST_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableGST_12_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
@@ -222,9 +213,8 @@ namespace TorleLix.REGISTER
                         {
 
                             rpt_purchase_GSTWISE18_register rpt = new rpt_purchase_GSTWISE18_register();
-                            string recordSelectionFormula = "";
                             // The 18 slab needs a nonzero 18% taxable amount.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_18_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
+                            string recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_18_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                                rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
@@ -237,10 +227,9 @@ namespace TorleLix.REGISTER
                         if (cmbGSTType.Text == "GST")
                         {
                             rpt_purchase_GSTWISE18_register rpt;
-                            string recordSelectionFormula = "";
                             // Local-only variant of the 18 slab: the IGST taxable amount must be
                             // zero.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableIGST_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
+                            string recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableIGST_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             // The report object is created after the formula string is built. The
                             // result is the same as in the other branches, because the formula is
@@ -257,10 +246,9 @@ namespace TorleLix.REGISTER
                         if (cmbGSTType.Text == "IGST")
                         {
                             rpt_purchase_GSTWISE18_register rpt;
-                            string recordSelectionFormula = "";
                             // Inter-state variant of the 18 slab: both the 18% and the IGST
                             // taxable amounts must be nonzero.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableIGST_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
+                            string recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableIGST_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableGST_18_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt = new rpt_purchase_GSTWISE18_register();
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
@@ -277,9 +265,8 @@ namespace TorleLix.REGISTER
                         {
 
                             rpt_purchase_GSTWISE28_register rpt = new rpt_purchase_GSTWISE28_register();
-                            string recordSelectionFormula = "";
                             // The 28 slab needs a nonzero 28% taxable amount.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_28_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
+                            string recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableGST_28_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
@@ -292,10 +279,9 @@ namespace TorleLix.REGISTER
                         if (cmbGSTType.Text == "GST")
                         {
                             rpt_purchase_GSTWISE28_register rpt = new rpt_purchase_GSTWISE28_register();
-                            string recordSelectionFormula = "";
                             // Local-only variant of the 28 slab: the IGST taxable amount must be
                             // zero.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableIGST_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
+                            string recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableIGST_Per}=0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
@@ -308,10 +294,9 @@ namespace TorleLix.REGISTER
                         if (cmbGSTType.Text == "IGST")
                         {
                             rpt_purchase_GSTWISE28_register rpt = new rpt_purchase_GSTWISE28_register();
-                            string recordSelectionFormula = "";
                             // Inter-state variant of the 28 slab: both the 28% and the IGST
                             // taxable amounts must be nonzero.
-                            recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableIGST_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
+                            string recordSelectionFormula = "{Report_PurchaseGST_Tax.TaxableIGST_Per}<>0 AND {Report_PurchaseGST_Tax.TaxableGST_28_Per}<>0 and {Report_PurchaseGST_Tax.Org_Code}=" + DAL.clsConnection.OrgId + " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                             rpt.DataSourceConnections[0].SetConnection(DAL.clsConnection.server, DAL.clsConnection.ConnectDB, DAL.clsConnection.ConnectDB_User, DAL.clsConnection.ConnectDB_Pass);
                             f.rptview.ReportSource = rpt;
