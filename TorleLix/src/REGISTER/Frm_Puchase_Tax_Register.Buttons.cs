@@ -217,9 +217,6 @@ namespace TorleLix.REGISTER
                 // Otherwise the report is limited to that one party code.
                 if (txtSupplierCode.Text == "")
                 {
-                    string[] fromDate = FromDate.Text.Split('/');
-                    string[] toDate = ToDate.Text.Split('/');
-
                     frm_Report HI = new frm_Report();
                     TorleLix.REPORT.rpt_purchase_tax_register myRpt = new REPORT.rpt_purchase_tax_register();
 
@@ -243,9 +240,6 @@ namespace TorleLix.REGISTER
                 }
                 else
                 {
-                    string[] fromDate = FromDate.Text.Split('/');
-                    string[] toDate = ToDate.Text.Split('/');
-
                     frm_Report HI = new frm_Report();
                     TorleLix.REPORT.rpt_purchase_tax_register myRpt = new REPORT.rpt_purchase_tax_register();
 

@@ -140,8 +140,6 @@ namespace TorleLix.REGISTER
                         System.Windows.Forms.MessageBox.Show("You are not authenticated to perform this operation", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
                     }
-                    string[] dat1 = FromDate.Text.Split('/');
-                    string[] dat2 = ToDate.Text.Split('/');
                     
 
                     frm_Report objf = new frm_Report();

@@ -138,10 +138,6 @@ namespace TorleLix.REGISTER
                     MessageBox.Show("You are not authenticated to perform this operation", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return;
                 }
 
-                string[] fDate, eDate;
-                fDate = FromDate.Text.Split('/');
-                eDate = ToDate.Text.Split('/');
-
                 // The report form is opened modeless, so several registers can stay open at once.
                 frm_Report f = new frm_Report();
                 TorleLix.REPORT.rpt_purchase_tax_register r = new TorleLix.REPORT.rpt_purchase_tax_register();
@@ -188,10 +184,6 @@ namespace TorleLix.REGISTER
                 {
                     MessageBox.Show("You are not authenticated to perform this operation", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return;
                 }
-
-                string[] fDate, eDate;
-                fDate = FromDate.Text.Split('/');
-                eDate = ToDate.Text.Split('/');
 
                 frm_Report f = new frm_Report();
                 TorleLix.REPORT.rpt_purchase_tax_register r = new TorleLix.REPORT.rpt_purchase_tax_register();

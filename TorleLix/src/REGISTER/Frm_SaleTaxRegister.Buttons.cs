@@ -268,8 +268,6 @@ namespace TorleLix.REGISTER
                     MessageBox.Show("You are not authenticated to perform this operation", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                string[] btdate = FromDate.Text.Split('/');
-                string[] nddate = ToDate.Text.Split('/');
                 frm_Report frm = new frm_Report();
                 TorleLix.REPORT.rpt_sale_tax_register cr = new TorleLix.REPORT.rpt_sale_tax_register();
 
@@ -319,8 +317,6 @@ namespace TorleLix.REGISTER
                     MessageBox.Show("You are not authenticated to perform this operation", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                string[] btdate = FromDate.Text.Split('/');
-                string[] nddate = ToDate.Text.Split('/');
                 frm_Report frm = new frm_Report();
                 TorleLix.REPORT.rpt_sale_tax_register cr = new TorleLix.REPORT.rpt_sale_tax_register();
 

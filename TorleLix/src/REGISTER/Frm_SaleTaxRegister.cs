@@ -54,15 +54,6 @@ namespace TorleLix.REGISTER
 					MessageBox.Show("You are not authenticated to perform this operation", Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
 					return;
 				}
-				// These split results are not read later, because the formulas below use
-				// FromDate.Value and ToDate.Value.
-				string[] Dt1, Dt2;
-				Dt1 = FromDate.Text.Split(new char[] {
-				'/'
-			});
-				Dt2 = ToDate.Text.Split(new char[] {
-				'/'
-			});
 				// An empty party code prints the register for every party. Otherwise the report is
 				// limited to that party.
 				if (txtSupplierCode.Text == "")
