@@ -101,8 +101,6 @@ namespace TorleLix.REGISTER
             GV.Columns[20].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
             GV.Columns[20].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
-            int i = 0;
-
             if (GV.Rows.Count > 0)
             {
                 DataGridViewCellStyle maroonStyle = new DataGridViewCellStyle();

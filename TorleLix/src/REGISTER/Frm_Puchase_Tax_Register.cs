@@ -260,7 +260,6 @@ namespace TorleLix.REGISTER
         /// </summary>
         public void gv()
         {
-            int i = 0;
             if (this.GV.Rows.Count > 0)
             {
                 DataGridViewCellStyle maroonStyle = new DataGridViewCellStyle();
