@@ -47,15 +47,15 @@ namespace TorleLix.ACCOUNTS
             }
             // grand runs after LV is filled so the totals match the loaded rows.
             grand();
-            SqlDataReader d = obj.ExecuteReader("select Pay_Mode,Bill_Show From HD_RECEIPT_VOUCHER where mr_no='" + txtMrNo.Text.Replace("'", "''") + "' and Dflag=0 and Org_Code='" + clsConnection.orgcode + "'");
-            if (d.Read())
+            SqlDataReader modeReader = obj.ExecuteReader("select Pay_Mode,Bill_Show From HD_RECEIPT_VOUCHER where mr_no='" + txtMrNo.Text.Replace("'", "''") + "' and Dflag=0 and Org_Code='" + clsConnection.orgcode + "'");
+            if (modeReader.Read())
             {
 
-                cmbPayMode.Text = d["Pay_Mode"].ToString();
-                cmbAdjustBill.Text = d["Bill_Show"].ToString();
+                cmbPayMode.Text = modeReader["Pay_Mode"].ToString();
+                cmbAdjustBill.Text = modeReader["Bill_Show"].ToString();
             
             }
-            d.Close();
+            modeReader.Close();
             lbllistdata.Text = obj.GetListRecord(LV, 2, "");
              string Pass_date =obj.ExecuteScalar("select convert(varchar(20),Pass_Date,103) from hd_receipt_voucher where  cheque_status='C' and Org_Code='" + clsConnection.OrgId + "'  and  mr_no='" + txtMrNo.Text.Replace("'", "''") + "'");
              // An empty result means no cleared ('C') cheque for this MR number, and the label and

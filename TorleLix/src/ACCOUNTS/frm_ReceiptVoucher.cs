@@ -425,27 +425,27 @@ namespace TorleLix.ACCOUNTS
                     }
                     obj.Position(lvwInvDetails, 546, 320, 199, 204);
                     lvwInvDetails.Show();
-                    decimal Amt = 0;
-                    decimal Amt1 = 0;
+                    decimal openingDebit = 0;
+                    decimal openingAdjusted = 0;
                     decimal outstan = 0;
                     string Voucher_date = "0";
                     SqlDataReader dr = obj.ExecuteReader("select isnull(Debit_Ob,0) From mst_ledger_master where ledger_code='" + txtPartyCode.Text.Replace("'", "''") + "' and Dflag=0 and Org_Code='" + clsConnection.orgcode + "'");
                     if (dr.Read())
                     {
-                        Amt = Convert.ToDecimal(dr[0]);
-                        txtDrOb.Text = Amt.ToString();
+                        openingDebit = Convert.ToDecimal(dr[0]);
+                        txtDrOb.Text = openingDebit.ToString();
                     }
                     dr.Close();
                     SqlDataReader dr1 = obj.ExecuteReader("select isnull(sum(D.Adjust_Amount),0) 'Adjust_Amount' From dt_RECEIPT_VOUCHER D,HD_RECEIPT_VOUCHER H where D.mr_no=H.mr_no  AND H.Party_Code='" + txtPartyCode.Text.Replace("'", "''") + "' and D.Invoice_No='OB' and H.Dflag=0 and H.Org_Code=D.Org_Code and H.Org_Code='" + clsConnection.orgcode + "'");
                     if (dr1.Read())
                     {
-                        Amt1 = Convert.ToDecimal(dr1["Adjust_Amount"]);
+                        openingAdjusted = Convert.ToDecimal(dr1["Adjust_Amount"]);
                     }
                     dr1.Close();
-                    if (Amt > Amt1)
+                    if (openingDebit > openingAdjusted)
                     {
 
-                        txtOutstanding.Text = Convert.ToString(Amt - Amt1);
+                        txtOutstanding.Text = Convert.ToString(openingDebit - openingAdjusted);
 
                             lvwInvDetails.Items.Clear();
                             ctr1 = lvwInvDetails.Items.Count;
