@@ -215,7 +215,7 @@ namespace TorleLix.REGISTER
                 // Otherwise the report is limited to that one party code.
                 if (txtSupplierCode.Text == "")
                 {
-                    frm_Report HI = new frm_Report();
+                    frm_Report reportForm = new frm_Report();
                     TorleLix.REPORT.rpt_purchase_tax_register myRpt = new REPORT.rpt_purchase_tax_register();
 
                     
@@ -229,16 +229,16 @@ namespace TorleLix.REGISTER
                     // viewer reads from the application's current database rather than the one
                     // stored in the report.
                     myRpt.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
-                    HI.rptview.ReportSource = myRpt;
+                    reportForm.rptview.ReportSource = myRpt;
                     myRpt.RecordSelectionFormula = filter;
                     myRpt.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
                     myRpt.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));                    
 
-                    HI.Show();
+                    reportForm.Show();
                 }
                 else
                 {
-                    frm_Report HI = new frm_Report();
+                    frm_Report reportForm = new frm_Report();
                     TorleLix.REPORT.rpt_purchase_tax_register myRpt = new REPORT.rpt_purchase_tax_register();
 
                     // Single quotes in the supplier code are doubled so that the code stays inside
@@ -247,12 +247,12 @@ namespace TorleLix.REGISTER
                     filter += " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                     myRpt.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
-                    HI.rptview.ReportSource = myRpt;
+                    reportForm.rptview.ReportSource = myRpt;
                     myRpt.RecordSelectionFormula = filter;
                     myRpt.SetParameterValue("FromDate",FromDate.Value.ToString("dd/MM/yyyy"));
                     myRpt.SetParameterValue("ToDate",ToDate.Value.ToString("dd/MM/yyyy"));                    
 
-                    HI.Show();
+                    reportForm.Show();
                 }
             }
             catch (Exception ex)
