@@ -427,8 +427,6 @@ namespace TorleLix.ACCOUNTS
                     lvwInvDetails.Show();
                     decimal openingDebit = 0;
                     decimal openingAdjusted = 0;
-                    decimal outstan = 0;
-                    string Voucher_date = "0";
                     SqlDataReader dr = obj.ExecuteReader("select isnull(Debit_Ob,0) From mst_ledger_master where ledger_code='" + txtPartyCode.Text.Replace("'", "''") + "' and Dflag=0 and Org_Code='" + clsConnection.orgcode + "'");
                     if (dr.Read())
                     {
@@ -458,9 +456,6 @@ namespace TorleLix.ACCOUNTS
                             ctr1++;
 
                     }
-                    decimal AdjAmt = 0;
-                    decimal Sum = 0;
-
                     if (lbllistdata.Text == "")
                     {
                         ds = obj.FillDataSet("select S.Sale_Bill_No,convert(varchar(20),S.Sale_Date,103) 'Invoice Date',S.Grand_Total,S.Due_Amount 'outstanding' from Sale S where S.Vc_PartyCode='" + txtPartyCode.Text.Replace("'", "''") + "' and S.Dflag=0 and  S.Org_Code='" + clsConnection.OrgId + "' and S.Sale_Bill_No like '%" + txtInvoiceNo.Text.Replace("'", "''") + "%'  and S.Due_Amount>0  ORDER BY S.Sale_Date ");                              
