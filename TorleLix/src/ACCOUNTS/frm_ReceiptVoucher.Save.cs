@@ -78,11 +78,11 @@ namespace TorleLix.ACCOUNTS
                     {
                         if (txtMoneyReceipt.Text != "")
                         {
-                            txtNarration.Text = "By CASH/MR No- " + txtMoneyReceipt.Text + " /Dt." + dtpCheqDate.Text + "/" + txtBankName.Text + " /" + txtPartyName.Text + "";
+                            txtNarration.Text = "By CASH/MR No- " + txtMoneyReceipt.Text + " /Dt." + dtpCheqDate.Text + "/" + txtBankName.Text + " /" + txtPartyName.Text;
                         }
                         else
                         {
-                            txtNarration.Text = "By CASH Dt." + dtpCheqDate.Text + "/" + txtBankName.Text + " /" + txtPartyName.Text + "";
+                            txtNarration.Text = "By CASH Dt." + dtpCheqDate.Text + "/" + txtBankName.Text + " /" + txtPartyName.Text;
                         }
                     }
                     if (cmbPayMode.Text == "CHEQUE/DD")

@@ -450,7 +450,7 @@ namespace TorleLix.ACCOUNTS
                             lvwInvDetails.Items.Add((ctr1 + 1).ToString());
 
                             lvwInvDetails.Items[ctr1].SubItems.Add("OB");
-                            lvwInvDetails.Items[ctr1].SubItems.Add(clsConnection.beginDate).ToString();
+                            lvwInvDetails.Items[ctr1].SubItems.Add(clsConnection.beginDate);
                             lvwInvDetails.Items[ctr1].SubItems.Add(txtDrOb.Text);
                             lvwInvDetails.Items[ctr1].SubItems.Add(txtOutstanding.Text);
                             ctr1++;

@@ -320,7 +320,7 @@ namespace TorleLix.REGISTER
                 frm_Report frm = new frm_Report();
                 TorleLix.REPORT.rpt_sale_tax_register cr = new TorleLix.REPORT.rpt_sale_tax_register();
 
-                string selectionFormula = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.Tot_CGST}=" + 0 + "";
+                string selectionFormula = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.Tot_CGST}=" + 0;
                 selectionFormula = selectionFormula + " AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                 cr.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
