@@ -277,11 +277,11 @@ namespace TorleLix.ACCOUNTS
             page = false;
             btnSave.Text = "&Save";
             txtNarration.Text = ""; 
-           DataSet d = obj.FillSoudano("frm_ReceiptVoucher");
-           if (d.Tables[0].Rows.Count > 0)
+           DataSet lastVoucher = obj.FillSoudano("frm_ReceiptVoucher");
+           if (lastVoucher.Tables[0].Rows.Count > 0)
            {
-               txtsoudano.Text = d.Tables[0].Rows[0]["mr_no"].ToString();
-               txtsoudadate.Text = d.Tables[0].Rows[0]["Voucher_date"].ToString();
+               txtsoudano.Text = lastVoucher.Tables[0].Rows[0]["mr_no"].ToString();
+               txtsoudadate.Text = lastVoucher.Tables[0].Rows[0]["Voucher_date"].ToString();
            }
         }
 
