@@ -107,13 +107,13 @@ namespace TorleLix.Tests
             OnScreen("01/04/2026", "31/05/2026", s =>
             {
                 F<CheckBox>(s, "chkZero").Checked = true;
-                Click(s, "button2");
+                Click(s, "btnGSTBills");
                 Assert.Equal(new[] { "P-101", "P-104" }, Bills(s));
                 F<CheckBox>(s, "chkZero").Checked = false;
-                Click(s, "button2");
+                Click(s, "btnGSTBills");
                 Assert.Equal(new[] { "P-103" }, Bills(s));
                 Assert.Equal("1000.00", Box(s, "txtGrandTotal"));
-                Click(s, "button1");
+                Click(s, "btnIGSTBills");
                 Assert.Equal(new[] { "P-102" }, Bills(s));
                 Assert.Equal(("360.00", "0.00"), (Box(s, "txtTotIGST"), Box(s, "txtTotSGST")));
             });
@@ -216,7 +216,7 @@ namespace TorleLix.Tests
                 Click(s, "btnExporttoexcel");
                 Click(s, "btnexporttojson");
                 Assert.Equal(new[] { "Invalid Selection", "Invalid Selection" }, Ui.Messages);
-                Click(s, "button1");
+                Click(s, "btnIGSTBills");
                 Ui.ChooseFile(xls, () => Click(s, "btnExporttoexcel"));
                 Ui.ChooseFile(json, () => Click(s, "btnexporttojson"));
                 Assert.Equal("FILE SAVED", Ui.Messages.Last());
@@ -259,7 +259,7 @@ namespace TorleLix.Tests
                 OnScreen("01/04/2026", "30/04/2026", s =>
                 {
                     F<ComboBox>(s, "cmbGSTType").Text = "ALL"; F<ComboBox>(s, "cmbGSTWise").Text = "5";
-                    foreach (string b in new[] { "btnView", "button2", "button1", "btngstView", "btnPrint", "btnGprint", "btnIPrint", "btngstPrint", "btnMontwise" })
+                    foreach (string b in new[] { "btnView", "btnGSTBills", "btnIGSTBills", "btngstView", "btnPrint", "btnGprint", "btnIPrint", "btngstPrint", "btnMontwise" })
                         Click(s, b);
                     Assert.Equal(Enumerable.Repeat(Denied, 9), Ui.Messages);
                     Assert.Null(F<DataGridView>(s, "GV").DataSource);
@@ -278,7 +278,7 @@ namespace TorleLix.Tests
                 clsConnection.server = "127.0.0.1,1";
                 try
                 {
-                    foreach (string b in new[] { "btnView", "button1", "button2", "btngstView", "btngstPrint" })
+                    foreach (string b in new[] { "btnView", "btnIGSTBills", "btnGSTBills", "btngstView", "btngstPrint" })
                         Click(s, b);
                 }
                 finally { clsConnection.server = server; }

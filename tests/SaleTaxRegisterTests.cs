@@ -132,13 +132,13 @@ namespace TorleLix.Tests
             Ui.Run(() =>
             {
                 C<CheckBox>("chkZero").Checked = true;
-                Click("button2");
+                Click("btnGSTBills");
                 Assert.Equal(new[] { bills[0] }, Column(2));
                 C<CheckBox>("chkZero").Checked = false;
-                Click("button2");
+                Click("btnGSTBills");
                 Assert.Equal(new[] { bills[1] }, Column(2));
                 Assert.Equal(new[] { "5.25", "270.00" }, Totals("txtTotSGST", "txtGrandTotal"));
-                Click("button1");
+                Click("btnIGSTBills");
                 Assert.Equal(new[] { bills[2] }, Column(2));
                 Assert.Equal(new[] { "90.00", "0.00", "590.00" }, Totals("txtTotIGST", "txtTotSGST", "txtGrandTotal"));
                 Assert.Equal(Color.Yellow, GV.Rows[0].DefaultCellStyle.BackColor);
@@ -236,7 +236,7 @@ namespace TorleLix.Tests
                 clsConnection.server = "127.0.0.1,1";
                 try
                 {
-                    foreach (var b in new[] { "button1", "btngstView", "btngstPrint", "btnPrint" }) Click(b);
+                    foreach (var b in new[] { "btnIGSTBills", "btngstView", "btngstPrint", "btnPrint" }) Click(b);
                 }
                 finally { clsConnection.server = server; }
             });
@@ -252,7 +252,7 @@ namespace TorleLix.Tests
             {
                 Click("btnExporttoexcel");
                 Click("btnexporttojson");
-                Click("button1");
+                Click("btnIGSTBills");
                 Ui.ChooseFile(xls, () => Click("btnExporttoexcel"));
                 Ui.ChooseFile(json, () => Click("btnexporttojson"));
             });
@@ -327,7 +327,7 @@ namespace TorleLix.Tests
                     Assert.Equal("B2B Sale Register", clsConnection.MDIR.lblFormName.Text);
                     Slab.Text = "5"; Type.Text = "ALL";
                     int before = Application.OpenForms.OfType<frm_Report>().Count();
-                    foreach (var b in new[] { "btnView", "button2", "button1", "btngstView", "btnPrint", "btnGprint", "btnIPrint", "btngstPrint", "btnMontwise" }) Click(b);
+                    foreach (var b in new[] { "btnView", "btnGSTBills", "btnIGSTBills", "btngstView", "btnPrint", "btnGprint", "btnIPrint", "btngstPrint", "btnMontwise" }) Click(b);
                     Assert.Empty(Column(2));
                     Assert.Equal(before, Application.OpenForms.OfType<frm_Report>().Count());
                 });

@@ -298,7 +298,7 @@ namespace TorleLix.REGISTER
 
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnGSTBills_Click(object sender, EventArgs e)
         {
             try
             {

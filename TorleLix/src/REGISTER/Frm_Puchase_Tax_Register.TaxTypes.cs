@@ -20,7 +20,7 @@ namespace TorleLix.REGISTER
     public partial class Frm_Puchase_Tax_Register : Form
     {
          
-        private void button1_Click(object sender, EventArgs e)
+        private void btnIGSTBills_Click(object sender, EventArgs e)
         {
             try
             {

@@ -181,7 +181,7 @@ namespace TorleLix.REGISTER
         #endregion
 
         #region Fill Data Grid View GSTIN IGST 0
-        private void button2_Click(object sender, EventArgs e)
+        private void btnGSTBills_Click(object sender, EventArgs e)
         {
             try
             {

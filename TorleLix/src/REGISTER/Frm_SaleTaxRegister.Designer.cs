@@ -36,9 +36,9 @@ namespace TorleLix.REGISTER
             this.btngstView = new System.Windows.Forms.Button();
             this.btngstPrint = new System.Windows.Forms.Button();
             this.chkZero = new System.Windows.Forms.CheckBox();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btnGSTBills = new System.Windows.Forms.Button();
             this.btnGprint = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnIGSTBills = new System.Windows.Forms.Button();
             this.btnIPrint = new System.Windows.Forms.Button();
             this.GV = new System.Windows.Forms.DataGridView();
             this.label18 = new System.Windows.Forms.Label();
@@ -233,14 +233,14 @@ namespace TorleLix.REGISTER
             this.chkZero.TabIndex = 11;
             this.chkZero.Text = "With GSTIN";
             // 
-            // button2
+            // btnGSTBills
             // 
-            this.button2.Location = new System.Drawing.Point(652, 40);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(80, 26);
-            this.button2.TabIndex = 12;
-            this.button2.Text = "GST Bills";
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btnGSTBills.Location = new System.Drawing.Point(652, 40);
+            this.btnGSTBills.Name = "btnGSTBills";
+            this.btnGSTBills.Size = new System.Drawing.Size(80, 26);
+            this.btnGSTBills.TabIndex = 12;
+            this.btnGSTBills.Text = "GST Bills";
+            this.btnGSTBills.Click += new System.EventHandler(this.btnGSTBills_Click);
             // 
             // btnGprint
             // 
@@ -251,14 +251,14 @@ namespace TorleLix.REGISTER
             this.btnGprint.Text = "GST Print";
             this.btnGprint.Click += new System.EventHandler(this.btnGprint_Click);
             // 
-            // button1
+            // btnIGSTBills
             // 
-            this.button1.Location = new System.Drawing.Point(820, 40);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(80, 26);
-            this.button1.TabIndex = 14;
-            this.button1.Text = "IGST Bills";
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnIGSTBills.Location = new System.Drawing.Point(820, 40);
+            this.btnIGSTBills.Name = "btnIGSTBills";
+            this.btnIGSTBills.Size = new System.Drawing.Size(80, 26);
+            this.btnIGSTBills.TabIndex = 14;
+            this.btnIGSTBills.Text = "IGST Bills";
+            this.btnIGSTBills.Click += new System.EventHandler(this.btnIGSTBills_Click);
             // 
             // btnIPrint
             // 
@@ -560,9 +560,9 @@ namespace TorleLix.REGISTER
             this.Controls.Add(this.btngstView);
             this.Controls.Add(this.btngstPrint);
             this.Controls.Add(this.chkZero);
-            this.Controls.Add(this.button2);
+            this.Controls.Add(this.btnGSTBills);
             this.Controls.Add(this.btnGprint);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnIGSTBills);
             this.Controls.Add(this.btnIPrint);
             this.Controls.Add(this.GV);
             this.Controls.Add(this.label18);
@@ -626,9 +626,9 @@ namespace TorleLix.REGISTER
         private System.Windows.Forms.Button btngstView;
         private System.Windows.Forms.Button btngstPrint;
         private System.Windows.Forms.CheckBox chkZero;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button btnGSTBills;
         private System.Windows.Forms.Button btnGprint;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnIGSTBills;
         private System.Windows.Forms.Button btnIPrint;
         internal System.Windows.Forms.DataGridView GV;
         private System.Windows.Forms.Label label18;

@@ -9,7 +9,7 @@ namespace TorleLix.REGISTER
 {
     public partial class Frm_SaleTaxRegister : Form
     {
-        private void button1_Click(object sender, EventArgs e)
+        private void btnIGSTBills_Click(object sender, EventArgs e)
         {
             try
             {
