@@ -283,7 +283,6 @@ namespace TorleLix.ACCOUNTS
                 obj.PriceValidate1(e);
                 if (e.KeyChar == '\r')
                 {
-                     string pending;
                     if (txtAmount.Text != "")
                     {
                         // Normalises the amount to two decimals, so "1500" becomes "1500.00".
@@ -306,7 +305,7 @@ namespace TorleLix.ACCOUNTS
                         {
                             // A non-empty result means the party ledger exists with a type other
                             // than 'P'.
-                            pending = obj.ExecuteScalar("select 1 from mst_ledger_master where ledger_type!='P' and Org_Code='" + clsConnection.OrgId + "'  and ledger_code='" + txtPartyCode.Text.Replace("'", "''") + "'");
+                            string pending = obj.ExecuteScalar("select 1 from mst_ledger_master where ledger_type!='P' and Org_Code='" + clsConnection.OrgId + "'  and ledger_code='" + txtPartyCode.Text.Replace("'", "''") + "'");
                             if (pending != "")
                             {
                                 txtNarration.Focus();

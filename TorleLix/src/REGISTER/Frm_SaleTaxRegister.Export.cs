@@ -15,12 +15,11 @@ namespace TorleLix.REGISTER
     {
         private void btnexporttojson_Click(object sender, EventArgs e)
         {
-            SaveFileDialog dialog;
             try
             {
                 if (this.GV.Rows.Count != 0)
                 {
-                    dialog = new SaveFileDialog
+                    SaveFileDialog dialog = new SaveFileDialog
                     {
                         Filter = "jsondata|*.json"
                     };
@@ -43,10 +42,9 @@ namespace TorleLix.REGISTER
 
         private void txtSupplierName_KeyPress(object sender, KeyPressEventArgs e)
         {
-            EditSidedisplay display;
             if (e.KeyChar == '\r')
             {
-                display = new EditSidedisplay();
+                EditSidedisplay display = new EditSidedisplay();
                 display.lblSideDisplay.Text = "Party Name";
                 clsConnection.status = 101;
                 string partyName = (this.txtSupplierName.Text ?? string.Empty).Replace("'", "''");
@@ -68,19 +66,16 @@ namespace TorleLix.REGISTER
 
         private void btnMontwise_Click(object sender, EventArgs e)
         {
-            frm_Report report;
-            rpt_sale_tax_register_Mont_Wise monthWiseReport;
-            string selectionFormula;
             try
             {
                 if (!this.objVal.CheckBlank("Sale Tax Register", this.FromDate, this.ToDate))
                 {
                     if (this.obj.Permitted(clsConnection.mdlname, clsConnection.MDIR.lblFormName.Text) != "R")
                     {
-                        report = new frm_Report();
-                        monthWiseReport = new rpt_sale_tax_register_Mont_Wise();
+                        frm_Report report = new frm_Report();
+                        rpt_sale_tax_register_Mont_Wise monthWiseReport = new rpt_sale_tax_register_Mont_Wise();
                         string[] formulaParts = new string[] { "{Report_Sale_Gst_Tax.Org_Code}=", TorleLix.DAL.clsConnection.OrgId, " AND {Report_Sale_Gst_Tax.Sale_Date} in #", this.FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), "# to #", this.ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), "#" };
-                        selectionFormula = string.Concat(formulaParts);
+                        string selectionFormula = string.Concat(formulaParts);
                         monthWiseReport.DataSourceConnections[0].SetConnection(TorleLix.DAL.clsConnection.server, TorleLix.DAL.clsConnection.ConnectDB, TorleLix.DAL.clsConnection.ConnectDB_User, TorleLix.DAL.clsConnection.ConnectDB_Pass);
                         report.rptview.ReportSource = monthWiseReport;
                         monthWiseReport.RecordSelectionFormula = selectionFormula;
