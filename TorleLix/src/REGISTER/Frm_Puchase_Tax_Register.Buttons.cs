@@ -39,12 +39,12 @@ namespace TorleLix.REGISTER
                     // Each total is re-parsed from its own text box on every row, so the boxes
                     // must hold plain numbers in the current culture. Convert.ToDecimal turns a
                     // null cell into 0 but throws on DBNull or non-numeric text.
-                    tottaxble28per.Text = Convert.ToDecimal(Convert.ToDecimal(tottaxble28per.Text) + Convert.ToDecimal(GV.Rows[i].Cells[8].Value)).ToString();
-                    txtTot28perTax.Text = Convert.ToDecimal(Convert.ToDecimal(txtTot28perTax.Text) + Convert.ToDecimal(GV.Rows[i].Cells[9].Value)).ToString();
-                    txtTotCGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotCGST.Text) + Convert.ToDecimal(GV.Rows[i].Cells[10].Value)).ToString();
-                    txtTotSGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotSGST.Text) + Convert.ToDecimal(GV.Rows[i].Cells[11].Value)).ToString();
-                    txtTotIGST.Text = Convert.ToDecimal(Convert.ToDecimal(txtTotIGST.Text) + Convert.ToDecimal(GV.Rows[i].Cells[13].Value)).ToString();
-                    txtGrandTotal.Text = Convert.ToDecimal(Convert.ToDecimal(txtGrandTotal.Text) + Convert.ToDecimal(GV.Rows[i].Cells[20].Value)).ToString();
+                    tottaxble28per.Text = (Convert.ToDecimal(tottaxble28per.Text) + Convert.ToDecimal(GV.Rows[i].Cells[8].Value)).ToString();
+                    txtTot28perTax.Text = (Convert.ToDecimal(txtTot28perTax.Text) + Convert.ToDecimal(GV.Rows[i].Cells[9].Value)).ToString();
+                    txtTotCGST.Text = (Convert.ToDecimal(txtTotCGST.Text) + Convert.ToDecimal(GV.Rows[i].Cells[10].Value)).ToString();
+                    txtTotSGST.Text = (Convert.ToDecimal(txtTotSGST.Text) + Convert.ToDecimal(GV.Rows[i].Cells[11].Value)).ToString();
+                    txtTotIGST.Text = (Convert.ToDecimal(txtTotIGST.Text) + Convert.ToDecimal(GV.Rows[i].Cells[13].Value)).ToString();
+                    txtGrandTotal.Text = (Convert.ToDecimal(txtGrandTotal.Text) + Convert.ToDecimal(GV.Rows[i].Cells[20].Value)).ToString();
                 }
             }
         }
@@ -100,8 +100,6 @@ namespace TorleLix.REGISTER
             GV.Columns[19].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             GV.Columns[20].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
             GV.Columns[20].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-
-            int i = 0;
 
             if (GV.Rows.Count > 0)
             {
@@ -217,10 +215,7 @@ namespace TorleLix.REGISTER
                 // Otherwise the report is limited to that one party code.
                 if (txtSupplierCode.Text == "")
                 {
-                    string[] fromDate = FromDate.Text.Split('/');
-                    string[] toDate = ToDate.Text.Split('/');
-
-                    frm_Report HI = new frm_Report();
+                    frm_Report reportForm = new frm_Report();
                     TorleLix.REPORT.rpt_purchase_tax_register myRpt = new REPORT.rpt_purchase_tax_register();
 
                     
@@ -234,19 +229,16 @@ namespace TorleLix.REGISTER
                     // viewer reads from the application's current database rather than the one
                     // stored in the report.
                     myRpt.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
-                    HI.rptview.ReportSource = myRpt;
+                    reportForm.rptview.ReportSource = myRpt;
                     myRpt.RecordSelectionFormula = filter;
                     myRpt.SetParameterValue("FromDate", FromDate.Value.ToString("dd/MM/yyyy"));
                     myRpt.SetParameterValue("ToDate", ToDate.Value.ToString("dd/MM/yyyy"));                    
 
-                    HI.Show();
+                    reportForm.Show();
                 }
                 else
                 {
-                    string[] fromDate = FromDate.Text.Split('/');
-                    string[] toDate = ToDate.Text.Split('/');
-
-                    frm_Report HI = new frm_Report();
+                    frm_Report reportForm = new frm_Report();
                     TorleLix.REPORT.rpt_purchase_tax_register myRpt = new REPORT.rpt_purchase_tax_register();
 
                     // Single quotes in the supplier code are doubled so that the code stays inside
@@ -255,12 +247,12 @@ namespace TorleLix.REGISTER
                     filter += " and {Purchase.ReceiveDate} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                     myRpt.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
-                    HI.rptview.ReportSource = myRpt;
+                    reportForm.rptview.ReportSource = myRpt;
                     myRpt.RecordSelectionFormula = filter;
                     myRpt.SetParameterValue("FromDate",FromDate.Value.ToString("dd/MM/yyyy"));
                     myRpt.SetParameterValue("ToDate",ToDate.Value.ToString("dd/MM/yyyy"));                    
 
-                    HI.Show();
+                    reportForm.Show();
                 }
             }
             catch (Exception ex)
@@ -306,7 +298,7 @@ namespace TorleLix.REGISTER
 
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnGSTBills_Click(object sender, EventArgs e)
         {
             try
             {

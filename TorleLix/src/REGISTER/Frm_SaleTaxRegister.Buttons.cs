@@ -181,7 +181,7 @@ namespace TorleLix.REGISTER
         #endregion
 
         #region Fill Data Grid View GSTIN IGST 0
-        private void button2_Click(object sender, EventArgs e)
+        private void btnGSTBills_Click(object sender, EventArgs e)
         {
             try
             {
@@ -268,8 +268,6 @@ namespace TorleLix.REGISTER
                     MessageBox.Show("You are not authenticated to perform this operation", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                string[] btdate = FromDate.Text.Split('/');
-                string[] nddate = ToDate.Text.Split('/');
                 frm_Report frm = new frm_Report();
                 TorleLix.REPORT.rpt_sale_tax_register cr = new TorleLix.REPORT.rpt_sale_tax_register();
 
@@ -319,12 +317,10 @@ namespace TorleLix.REGISTER
                     MessageBox.Show("You are not authenticated to perform this operation", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                string[] btdate = FromDate.Text.Split('/');
-                string[] nddate = ToDate.Text.Split('/');
                 frm_Report frm = new frm_Report();
                 TorleLix.REPORT.rpt_sale_tax_register cr = new TorleLix.REPORT.rpt_sale_tax_register();
 
-                string selectionFormula = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.Tot_CGST}=" + 0 + "";
+                string selectionFormula = "{Report_Sale_Gst_Tax.Org_Code}=" + clsConnection.OrgId + " AND {Report_Sale_Gst_Tax.Tot_CGST}=" + 0;
                 selectionFormula = selectionFormula + " AND {Report_Sale_Gst_Tax.Sale_Date} in #" + FromDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# to #" + ToDate.Value.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
 
                 cr.DataSourceConnections[0].SetConnection(clsConnection.server, clsConnection.ConnectDB, clsConnection.ConnectDB_User, clsConnection.ConnectDB_Pass);
