@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using TorleLix.DAL;
 using Xunit;
@@ -123,6 +124,39 @@ namespace TorleLix.Tests
                 clsConnection.mdlname = "";
                 OpensOnce(field, caption, () => App.Raise(app.Main, "KeyUp", new KeyEventArgs(keys)));
                 Assert.Equal(module, clsConnection.mdlname);
+            });
+        }
+
+        /// <summary>
+        /// A left click on the screen's "Close" link, as the window system hands it to the link
+        /// (button down, then up), closes the screen and leaves the program running.
+        /// </summary>
+        [Theory]
+        [InlineData(Keys.F2, "purchaseReturn")]
+        [InlineData(Keys.F3, "SaleinvB2C")]
+        [InlineData(Keys.F4, "RetailsINV")]
+        [InlineData(Keys.F5, "Saleinv")]
+        [InlineData(Keys.F6, "SaleReturninv")]
+        [InlineData(Keys.None, "Service_Entry")]
+        public void Close_link_closes_its_screen_and_it_opens_again(Keys keys, string field)
+        {
+            Ui.Run(() =>
+            {
+                CloseScreen(field);
+                for (int time = 0; time < 2; time++)
+                {
+                    if (keys == Keys.None) app.Main.GetType().GetMethod("btnService_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(app.Main, new object[] { null, EventArgs.Empty });
+                    else App.Raise(app.Main, "KeyUp", new KeyEventArgs(keys));
+                    Form screen = Screen(field);
+                    Assert.True(screen.Visible);
+                    Control link = App.Field<Control>(screen, "llclose");
+                    foreach (int message in new[] { 0x201, 0x202 })
+                        typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(link, new object[] { Message.Create(link.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), (IntPtr)(8 << 16 | 5)) });
+                    Assert.True(screen.IsDisposed);
+                    Assert.Equal("", app.Main.lblFormName.Text);
+                }
+                Assert.Empty(Ui.Messages);
             });
         }
 

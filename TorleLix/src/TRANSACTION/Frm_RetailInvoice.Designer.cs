@@ -439,7 +439,7 @@ namespace TorleLix.TRANSACTION
             this.llclose.Name = "llclose";
             this.llclose.TabIndex = 199;
             this.llclose.Text = "Close";
-            this.llclose.Click += new System.EventHandler(this.llclose_Click);
+            this.llclose.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llclose_Click);
             // 
             // lblCustomerName
             // 

@@ -297,7 +297,7 @@ namespace TorleLix.TRANSACTION
             this.llclose.TabIndex = 14;
             this.llclose.TabStop = true;
             this.llclose.Text = "Close";
-            this.llclose.Click += new System.EventHandler(this.llclose_Click);
+            this.llclose.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llclose_Click);
             // 
             // lblSupplierName
             // 
